@@ -235,6 +235,12 @@ namespace belsano.LicenseCore
             return (r != null && r.Code == 0);
         }
 
+        public bool RegisterNo_ClientID(string registerNo)
+        {
+            var r = DoApi(registerNo, "api/do/post", "RegisterNo_ClientID", _baseUrl);
+            return (r != null && r.Code == 0);
+        }
+
         public List<sys_ProductRegisterNoListQueryResult> RegisterNo_Search
             (DateTime dateTime1, DateTime dateTime2, string licNo, string regNo, string userInfo)
         {

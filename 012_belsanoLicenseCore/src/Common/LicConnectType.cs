@@ -8,5 +8,7 @@ namespace belsano.LicenseCore.Common
         LicenseServer,
         LocalProxyServer,
         WebApiServer,
+        // The connection to the licence service itself (net.tcp .../LicenseService), as LicenseServer.
+        PipeConnect = LicenseServer,
     }
 }
