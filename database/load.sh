@@ -11,4 +11,12 @@ if [ "${1:-}" = "--reload" ]; then
 fi
 have() { [ -n "$($MYSQL -N -e "SHOW DATABASES LIKE '$1'")" ]; }
 if have belsano5_System || have DyeingFactory_Business; then exit 0; fi
-cat "$DIR"/[0-9]*.sql | $MYSQL
+# A file named *_both_* is loaded into each database in turn.
+for f in "$DIR"/[0-9]*.sql; do
+  case "$f" in
+    *_both_*) for db in belsano5_System DyeingFactory_Business; do echo "USE $db;"; cat "$f"; done ;;
+    *) cat "$f" ;;
+  esac
+done | $MYSQL || {
+  $MYSQL -e "DROP DATABASE IF EXISTS belsano5_System; DROP DATABASE IF EXISTS DyeingFactory_Business;"
+  echo "database/load.sh: loading failed, databases dropped" >&2; exit 1; }
