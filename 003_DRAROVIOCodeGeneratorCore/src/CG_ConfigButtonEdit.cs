@@ -1,3 +1,4 @@
+using DRAROVIO.Common;
 using System.Collections.Generic;
 using System.Text;
 

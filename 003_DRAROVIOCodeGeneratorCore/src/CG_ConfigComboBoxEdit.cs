@@ -1,3 +1,4 @@
+using DRAROVIO.Common;
 using System.Text;
 
 namespace DRAROVIO.CodeGeneratorCore

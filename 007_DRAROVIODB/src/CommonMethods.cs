@@ -5,7 +5,7 @@ namespace DRAROVIO.DB
 	/// <summary>
 	/// 数据库操作的通用方法
 	/// </summary>
-	internal static class CommonMethods
+	public static class CommonMethods
 	{
         /// <summary>
         /// 可以被SQLServer保存的最小时间
@@ -26,7 +26,7 @@ namespace DRAROVIO.DB
         /// </summary>
         /// <param name="o">转换对象</param>
         /// <returns>SQLServer可保存日期</returns>
-        internal static DateTime ToSqlDateTime(object o)
+        public static DateTime ToSqlDateTime(object o)
         {
             // Any input that cannot be stored maps to the lower bound. Null, unparsable text and
             // out-of-range dates all come back as 1753-01-01, so a caller cannot tell them apart

@@ -35,7 +35,7 @@ namespace DRAROVIO.DB
 
             _ProviderNames.Add(DatabaseType.SqlServer, "System.Data.SqlClient");
             _ProviderNames.Add(DatabaseType.MySQL, "MySql.Data.MySqlClient");
-            _ProviderNames.Add(DatabaseType.Oracle, "System.Data.OracleClient");
+            _ProviderNames.Add(DatabaseType.Oracle, "Oracle.ManagedDataAccess.Client");
         }
         #endregion
 

@@ -92,7 +92,7 @@ namespace DRAROVIO.DB
                 int ret = 60;
                 try
                 {
-                    ret = int.Parse(DRAROVIO.AppSettings.Current["CommandTimeout"]);
+                    ret = int.Parse(DRAROVIO.DB.AppSettings.Current["CommandTimeout"]);
                 }
                 catch
                 {
@@ -115,7 +115,7 @@ namespace DRAROVIO.DB
                 int ret = 10;
                 try
                 {
-                    ret = int.Parse(DRAROVIO.AppSettings.Current["ConnectionTimeout"]);
+                    ret = int.Parse(DRAROVIO.DB.AppSettings.Current["ConnectionTimeout"]);
                 }
                 catch
                 {

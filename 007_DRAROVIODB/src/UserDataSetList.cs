@@ -32,7 +32,7 @@ namespace DRAROVIO.DB
         public static string GetConnectionString(string dataSetID, UserDataSetConnect IPType)
         {
             string str = "";
-            if (UserDataSetConnect.Local== IPType)
+            if (UserDataSetConnect.LAN== IPType)
                 str = _List.AsQueryable().Where(item => item.ID == dataSetID).Select(item => item.ConnectionString_Local).ToList()[0];
             else if (UserDataSetConnect.WAN == IPType) 
                 str=  _List.AsQueryable().Where(item => item.ID == dataSetID).Select(item => item.ConnectionString_Remote).ToList()[0];

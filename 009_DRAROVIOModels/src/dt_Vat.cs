@@ -3,7 +3,6 @@ using System.Data;
 
 using DRAROVIO.Common;
 using DRAROVIO.Core.CodeGenerator;
-using DRAROVIO.Core.DbHelper;
 
 namespace DRAROVIO.Models
 {

@@ -1,11 +1,11 @@
 using System; 
-namespace DRAROVIO.CodeGeneratorCore
+namespace DRAROVIO.Core
 {
     /// <summary>
     /// 用户登录的封装对象
     /// </summary>
     [Serializable] 
-    public class MyLoginBase
+    public class LoginUser
     {
         /// <summary>
         /// Every field starts as "" rather than null, and the authentication type defaults to
@@ -13,7 +13,7 @@ namespace DRAROVIO.CodeGeneratorCore
         /// </summary>
         private string _Account="";
         private string _Password = "";
-        private string _DataSetID = "";
+        private string _DBID = "";
         private string _DBName = "";
         private string _IP="";
         private string _MAC="";
@@ -21,17 +21,17 @@ namespace DRAROVIO.CodeGeneratorCore
         /// <summary>
         /// 默认的构造函数
         /// </summary>
-        public MyLoginBase(){}
+        public LoginUser(){}
         /// <summary>
         /// Copies all seven properties one by one. A null loginUser throws NullReferenceException.
         /// Strings are immutable, so later changes to either object do not affect the other.
         /// </summary>
-        public MyLoginBase(MyLoginBase loginUser)
+        public LoginUser(LoginUser loginUser)
         {
             this.Account = loginUser.Account;
             this.Password = loginUser.Password;
             this.LoginAuthType = loginUser.LoginAuthType;
-            this.DataSetID = loginUser.DataSetID;
+            this.DBID = loginUser.DBID;
             this.DBName = loginUser.DBName;
             this.IP = loginUser.IP;
             this.MAC = loginUser.MAC;
@@ -51,10 +51,10 @@ namespace DRAROVIO.CodeGeneratorCore
         }
        
         //登陆的数据集编号
-        public string DataSetID
+        public string DBID
         {
-            get { return _DataSetID; }
-            set { _DataSetID = value; }
+            get { return _DBID; }
+            set { _DBID = value; }
         }
         //登陆的业务数据库
         public string DBName

@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 using System.Xml.Serialization;
 
-namespace DRAROVIO.CodeGeneratorCore
+namespace DRAROVIO.Common
 {
     /// <summary>
     /// 全局变量设置和获取函数，包括了常量的定义
@@ -49,6 +49,19 @@ namespace DRAROVIO.CodeGeneratorCore
         /// </summary>
         public static string DEF_SYSTEM_DB = "belsano5_System";
 
+        /// <summary>
+        /// 系统数据库在数据库列表（DatabaseProvider）中的编号
+        /// </summary>
+        public const string DEF_SYSTEM_DBID = "SYSTEM";
+
+        /// <summary>
+        /// 系统数据库的名称
+        /// </summary>
+        public static string DEF_SYSTEM_DBName
+        {
+            get { return DEF_SYSTEM_DB; }
+        }
+
         #endregion **************************** 常量区 **************************
 
         /// <summary>
@@ -83,5 +96,29 @@ namespace DRAROVIO.CodeGeneratorCore
         public const string DEF_CORE_DLL = "DRAROVIO.Core.dll";
         //公共库的模块
         public const string DEF_LIBRARY_DLL = "DRAROVIO.Library.dll";
+
+        /// <summary>
+        /// 新记录的行号（32位的GUID字符串）
+        /// </summary>
+        public static string NewRowID()
+        {
+            return System.Guid.NewGuid().ToString("N").ToUpper();
+        }
+
+        /// <summary>
+        /// 读取程序目录下Images文件夹中的图片，文件不存在时返回空白图片
+        /// </summary>
+        public static System.Drawing.Image LoadImage(string fileName)
+        {
+            return LoadBitmap(fileName);
+        }
+
+        public static System.Drawing.Bitmap LoadBitmap(string fileName)
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Images"), fileName);
+            if (System.IO.File.Exists(file))
+                return new System.Drawing.Bitmap(file);
+            return new System.Drawing.Bitmap(16, 16);
+        }
     }
 }

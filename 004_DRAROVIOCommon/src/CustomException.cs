@@ -1,6 +1,6 @@
 using System; 
 
-namespace DRAROVIO.CodeGeneratorCore
+namespace DRAROVIO.Common
 {
     /// <summary>
     /// 自定义的异常类

@@ -2,7 +2,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 
-namespace DRAROVIO.CodeGeneratorCore
+namespace DRAROVIO.Common
 {
     public class CCursor
     {
