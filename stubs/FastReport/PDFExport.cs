@@ -72,8 +72,13 @@ namespace FastReport.Export.Pdf
                     pdfPage.Height = XUnit.FromMillimeter(page.PaperHeight);
                     graphics = XGraphics.FromPdfPage(pdfPage);
                     y = top;
+                    // The report title comes before the page header on the first page.
+                    if (band.Kind == "ReportTitleBand")
+                        y = DrawBand(graphics, band, left, y);
                     foreach (PreparedBand header in headers)
                         y = DrawBand(graphics, header, left, y);
+                    if (band.Kind == "ReportTitleBand")
+                        continue;
                 }
                 y = DrawBand(graphics, band, left, y);
             }
