@@ -9,8 +9,8 @@
 --   the whole day. An empty text filter is no filter.
 -- * Search procedures return the header rows with the joined names; GetBusiness procedures return
 --   the header, then the details (every result set even when the key is unknown, e.g. "-").
--- * Delete procedures remove the details first and the header last, so the affected-row count the
---   caller tests is the header's.
+-- * Delete procedures remove the details, then the header; the caller takes a non-zero affected-row
+--   count as success.
 -- * Approval procedures set FlagApp, AppUser and AppDate ('Y' approves, anything else revokes).
 --   An approved document counts in the stock it moves: vw_CustomerRI is the customer stock ledger
 --   over the approved stock-ins (PO, +), deliveries (SO, -), transfers (out -, in +), returns

@@ -8,42 +8,11 @@ using Xunit;
 namespace DRAROVIO.Tests.Database
 {
     /// <summary>
-    /// Calls the system procedures of database/ the way their dal callers do (stored-procedure
-    /// commands with the callers' parameter names) against the MariaDB that .ci/run starts.
-    /// Every test works inside a transaction that it rolls back.
+    /// The system procedures (data sets, numbers, menus and rights). Every test that writes works
+    /// inside a transaction that it rolls back.
     /// </summary>
-    public class SystemProcedureTests
+    public class SystemProcedureTests : DbTestBase
     {
-        const string SystemDB = "belsano5_System";
-        const string BusinessDB = "DyeingFactory_Business";
-
-        static MySqlConnection Open(string db)
-        {
-            var conn = new MySqlConnection("Server=127.0.0.1;Port=3306;Database=" + db + ";User ID=drarovio;Password=drarovio;Charset=utf8;Allow Zero Datetime=True;");
-            conn.Open();
-            return conn;
-        }
-
-        static MySqlCommand Proc(MySqlConnection conn, MySqlTransaction tran, string name, params object[] nameValues)
-        {
-            var cmd = new MySqlCommand(name, conn, tran) { CommandType = CommandType.StoredProcedure };
-            for (int i = 0; i < nameValues.Length; i += 2)
-                cmd.Parameters.AddWithValue((string)nameValues[i], nameValues[i + 1]);
-            return cmd;
-        }
-
-        static DataTable Table(MySqlCommand cmd)
-        {
-            var dt = new DataTable();
-            using (var r = cmd.ExecuteReader()) dt.Load(r);
-            return dt;
-        }
-
-        static void Exec(MySqlConnection conn, MySqlTransaction tran, string sql)
-        {
-            new MySqlCommand(sql, conn, tran).ExecuteNonQuery();
-        }
-
         [Fact]
         public void AdminDataSetsLeadToTheBusinessDatabase()
         {
