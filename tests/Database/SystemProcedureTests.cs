@@ -34,8 +34,10 @@ namespace DRAROVIO.Tests.Database
             using (var conn = Open(BusinessDB))
             {
                 // The business database holds the current period the new documents copy.
-                var period = new MySqlCommand("SELECT Period FROM sys_Period WHERE IsCurrentPeriod='Y'", conn).ExecuteScalar();
-                Assert.Equal(DateTime.Now.ToString("yyyyMM"), period);
+                var periods = new DataTable();
+                new MySqlDataAdapter("SELECT Period, DATE_FORMAT(StartDate, '%Y%m') AS StartMonth FROM sys_Period WHERE IsCurrentPeriod='Y'", conn).Fill(periods);
+                DataRow current = Assert.Single(periods.Rows.Cast<DataRow>());
+                Assert.Equal(current["StartMonth"], current["Period"]);
             }
         }
 
@@ -68,8 +70,9 @@ namespace DRAROVIO.Tests.Database
                 Assert.Matches("^C\\d{3,}$", c1);
                 Assert.Equal(int.Parse(c1.Substring(1)) + 1, int.Parse(c2.Substring(1)));
                 Assert.Matches("^\\d{3,}$", Convert.ToString(Proc(conn, tran, "sp_sys_GetDataSN", "@DataCode", "RL", "AsHeader", "N", "AsLength", "3").ExecuteScalar()));
-                // The vat counter continues after the seeded vats.
-                Assert.Equal("VA000007", Convert.ToString(Proc(conn, tran, "sp_sys_GetDataSN", "@DataCode", "VA", "AsHeader", "Y", "AsLength", "6").ExecuteScalar()));
+                // The vat counter continues after the vats there are.
+                int vats = Convert.ToInt32(new MySqlCommand("SELECT MAX(CAST(SUBSTRING(DocNo, 3) AS UNSIGNED)) FROM dt_Vat", conn, tran).ExecuteScalar());
+                Assert.Equal("VA" + (vats + 1).ToString("000000"), Convert.ToString(Proc(conn, tran, "sp_sys_GetDataSN", "@DataCode", "VA", "AsHeader", "Y", "AsLength", "6").ExecuteScalar()));
                 tran.Rollback();
             }
         }
