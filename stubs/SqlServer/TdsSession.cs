@@ -419,37 +419,14 @@ namespace SqlServerStandIn
             }
         }
 
-        /// <summary>A table-valued function: its procedure's rows go into a temporary table of the same name.</summary>
+        /// <summary>
+        /// A table-valued function: database/ has a procedure of the same name that fills the
+        /// temporary table of that name, which the statement then reads.
+        /// </summary>
         private void FillTableFunction(TvfCall f, Dictionary<string, object> parameters)
         {
-            Execute("DROP TEMPORARY TABLE IF EXISTS `" + f.Name + "`");
-            List<object[]> rows = new List<object[]>();
-            List<string> columns = new List<string>();
             using (MySqlCommand cmd = Command("CALL " + f.Name + "(" + f.Args + ")", parameters))
-            using (MySqlDataReader rdr = cmd.ExecuteReader())
-            {
-                foreach (System.Data.Common.DbColumn c in rdr.GetColumnSchema())
-                {
-                    string type = c.DataTypeName.ToUpperInvariant();
-                    if (type.Contains("CHAR")) type = "VARCHAR(" + Math.Max(1, Math.Min(c.ColumnSize ?? 255, 16000)) + ")";
-                    else if (type == "DECIMAL") type = "DECIMAL(" + Math.Min(65, c.NumericPrecision ?? 38) + "," + (c.NumericScale ?? 0) + ")";
-                    columns.Add("`" + c.ColumnName + "` " + type);
-                }
-                while (rdr.Read())
-                {
-                    object[] row = new object[rdr.FieldCount];
-                    rdr.GetValues(row);
-                    rows.Add(row);
-                }
-            }
-            Execute("CREATE TEMPORARY TABLE `" + f.Name + "` (" + string.Join(",", columns) + ")");
-            foreach (object[] row in rows)
-            {
-                Dictionary<string, object> values = new Dictionary<string, object>();
-                for (int i = 0; i < row.Length; i++) values["@v" + i] = row[i];
-                using (MySqlCommand cmd = Command("INSERT INTO `" + f.Name + "` VALUES (" + string.Join(",", values.Keys) + ")", values))
-                    cmd.ExecuteNonQuery();
-            }
+                cmd.ExecuteNonQuery();
         }
 
         private void TransactionRequest(byte[] data)
