@@ -400,7 +400,6 @@ namespace DevExpress.XtraEditors
                 EditorButton eb = b;
                 var btn = new Button
                 {
-                    Text = b.FaceText,
                     Image = b.Image,
                     Width = b.Width > 0 ? b.Width : 20,
                     Dock = DockStyle.None,
@@ -414,6 +413,13 @@ namespace DevExpress.XtraEditors
                     Padding = Padding.Empty,
                 };
                 btn.Click += (s, e) => PerformClick(eb);
+                string face = b.Image == null ? b.FaceText : "";
+                btn.Paint += (s, e) =>
+                {
+                    var c = (Control)s;
+                    TextRenderer.DrawText(e.Graphics, face, c.Font, c.ClientRectangle, c.Enabled ? SystemColors.ControlText : SystemColors.GrayText,
+                        TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPadding);
+                };
                 _buttonPanel.Controls.Add(btn);
                 x += btn.Width;
             }
@@ -984,6 +990,8 @@ namespace DevExpress.XtraEditors
                 AutoGenerateColumns = false,
                 BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle,
                 ColumnHeadersVisible = Properties.ShowHeader,
+                BackgroundColor = SystemColors.Window,
+                AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill,
             };
             var lu = Properties as RepositoryItemLookUpEdit;
             int width = 0;
@@ -1005,7 +1013,6 @@ namespace DevExpress.XtraEditors
             int popupWidth = Properties.PopupWidth > 0 ? Properties.PopupWidth : Math.Max(Width, width + 4);
             grid.Size = new Size(popupWidth, rows * grid.RowTemplate.Height + (grid.ColumnHeadersVisible ? grid.ColumnHeadersHeight : 0) + 4);
             object current = GetSelectedDataRow();
-            grid.DataBindingComplete += (s, e) => { };
             int idx = current == null ? -1 : list.IndexOf(current);
             grid.HandleCreated += (s, e) =>
             {
