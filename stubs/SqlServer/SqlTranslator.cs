@@ -104,7 +104,8 @@ namespace SqlServerStandIn
                         else if (s[i] == '\'') { i++; break; }
                         else i++;
                     }
-                    list.Add(new Tok(TokKind.Str, s.Substring(start, i - start)));
+                    // SQL Server reads a backslash in a literal as itself; MariaDB as an escape.
+                    list.Add(new Tok(TokKind.Str, s.Substring(start, i - start).Replace("\\", "\\\\")));
                 }
                 else if (c == '[' || c == '"' || c == '`')
                 {

@@ -258,8 +258,6 @@ namespace SqlServerStandIn
                 };
                 _db = new MySqlConnection(cs.ConnectionString);
                 _db.Open();
-                // SQL Server reads a backslash in a string literal as itself.
-                Execute("SET SESSION sql_mode = CONCAT(@@sql_mode, ',NO_BACKSLASH_ESCAPES')");
                 _database = _db.Database ?? "";
             }
             catch (Exception ex)

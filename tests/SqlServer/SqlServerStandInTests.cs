@@ -29,6 +29,7 @@ namespace DRAROVIO.Tests.SqlServer
                 "CREATE TABLE sys_Message (isid INT AUTO_INCREMENT PRIMARY KEY, Message VARCHAR(200), MessageType VARCHAR(20), PublishDate DATETIME)",
                 "INSERT INTO sys_Message (Message, MessageType, PublishDate) VALUES ('older', 'System', '2024-01-01'), ('newest', 'System', '2024-03-01'), ('middle', 'System', '2024-02-01')",
                 "CREATE TABLE sys_LogOperation (isid INT AUTO_INCREMENT PRIMARY KEY, OperationType VARCHAR(20), OperationTime DATETIME, Account VARCHAR(20), FormName VARCHAR(50), FormCaption VARCHAR(50), MenuName VARCHAR(50), MSG VARCHAR(200))",
+                "CREATE TABLE sys_UpgraderVersion (UpgraderName VARCHAR(50), FileBody LONGBLOB, VersionNo VARCHAR(20), UploadTime DATETIME, UploadUser VARCHAR(20))",
                 "CREATE TABLE sys_Period (Period VARCHAR(6), IsCurrentPeriod CHAR(1))",
                 "INSERT INTO sys_Period VALUES ('202401', 'N'), ('202402', 'Y'), ('202403', 'N')",
                 "CREATE TABLE tb_pack (f_id INT PRIMARY KEY, f_print_qty INT NULL)",
@@ -146,6 +147,20 @@ namespace DRAROVIO.Tests.SqlServer
             Assert.Equal(2, Convert.ToInt32(_Db.ExecuteScalar("SELECT f_print_qty FROM tb_pack WHERE f_id=1")));
 
             Assert.True(Math.Abs((_Db.GetServerTime() - DateTime.Now).TotalMinutes) < 2);
+        }
+
+        /// <summary>dalFileUpload: an upgrader file of every byte value, longer than one packet, stored and read back with TOP 1.</summary>
+        [Fact]
+        public void UpgraderFileRoundTrip()
+        {
+            byte[] body = new byte[70000];
+            for (int i = 0; i < body.Length; i++) body[i] = (byte)(i * 7);
+            CommandHelper upload = Command("INSERT INTO sys_UpgraderVersion(UpgraderName,FileBody,VersionNo,UploadTime,UploadUser) VALUES (@UpgraderName,@FileBody,@VersionNo,@UploadTime,@UploadUser)",
+                "@UpgraderName", "Upgrader", "@FileBody", body, "@VersionNo", "1.0.2", "@UploadTime", DateTime.Now, "@UploadUser", "admin");
+            Assert.Equal(1, _Db.ExecuteCommand(upload.Command));
+
+            CommandHelper get = Command("SELECT TOP 1 FileBody FROM sys_UpgraderVersion WHERE UpgraderName=@UpgraderName AND VersionNo=@VersionNo", "@UpgraderName", "Upgrader", "@VersionNo", "1.0.2");
+            Assert.Equal(body, (byte[])_Db.ExecuteScalar(get.Command));
         }
 
         /// <summary>dalUserGroup: [brackets], and the table-valued function ufn_GetChildGroups in a subquery.</summary>
