@@ -124,7 +124,6 @@ namespace SqlServerStandIn
         private void Send(TdsBuffer message)
         {
             byte[] data = message.ToArray();
-            if (Trace) Console.WriteLine("reply " + BitConverter.ToString(data));
             int chunk = _packetSize - 8;
             byte packetId = 1;
             int offset = 0;
