@@ -989,14 +989,12 @@ namespace DevExpress.XtraBars.Ribbon
                 {
                     if (!g.Visible) continue;
                     var box = new Panel { Height = Math.Max(40, _body.ClientSize.Height - 6), Margin = new Padding(2), BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
-                    var strip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden, LayoutStyle = ToolStripLayoutStyle.HorizontalStackWithOverflow, AutoSize = false };
+                    var strip = new ToolStrip { Dock = DockStyle.None, Location = new Point(0, 2), GripStyle = ToolStripGripStyle.Hidden, LayoutStyle = ToolStripLayoutStyle.HorizontalStackWithOverflow, AutoSize = true, CanOverflow = false, RenderMode = ToolStripRenderMode.System };
                     BarItemLinkCollection.Fill(strip.Items, g.ItemLinks, false);
                     var caption = new Label { Text = g.Text, Dock = DockStyle.Bottom, Height = 16, TextAlign = ContentAlignment.MiddleCenter };
                     box.Controls.Add(strip);
                     box.Controls.Add(caption);
-                    int w = 8;
-                    foreach (ToolStripItem it in strip.Items) w += it.GetPreferredSize(Size.Empty).Width + 2;
-                    box.Width = Math.Max(w, TextRenderer.MeasureText(g.Text, Font).Width + 12);
+                    box.Width = Math.Max(strip.PreferredSize.Width + 6, TextRenderer.MeasureText(g.Text, Font).Width + 12);
                     strip.MouseUp += (s, e) => OnMouseUp(e);
                     _body.Controls.Add(box);
                 }
