@@ -503,7 +503,7 @@ namespace DevExpress.XtraEditors
             _dropDown.Closed += (s, e) => { if (!IsDisposed && TextBox != null && TextBox.CanFocus) TextBox.Focus(); };
             Properties.RaisePopup(this);
             _dropDown.Show(this, new Point(0, Height));
-            content.Focus();
+            ((content.Tag as Control) ?? content).Focus();
         }
 
         /// <summary>Closes the popup, taking value as the new EditValue when accept is true.</summary>
@@ -975,9 +975,11 @@ namespace DevExpress.XtraEditors
 
         protected override Control CreatePopupControl()
         {
-            IList list = Properties.GetList();
-            if (list == null) return null;
+            IList all = Properties.GetList();
+            if (all == null) return null;
             var cols = Properties.GetPopupColumns();
+            var list = new List<object>();
+            foreach (object o in all) list.Add(o);
             var grid = new DataGridView
             {
                 ReadOnly = true,
@@ -1014,9 +1016,9 @@ namespace DevExpress.XtraEditors
             grid.Size = new Size(popupWidth, rows * grid.RowTemplate.Height + (grid.ColumnHeadersVisible ? grid.ColumnHeadersHeight : 0) + 4);
             object current = GetSelectedDataRow();
             int idx = current == null ? -1 : list.IndexOf(current);
-            grid.HandleCreated += (s, e) =>
+            grid.VisibleChanged += (s, e) =>
             {
-                if (idx >= 0 && idx < grid.RowCount && grid.Columns.Count > 0) grid.CurrentCell = grid.Rows[idx].Cells[0];
+                if (grid.Visible && idx >= 0 && idx < grid.RowCount && grid.Columns.Count > 0) { grid.CurrentCell = grid.Rows[idx].Cells[0]; idx = -1; }
             };
             Action accept = () =>
             {
@@ -1029,7 +1031,36 @@ namespace DevExpress.XtraEditors
                 if (e.KeyCode == Keys.Enter) { accept(); e.Handled = true; }
                 else if (e.KeyCode == Keys.Escape) ClosePopup(null, false);
             };
-            return grid;
+            if (!(this is SearchLookUpEdit)) return grid;
+            // The search box keeps the rows whose shown fields contain the typed text.
+            var panel = new Panel { Size = new Size(grid.Width, grid.Height + 24) };
+            var find = new TextBox { Dock = DockStyle.Top };
+            grid.Dock = DockStyle.Fill;
+            find.TextChanged += (s, e) =>
+            {
+                string t = find.Text.Trim();
+                list.Clear();
+                foreach (object o in all)
+                {
+                    bool hit = t.Length == 0;
+                    foreach (var c in cols)
+                        if (!hit && Convert.ToString(RepositoryItemLookUpEditBase.GetField(o, c.Key)).IndexOf(t, StringComparison.CurrentCultureIgnoreCase) >= 0) hit = true;
+                    if (hit) list.Add(o);
+                }
+                grid.RowCount = 0;
+                grid.RowCount = list.Count;
+                grid.Invalidate();
+            };
+            find.KeyDown += (s, e) =>
+            {
+                if (e.KeyCode == Keys.Down) { grid.Focus(); e.Handled = true; }
+                else if (e.KeyCode == Keys.Enter) { if (grid.RowCount > 0) { grid.CurrentCell = grid.Rows[0].Cells[0]; accept(); } e.Handled = true; }
+                else if (e.KeyCode == Keys.Escape) ClosePopup(null, false);
+            };
+            panel.Controls.Add(grid);
+            panel.Controls.Add(find);
+            panel.Tag = find;
+            return panel;
         }
     }
 
@@ -1071,6 +1102,37 @@ namespace DevExpress.XtraEditors
         public TreeListLookUpEdit(RepositoryItem item) : base(item) { }
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemTreeListLookUpEdit(); }
         public new RepositoryItemTreeListLookUpEdit Properties { get { return (RepositoryItemTreeListLookUpEdit)base.Properties; } }
+
+        /// <summary>The popup is a tree list built like Properties.TreeList over the same rows.</summary>
+        protected override Control CreatePopupControl()
+        {
+            var src = Properties.TreeList;
+            object data = Properties.DataSource;
+            if (data == null) return null;
+            var tree = new DevExpress.XtraTreeList.TreeList
+            {
+                KeyFieldName = src.KeyFieldName,
+                ParentFieldName = src.ParentFieldName,
+                RootValue = src.RootValue,
+                StateImageList = src.StateImageList,
+            };
+            foreach (DevExpress.XtraTreeList.Columns.TreeListColumn c in src.Columns)
+                tree.Columns.Add(new DevExpress.XtraTreeList.Columns.TreeListColumn { FieldName = c.FieldName, Caption = c.Caption, Visible = c.Visible, VisibleIndex = c.VisibleIndex, Width = c.Width });
+            if (tree.Columns.Count == 0)
+                tree.Columns.Add(new DevExpress.XtraTreeList.Columns.TreeListColumn { FieldName = Properties.DisplayMember, Visible = true, VisibleIndex = 0 });
+            tree.DataSource = data;
+            tree.ExpandAll();
+            tree.Size = new Size(Properties.PopupWidth > 0 ? Properties.PopupWidth : Math.Max(Width, 200), 250);
+            var current = tree.FindNodeByFieldValue(Properties.ValueMember, EditValue);
+            if (current != null) tree.SetFocusedNode(current);
+            tree.NodeClicked += (s, e) => ClosePopup(e.Node.GetValue(Properties.ValueMember), true);
+            tree.KeyDown += (s, e) =>
+            {
+                if (e.KeyCode == Keys.Enter && tree.FocusedNode != null) ClosePopup(tree.FocusedNode.GetValue(Properties.ValueMember), true);
+                else if (e.KeyCode == Keys.Escape) ClosePopup(null, false);
+            };
+            return tree;
+        }
     }
 
     /// <summary>Label (auto-sized like the original).</summary>

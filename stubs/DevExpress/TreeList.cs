@@ -236,6 +236,7 @@ namespace DevExpress.XtraTreeList
             _tree.AfterCheck += Tree_AfterCheck;
             _tree.BeforeCheck += Tree_BeforeCheck;
             _tree.DoubleClick += (s, e) => OnDoubleClick(e);
+            _tree.NodeMouseClick += (s, e) => { if (e.Button == MouseButtons.Left && e.Node != null) NodeClicked?.Invoke(this, new NodeEventArgs((TreeListNode)e.Node.Tag)); };
             _tree.Click += (s, e) => OnClick(e);
             _tree.MouseDown += (s, e) =>
             {
@@ -273,6 +274,7 @@ namespace DevExpress.XtraTreeList
         public event CheckNodeEventHandler BeforeCheckNode;
         public event NodeEventHandler AfterCheckNode;
         public event NodeEventHandler AfterExpand;
+        internal event NodeEventHandler NodeClicked;
         public event NodeEventHandler AfterCollapse;
 
         public override object DataSource
