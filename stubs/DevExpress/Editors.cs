@@ -1503,8 +1503,14 @@ namespace DevExpress.XtraEditors
                 if (img != null) { btn.Image = img; btn.Width = Math.Max(24, img.Width + 6); }
                 else
                 {
-                    btn.Text = b.ButtonType == NavigatorButtonType.Custom ? (string.IsNullOrEmpty(b.Hint) ? "#" + b.ImageIndex : b.Hint) : b.Hint;
-                    btn.Width = Math.Max(24, TextRenderer.MeasureText(btn.Text, Font).Width + 10);
+                    string face = b.ButtonType == NavigatorButtonType.Custom ? (string.IsNullOrEmpty(b.Hint) ? "#" + b.ImageIndex : b.Hint) : b.Hint;
+                    btn.Width = Math.Max(24, TextRenderer.MeasureText(face, Font).Width + 16);
+                    btn.Paint += (s, e) =>
+                    {
+                        var c = (Control)s;
+                        TextRenderer.DrawText(e.Graphics, face, c.Font, c.ClientRectangle, c.Enabled ? SystemColors.ControlText : SystemColors.GrayText,
+                            TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPadding | TextFormatFlags.NoClipping);
+                    };
                 }
                 if (ShowToolTips && !string.IsNullOrEmpty(b.Hint)) _toolTip.SetToolTip(btn, b.Hint);
                 btn.Click += (s, e) => PerformButtonClick(nb);
