@@ -102,6 +102,8 @@ namespace DRAROVIO.Tests.License
         [Fact]
         public void Registration_is_refused_with_the_server_reason()
         {
+            // The register number is checked first; the second request must go to the same server.
+            Assert.Equal("", _client.ValidateRegisterNo("LIC-1", "REG-1"));
             ModelRegisteResult r = _client.Register("LIC-1", "REG-1", "HID-1");
             Assert.False(r.Success);
             Assert.Null(r.License);

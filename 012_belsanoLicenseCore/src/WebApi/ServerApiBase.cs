@@ -12,7 +12,8 @@ namespace belsano.LicenseCore.WebApi
 
         protected string GetURL()
         {
-            _baseUrl = "http://license-server.example:8887/";
+            if (String.IsNullOrWhiteSpace(_baseUrl))
+                _baseUrl = "http://license-server.example:8887/";
             return _baseUrl;
         }
 

@@ -101,6 +101,8 @@ namespace belsano.LicenseCore.WebApi
                 while ((tempStr = myStreamReader.ReadLine()) != null) {
                     retString += tempStr + "\r\n";
                 }
+                myStreamReader.Close();
+                myResponseStream.Close();
                 return retString.Trim() + "\n";
             } catch (WebException ex) {
                 string msg = "POST:操作失败！\r\n" + ex.Message;
