@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using MySql.Data.MySqlClient;
+using System.Data.Common;
 using Xunit;
 
 namespace DRAROVIO.Tests.Database
@@ -97,7 +97,7 @@ namespace DRAROVIO.Tests.Database
                 Get = "usp_DyePlaneNew_GetBusiness", Approval = "usp_DyePlane_Approval", Delete = "usp_DyePlaneNew_Delete" } };
         }
 
-        static void AddCustomers(MySqlConnection conn, MySqlTransaction tran)
+        static void AddCustomers(Conn conn, DbTransaction tran)
         {
             Exec(conn, tran, "INSERT INTO dt_Customer(CustomerCode,CustomerName,f_id) VALUES('TC01','Alpha','TCF1'),('TC02','Beta','TCF2')");
             Exec(conn, tran, "INSERT INTO dt_customer_wool(f_id,f_customer_code,f_WoolSpec,f_stand_wt) VALUES('TCW1','TC01','TW',1.5)");
@@ -153,7 +153,7 @@ namespace DRAROVIO.Tests.Database
             }
         }
 
-        static decimal Stock(MySqlConnection conn, MySqlTransaction tran, string customer)
+        static decimal Stock(Conn conn, DbTransaction tran, string customer)
         {
             DataTable t = Tables(Proc(conn, tran, "usp_GetCustomerRIQty", "CustomerCode", customer, "WoolSpec", "TW")).Tables[0];
             return Convert.ToDecimal(t.Rows[0]["Qty"]);

@@ -1,52 +1,88 @@
+using System;
 using System.Data;
-using MySql.Data.MySqlClient;
+using System.Data.Common;
+using DRAROVIO.DB;
 
 namespace DRAROVIO.Tests.Database
 {
     /// <summary>
-    /// Calls procedures of database/ as the dal classes do: stored-procedure commands carrying the
-    /// callers' parameter names, against the MariaDB that .ci/run starts (user drarovio).
+    /// Calls procedures of database/ as the dal classes do: DRAROVIO.DB's MySQL provider,
+    /// CreateSqlProc with the callers' parameter names and types, then GetTable, GetDataSet,
+    /// ExecuteCommand or ExecuteScalar; against the MariaDB that .ci/run starts (user drarovio).
     /// </summary>
     public abstract class DbTestBase
     {
         protected const string SystemDB = "belsano5_System";
         protected const string BusinessDB = "DyeingFactory_Business";
 
-        protected static MySqlConnection Open(string db)
+        /// <summary>One database; a transaction begun here holds its own connection, closed on Dispose.</summary>
+        protected sealed class Conn : IDisposable
         {
-            var conn = new MySqlConnection("Server=127.0.0.1;Port=3306;Database=" + db + ";User ID=drarovio;Password=drarovio;Charset=utf8;Allow Zero Datetime=True;");
-            conn.Open();
-            return conn;
+            public readonly IDatabase Db;
+            DbTransaction _Tran;
+            public Conn(string dbName)
+            {
+                string host = Environment.GetEnvironmentVariable("DRAROVIO_DB_HOST") ?? "127.0.0.1";
+                int port = int.Parse(Environment.GetEnvironmentVariable("DRAROVIO_DB_PORT") ?? "3306");
+                Db = DatabaseFactory.CreateDatabase(DatabaseType.MySQL, "");
+                Db.ConnectionString = Db.BuildConnectionString(host, port, dbName, "drarovio", "drarovio");
+            }
+            public DbTransaction BeginTransaction() { return _Tran = Db.TransBegin(); }
+            public void Dispose() { if (_Tran != null && _Tran.Connection != null) _Tran.Connection.Close(); }
         }
 
-        protected static MySqlCommand Proc(MySqlConnection conn, MySqlTransaction tran, string name, params object[] nameValues)
+        /// <summary>A prepared call; runs the way the dal classes run their commands.</summary>
+        protected sealed class Call
         {
-            var cmd = new MySqlCommand(name, conn, tran) { CommandType = CommandType.StoredProcedure };
+            public readonly IDatabase Db;
+            public readonly DbCommand Command;
+            public Call(IDatabase db, DbCommand cmd) { Db = db; Command = cmd; }
+            public int ExecuteNonQuery() { return Db.ExecuteCommand(Command); }
+            public object ExecuteScalar() { return Db.ExecuteScalar(Command); }
+        }
+
+        protected static Conn Open(string db) { return new Conn(db); }
+
+        static Call Bind(Conn conn, DbTransaction tran, CommandHelper cmd)
+        {
+            if (tran != null)
+            {
+                cmd.Command.Connection = tran.Connection;
+                cmd.Command.Transaction = tran;
+            }
+            return new Call(conn.Db, cmd.Command);
+        }
+
+        protected static Call Proc(Conn conn, DbTransaction tran, string name, params object[] nameValues)
+        {
+            CommandHelper cmd = conn.Db.CreateSqlProc(name);
             for (int i = 0; i < nameValues.Length; i += 2)
-                cmd.Parameters.AddWithValue((string)nameValues[i], nameValues[i + 1]);
-            return cmd;
+            {
+                object v = nameValues[i + 1];
+                DbType type = v is DateTime ? DbType.DateTime : v is int ? DbType.Int32 : v is long ? DbType.Int64
+                            : v is decimal ? DbType.Decimal : DbType.String;
+                cmd.AddParam((string)nameValues[i], type, v, ParameterDirection.Input);
+            }
+            return Bind(conn, tran, cmd);
         }
 
-        protected static DataTable Table(MySqlCommand cmd)
+        protected static DataTable Table(Call call) { return call.Db.GetTable(call.Command); }
+
+        protected static DataSet Tables(Call call) { return call.Db.GetDataSet(call.Command); }
+
+        protected static DataTable Query(Conn conn, DbTransaction tran, string sql)
         {
-            return Tables(cmd).Tables[0];
+            return Table(Bind(conn, tran, conn.Db.CreateCommand(sql)));
         }
 
-        protected static DataSet Tables(MySqlCommand cmd)
+        protected static void Exec(Conn conn, DbTransaction tran, string sql)
         {
-            var ds = new DataSet();
-            new MySqlDataAdapter(cmd).Fill(ds);
-            return ds;
+            Bind(conn, tran, conn.Db.CreateCommand(sql)).ExecuteNonQuery();
         }
 
-        protected static void Exec(MySqlConnection conn, MySqlTransaction tran, string sql)
+        protected static object Scalar(Conn conn, DbTransaction tran, string sql)
         {
-            new MySqlCommand(sql, conn, tran).ExecuteNonQuery();
-        }
-
-        protected static object Scalar(MySqlConnection conn, MySqlTransaction tran, string sql)
-        {
-            return new MySqlCommand(sql, conn, tran).ExecuteScalar();
+            return Bind(conn, tran, conn.Db.CreateCommand(sql)).ExecuteScalar();
         }
     }
 }

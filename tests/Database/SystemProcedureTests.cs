@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using MySql.Data.MySqlClient;
 using Xunit;
 
 namespace DRAROVIO.Tests.Database
@@ -19,7 +18,7 @@ namespace DRAROVIO.Tests.Database
             using (var conn = Open(SystemDB))
             {
                 // Login reads tb_MyUser.DataSets; DatabaseProvider.LoadDatabase passes it as DBIDs.
-                string dbids = Convert.ToString(new MySqlCommand("SELECT DataSets FROM tb_MyUser WHERE Account='admin'", conn).ExecuteScalar());
+                string dbids = Convert.ToString(Scalar(conn, null, "SELECT DataSets FROM tb_MyUser WHERE Account='admin'"));
                 DataTable sets = Table(Proc(conn, null, "sp_sys_GetDataSet", "DBIDs", dbids));
                 DataRow row = Assert.Single(sets.Rows.Cast<DataRow>());
                 Assert.Equal("DyeingFactory", row["DataSetID"]);
@@ -34,8 +33,7 @@ namespace DRAROVIO.Tests.Database
             using (var conn = Open(BusinessDB))
             {
                 // The business database holds the current period the new documents copy.
-                var periods = new DataTable();
-                new MySqlDataAdapter("SELECT Period, DATE_FORMAT(StartDate, '%Y%m') AS StartMonth FROM sys_Period WHERE IsCurrentPeriod='Y'", conn).Fill(periods);
+                var periods = Query(conn, null, "SELECT Period, DATE_FORMAT(StartDate, '%Y%m') AS StartMonth FROM sys_Period WHERE IsCurrentPeriod='Y'");
                 DataRow current = Assert.Single(periods.Rows.Cast<DataRow>());
                 Assert.Equal(current["StartMonth"], current["Period"]);
             }
@@ -71,7 +69,7 @@ namespace DRAROVIO.Tests.Database
                 Assert.Equal(int.Parse(c1.Substring(1)) + 1, int.Parse(c2.Substring(1)));
                 Assert.Matches("^\\d{3,}$", Convert.ToString(Proc(conn, tran, "sp_sys_GetDataSN", "@DataCode", "RL", "AsHeader", "N", "AsLength", "3").ExecuteScalar()));
                 // The vat counter continues after the vats there are.
-                int vats = Convert.ToInt32(new MySqlCommand("SELECT MAX(CAST(SUBSTRING(DocNo, 3) AS UNSIGNED)) FROM dt_Vat", conn, tran).ExecuteScalar());
+                int vats = Convert.ToInt32(Scalar(conn, tran, "SELECT MAX(CAST(SUBSTRING(DocNo, 3) AS UNSIGNED)) FROM dt_Vat"));
                 Assert.Equal("VA" + (vats + 1).ToString("000000"), Convert.ToString(Proc(conn, tran, "sp_sys_GetDataSN", "@DataCode", "VA", "AsHeader", "Y", "AsLength", "6").ExecuteScalar()));
                 tran.Rollback();
             }
