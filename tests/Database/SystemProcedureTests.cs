@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using DRAROVIO.Core.Common;
 using Xunit;
 
 namespace DRAROVIO.Tests.Database
@@ -17,6 +18,8 @@ namespace DRAROVIO.Tests.Database
         {
             using (var conn = Open(SystemDB))
             {
+                // The administrator logs in with "admin", stored the way the program's login compares it.
+                Assert.Equal(KeyProvider.Default.Encrypt("admin"), Scalar(conn, null, "SELECT Password FROM tb_MyUser WHERE Account='admin' AND FlagAdmin='Y'"));
                 // Login reads tb_MyUser.DataSets; DatabaseProvider.LoadDatabase passes it as DBIDs.
                 string dbids = Convert.ToString(Scalar(conn, null, "SELECT DataSets FROM tb_MyUser WHERE Account='admin'"));
                 DataTable sets = Table(Proc(conn, null, "sp_sys_GetDataSet", "DBIDs", dbids));
