@@ -105,11 +105,12 @@ INSERT INTO sys_Period (Period, StartDate, EndDate, IsCurrentPeriod)
 VALUES (DATE_FORMAT(NOW(), '%Y%m'), DATE_FORMAT(NOW(), '%Y-%m-01'), LAST_DAY(NOW()), 'Y');
 
 -- The common dictionary and the rows behind vw_WorkType (1), vw_SOStatus (2), vw_POType (3) and
--- vw_TransferDocType (4); new SO, PO and transfer rows start with TypeID 1.
+-- vw_TransferDocType (4); new SO, PO and transfer rows start with TypeID 1; finance releases an
+-- SO to status 2 (usp_Finance_OKSO).
 INSERT INTO tb_CommDataDictType (DataType, TypeName) VALUES (1, '班次'), (2, '出库单状态'), (3, '入库类型'), (4, '调拨类型');
 INSERT INTO tb_CommonDataDict (DataType, TypeID, TypeName) VALUES
 (1, 1, '白班'), (1, 2, '夜班'),
-(2, 1, '正常'), (2, 2, '作废'),
+(2, 1, '待财务确认'), (2, 2, '财务已确认'),
 (3, 1, '客户来料'), (3, 2, '退货入库'),
 (4, 1, '客户调拨'), (4, 2, '规格调整');
 
