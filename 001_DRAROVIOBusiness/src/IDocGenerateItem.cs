@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using DRAROVIO.DataAccess.DAL_Finance;
 using DRAROVIO.Common;
 
 namespace DRAROVIO.Business

@@ -34,7 +34,7 @@ namespace DRAROVIO.Business
 		/// <param name="dataTable"></param>
 		/// <param name="checkFields">需要检查是否为空的列，比如编号列，一般为数据行的关键数据</param>
 		/// <returns></returns>
-		public int RemoveEmptyRow(DataTable dataTable,string[] checkFields)
+		public int RemoveEmptyRow(DataTable dataTable,params string[] checkFields)
 		{
 			bool isEmpty = false;
 			// Rows are collected first because removing or deleting rows while the loop walks Rows

@@ -1,6 +1,5 @@
 namespace DRAROVIO.Business
 {
-    using DRAROVIO.CodeGeneratorCore;
     using DRAROVIO.Core;
     using DRAROVIO.DataAccess;
     using System.Data;

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using DRAROVIO.Common;
-using DRAROVIO.CodeGeneratorCore;
 using DRAROVIO.DB;
 using DRAROVIO.Models;
 using DRAROVIO.Core;

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using System.Data;
 using DRAROVIO.Common;
-using DRAROVIO.CodeGeneratorCore;
 using DRAROVIO.DB;
 using DRAROVIO.Models;
 using DRAROVIO.Core;

@@ -1,3 +1,4 @@
+using DRAROVIO.Factory;
 using DRAROVIO.Core;
 using System;
 using System.Data;

@@ -1,12 +1,13 @@
 using System;
 using DRAROVIO.Common;
+using DRAROVIO.Interfaces;
 
 namespace DRAROVIO.DataAccess
 {
     /// <summary>
     /// 升级包管理dataAccess
     /// </summary>
-    public class dalFileUpload
+    public class dalFileUpload : IBridge_CommonData
     {
         /// <summary>
         /// 上传文件
@@ -16,7 +17,7 @@ namespace DRAROVIO.DataAccess
         /// <param name="version">文件版本</param>
         /// <param name="uploadTime">上传时间</param>
         /// <param name="user">操作员</param>
-        public void UploadUpgrader(string upgraderName, byte[] body, string version, DateTime uploadTime, string user)
+        public bool UploadUpgrader(string upgraderName, byte[] body, string version, DateTime uploadTime, string user)
         {
             // Every upload inserts a new row; earlier uploads under the same name stay in the
             // table and are never overwritten.
@@ -30,7 +31,7 @@ namespace DRAROVIO.DataAccess
             cmd.AddParam("@UploadTime", System.Data.DbType.DateTime, uploadTime);
             cmd.AddParam("@UploadUser", System.Data.DbType.String, user);
 
-            DatabaseProvider.SystemDatabase.ExecuteCommand(cmd.Command);
+            return DatabaseProvider.SystemDatabase.ExecuteCommand(cmd.Command) > 0;
         }
         /// <summary>
         /// 获取最新版本的版本号

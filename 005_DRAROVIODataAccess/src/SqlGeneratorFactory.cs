@@ -9,7 +9,7 @@ using System.Data.Common;
 #endregion
 
 
-namespace DRAROVIO.DataAccess
+namespace DRAROVIO.Factory
 {
     /// <summary>
     /// Adapts an IAdoFactory to the ICommandFactory that the SQL generators use. Commands are

@@ -4,11 +4,9 @@ using System.Text;
 using DRAROVIO.Common;
 using DRAROVIO.Core;
 using DRAROVIO.DB;
-using DRAROVIO.Core.DataAccess;
 using DRAROVIO.Core.CodeGenerator;
 using DRAROVIO.Models;
 using System.Data.SqlClient;
-using DRAROVIO.Common.Reflection;
 
 namespace DRAROVIO.DataAccess
 {

@@ -12,7 +12,7 @@ namespace DRAROVIO.DataAccess
     /// <summary>
     /// 数据库访问基类
     /// </summary>
-    public class dalBase
+    public partial class dalBase
     {
         #region 数据库成员
         protected Loginer _Loginer;

@@ -28,7 +28,7 @@ namespace DRAROVIO.DataAccess
             _ModelType = typeof(sys_BusinessTables);
             // This table is read from the system database. That replaces the database dalBase
             // picked from the login's DBID, so the order matters: it must follow base(loginer).
-            _Database = DRAROVIO.DB.DatabaseProvider.SystemDatabase;
+            _Database = DatabaseProvider.SystemDatabase;
             // Uses UpdateKeyMode.OnlyGuid, unlike the document-number mode set by the other
             // classes here.
             _UpdateSummaryKeyMode = UpdateKeyMode.OnlyGuid;

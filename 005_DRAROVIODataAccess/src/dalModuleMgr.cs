@@ -1,6 +1,7 @@
 #region Using Libraries
 
 using System;
+using DRAROVIO.Factory;
 using System.Data;
 
 using DRAROVIO.Common;

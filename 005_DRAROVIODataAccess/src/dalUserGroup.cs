@@ -4,7 +4,6 @@ using System.Data;
 using DRAROVIO.Common;
 using DRAROVIO.Core;
 using DRAROVIO.DB;
-using DRAROVIO.Core.DataAccess;
 using DRAROVIO.Core.CodeGenerator;
 using DRAROVIO.Models;
 using DRAROVIO.Interfaces;
