@@ -6,6 +6,8 @@ using DRAROVIO.Common;
 using DRAROVIO.Core;
 using DRAROVIO.Core.Common;
 using DRAROVIO.DataAccess;
+using DRAROVIO.DB;
+using DRAROVIO.Tests.Core;
 using DRAROVIO.Interfaces;
 using DRAROVIO.Models;
 using Xunit;
@@ -91,6 +93,37 @@ namespace DRAROVIO.Tests.Business
 
             Assert.True(bll.Delete(result.DocNo));
             Assert.False(bll.CheckNoExists(result.DocNo));
+        }
+
+        [Theory]
+        [InlineData(DatabaseType.SqlServer)]
+        [InlineData(DatabaseType.MySQL)]
+        public void CommandsFromTheOrmAttributesSaveThroughEitherDatabase(DatabaseType type)
+        {
+            Session.Start();
+            dalBaseDataDict dal = new dalBaseDataDict(Loginer.CurrentUser, typeof(dt_Drivers));
+            dal.Database = DatabaseFactory.CreateDatabase(type, TestDb.ConnectionString(type, "DyeingFactory_Business"));
+            string no = "T" + (int)type;
+            dal.Delete(no);
+
+            DataTable table = dal.GetDataByKey(no).Copy();
+            table.Rows.Add(table.NewRow());
+            table.Rows[0][dt_Drivers.DriverNo] = no;
+            table.Rows[0][dt_Drivers.DriverName] = "李四";
+            DataSet data = new DataSet();
+            data.Tables.Add(table);
+            Assert.True(dal.Update(data));
+            Assert.Equal(no, dal.LastGeneratedKey);
+
+            table.AcceptChanges();
+            table.Rows[0][dt_Drivers.Phone] = "123";
+            Assert.True(dal.Update(data));
+            Assert.Equal("123", dal.GetDataByKey(no).Rows[0][dt_Drivers.Phone]);
+
+            table.AcceptChanges();
+            table.Rows[0].Delete();
+            Assert.True(dal.Update(data));
+            Assert.False(dal.CheckNoExists(no));
         }
     }
 }

@@ -33,6 +33,7 @@ namespace DRAROVIO.Tests.Core
         }
 
         [Theory]
+        [InlineData("SqlServer", "@")]
         [InlineData("MySQL", "@")]
         [InlineData("oracle", ":")]
         public void CreateDatabaseRunsParameterisedCommandAndQuery(string type, string marker)
@@ -43,6 +44,7 @@ namespace DRAROVIO.Tests.Core
         }
 
         [Theory]
+        [InlineData(DatabaseType.SqlServer, "@")]
         [InlineData(DatabaseType.MySQL, "@")]
         [InlineData(DatabaseType.Oracle, ":")]
         public void CreateMDBRunsParameterisedCommandAndQuery(DatabaseType type, string marker)

@@ -18,7 +18,8 @@ namespace DRAROVIO.Tests.Core
 
         private static bool _Created;
 
-        /// <summary>The connection string the provider's own BuildConnectionString gives for a MariaDB database.</summary>
+        /// <summary>The connection string the provider's own BuildConnectionString gives for a MariaDB database
+        /// (SqlServer reaches it through the stand-in).</summary>
         public static string ConnectionString(DatabaseType type, string dbName)
         {
             if (!_Created)
@@ -27,7 +28,8 @@ namespace DRAROVIO.Tests.Core
                     .ExecuteSQL("CREATE DATABASE IF NOT EXISTS " + Scratch);
                 _Created = true;
             }
-            return DatabaseFactory.CreateDatabase(type, "").BuildConnectionString(Host, Port, dbName, User, Password);
+            int port = type == DatabaseType.SqlServer ? SqlServerPort : Port;
+            return DatabaseFactory.CreateDatabase(type, "").BuildConnectionString(Host, port, dbName, User, Password);
         }
     }
 }
