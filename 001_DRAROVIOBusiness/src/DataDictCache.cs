@@ -16,7 +16,11 @@ namespace DRAROVIO.Business
         {
             get
             {
-                if (_Cache == null) _Cache = new DataDictCache();
+                if (_Cache == null)
+                {
+                    _Cache = new DataDictCache();
+                    DRAROVIO.Core.DataCacheMgr.Instance.Register(_Cache.Clear);
+                }
                 return _Cache;
             }
         }

@@ -28,9 +28,21 @@ namespace DRAROVIO.Business
         {
             get
             {
-                if (_Current == null) _Current = new SystemSettings();
+                if (_Current == null)
+                {
+                    _Current = new SystemSettings();
+                    DataCacheMgr.Instance.Register(Reset);
+                }
                 return _Current;
             }
+        }
+
+        /// <summary>
+        /// 下次读取时重新取得（登出、刷新缓存时）
+        /// </summary>
+        private static void Reset()
+        {
+            _Current = null;
         }
 
         private readonly Dictionary<string, string> _Values = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);

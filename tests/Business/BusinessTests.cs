@@ -125,5 +125,23 @@ namespace DRAROVIO.Tests.Business
             Assert.True(dal.Update(data));
             Assert.False(dal.CheckNoExists(no));
         }
+
+        [Fact]
+        public void AdministratorsMenusAuthorizeTheMainWindowMenus()
+        {
+            Session.Start();
+            SystemSecurity.SystemAuthentication.UserAuthorities = new bllPermission().GetUserAuthorities("admin");
+            Assert.True(SystemSecurity.SystemAuthentication.Authorized("menuItemRole"));
+            Assert.False(SystemSecurity.SystemAuthentication.Authorized("menuNoSuchItem"));
+            Assert.Equal(111, new dalPermission(Loginer.CurrentUser).GetUserActions("admin", "menuItemRole"));
+
+            var menus = new System.Windows.Forms.MenuStrip();
+            var role = new System.Windows.Forms.ToolStripMenuItem { Name = "menuItemRole" };
+            var other = new System.Windows.Forms.ToolStripMenuItem { Name = "menuNoSuchItem" };
+            menus.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { role, other });
+            SystemSecurity.SystemAuthentication.SetMenuAuthority(menus);
+            Assert.True(role.Enabled);
+            Assert.False(other.Enabled);
+        }
     }
 }

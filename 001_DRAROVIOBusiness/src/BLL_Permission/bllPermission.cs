@@ -31,6 +31,14 @@ namespace DRAROVIO.Business.BLL_Permission
         {
             return _DAL.GetRoleData();
         }
+
+        /// <summary>
+        /// 用户在当前数据集可用的菜单和权限值（SystemSecurity.SystemAuthentication.UserAuthorities）
+        /// </summary>
+        public DataTable GetUserAuthorities(string account)
+        {
+            return _DAL.GetUserActionsList(account);
+        }
     }
 
     /// <summary>
