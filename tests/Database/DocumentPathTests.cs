@@ -125,5 +125,53 @@ namespace DRAROVIO.Tests.Database
             Assert.True(bll.Delete(key));
             Assert.Null(Find(c.Search(bll, key), bll.KeyFieldName, key));
         }
+        [Fact]
+        public void ApprovedStockInReachesTheCustomersStockAndTheReport()
+        {
+            Session.Start();
+            var po = new bllPO();
+            po.GetDataByKey("-", true);
+            po.NewBusiness();
+            po.DataBindRow[tb_PO.CustomerCode] = "C950";
+            Line(po, tb_PODetail.__TableName, tb_PODetail.WoolSpec, "W-RPT", tb_PODetail.WT, 40m);
+            string docNo = po.Update(po.CreateSaveData(po.CurrentBusiness)).DocNo;
+            var spec = new bllWoolSpec();
+            try
+            {
+                Assert.Equal(0m, spec.GetWoolSpecQty("", "C950", "W-RPT", ""));
+                po.Approval(Find(po.Query(new QueryPO { DocNo = docNo, FromDocDate = From, EndDocDate = To, CustomerCode = "" }), tb_PO.DocNo, docNo));
+                Assert.Equal(40m, spec.GetWoolSpecQty("", "C950", "W-RPT", ""));
+
+                DataTable report = po.Report_PODetail(new QueryReportPO { StartDate = From, EndDate = To, CutomerCode = "C950", WoolSpec = "W-RPT" });
+                DataRow line = Assert.Single(report.Rows.Cast<DataRow>());
+                Assert.Equal(docNo, line["DocNo"]);
+                Assert.Equal(40m, ConvertEx.ToDecimal(line["WT"]));
+            }
+            finally { po.Delete(docNo); }
+            Assert.Equal(0m, spec.GetWoolSpecQty("", "C950", "W-RPT", ""));
+        }
+
+        [Fact]
+        public void PlanTotalsAreSyncedFromItsLines()
+        {
+            Session.Start();
+            var plan = new bllDyePlaneNew();
+            plan.GetDataByKey("-", true);
+            plan.NewBusiness();
+            plan.DataBindRow[tb_DyePlaneNew.WorkType] = "夜班";
+            foreach (var vat in new[] { "1#", "2#" })
+                Line(plan, tb_DyePlaneNewDetail.__TableName, tb_DyePlaneNewDetail.RowID, Globals.NewRowID(), tb_DyePlaneNewDetail.VatID, vat,
+                     tb_DyePlaneNewDetail.VatSort, 1, tb_DyePlaneNewDetail.CustomerCode, "C950", tb_DyePlaneNewDetail.WT, 15m, tb_DyePlaneNewDetail.Status, 1);
+            string planeID = plan.Update(plan.CreateSaveData(plan.CurrentBusiness)).DocNo;
+            try
+            {
+                plan.SyncPlance_summary(planeID);
+                DataRow head = Find(plan.Query(new QueryDyePlaneNew { PlaneID = planeID, FromDocDate = From, EndDocDate = To }), tb_DyePlaneNew.PlaneID, planeID);
+                Assert.Equal(30m, ConvertEx.ToDecimal(head[tb_DyePlaneNew.TotalWT]));
+                Assert.Equal(0m, ConvertEx.ToDecimal(head[tb_DyePlaneNew.OkWT]));
+                Assert.Equal("1#:15.0000;2#:15.0000", head[tb_DyePlaneNew.Summary]);
+            }
+            finally { plan.Delete(planeID); }
+        }
     }
 }
