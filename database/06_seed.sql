@@ -26,7 +26,9 @@ INSERT INTO tb_MyActions (ActionName, ActionValue, AuthorityValue) VALUES
 ('打印', 32, 32), ('导出', 64, 64), ('附件', 4096, 4096), ('自定义功能1', 65536, 65536);
 
 -- Menus of the module main forms: MenuName is the menu item's Name, Actions its MenuItemTag mask.
--- Module 1 holds the system menus frmMain checks (Authorized / OpenModuleForm).
+-- Module 1 holds the system menus frmMain checks (Authorized / OpenModuleForm) and those of the two
+-- system forms there are (the SystemModule has no main form yet: menuMainSystemModule,
+-- menuBusinessTables and menuDocNoRule are the names it is to use).
 INSERT INTO tb_MyMenu (RowID, DataSetID, ModuleID, MenuName, ParentMenuName, MenuCaption, Actions, MenuType, FormNamespace, Parameters)
 SELECT REPLACE(UUID(), '-', ''), 'DyeingFactory', M.ModuleID, M.MenuName, M.ParentMenuName, M.MenuCaption, M.Actions, M.MenuType, M.FormNamespace, ''
   FROM (
@@ -36,6 +38,8 @@ SELECT REPLACE(UUID(), '-', ''), 'DyeingFactory', M.ModuleID, M.MenuName, M.Pare
     UNION ALL SELECT 1, 'menuItemRole', 'menuMainSystemModule', '分配权限', 111, 'LeafMenu', 'DRAROVIO.SystemModule.frmRole'
     UNION ALL SELECT 1, 'menuItemSetup', 'menuMainSystemModule', '系统选项', 111, 'LeafMenu', 'DRAROVIO.SystemModule.frmSystemOptions'
     UNION ALL SELECT 1, 'menuSysMessage', 'menuMainSystemModule', '发送消息', 111, 'LeafMenu', 'DRAROVIO.SystemModule.frmBroadcast'
+    UNION ALL SELECT 1, 'menuBusinessTables', 'menuMainSystemModule', '单据类型', 111, 'LeafMenu', 'DRAROVIO.SystemModule.frmBusinessTables'
+    UNION ALL SELECT 1, 'menuDocNoRule', 'menuMainSystemModule', '单据编号规则', 111, 'LeafMenu', 'DRAROVIO.SystemModule.frmDocNoRule'
     UNION ALL SELECT 2, 'menuMainDataDictoryModule', '', '基础资料', 0, 'Menu', ''
     UNION ALL SELECT 2, 'menuCustomer', 'menuMainDataDictoryModule', '客户档案', 65647, 'LeafMenu', ''
     UNION ALL SELECT 2, 'menuVat', 'menuMainDataDictoryModule', '缸体资料', 111, 'LeafMenu', ''

@@ -85,7 +85,7 @@ namespace DRAROVIO.Tests.Database
             {
                 DataTable menus = Table(Proc(conn, null, "usp_GetMenuByUser", "@DatasetID", "DyeingFactory", "@Account", "admin"));
                 var byName = menus.Rows.Cast<DataRow>().ToDictionary(r => (string)r["MenuName"]);
-                Assert.Equal(35, byName.Count);
+                Assert.Equal(37, byName.Count);
                 foreach (DataRow r in menus.Rows)
                 {
                     string parent = Convert.ToString(r["ParentMenuName"]);
