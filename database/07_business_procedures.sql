@@ -397,7 +397,7 @@ BEGIN
          O.f_color_code AS ColorID, O.f_color_name AS ColorName, O.f_wt AS WT, O.f_qty AS Qty, O.f_id AS RowIndex,
          O.f_description AS Remark
     FROM tb_customer_order_detail O
-    JOIN tb_customer_order H ON H.f_id = O.f_order_id AND H.FlagApp = 'Y'
+    JOIN tb_customer_order H ON H.f_id IN (O.f_order_id, O.f_order_code) AND H.FlagApp = 'Y'
     LEFT JOIN dt_customer_wool W ON W.f_id = O.f_product_id
    WHERE H.f_customer_code = CustomerCode AND IFNULL(O.f_delete_mark, '') = ''
      AND NOT EXISTS (SELECT 1 FROM tb_PODetail D WHERE D.RowIndex = O.f_id)
@@ -779,6 +779,8 @@ END$$
 
 -- ---------------------------------------------------------------- customer orders and packs
 -- (dalcustomer_order). The key is f_id; the callers send it in a parameter named f_order_code.
+-- An order line belongs to the order whose f_id is in its f_order_id or in its link column
+-- f_order_code (the model's foreign key, filled with the order's key on save).
 
 CREATE PROCEDURE usp_customer_order_Query(IN Start_order_date DATETIME, IN End_order_date DATETIME,
                                           IN f_order_code VARCHAR(50), IN f_customer_code VARCHAR(50))
@@ -808,7 +810,7 @@ BEGIN
          IF(IFNULL(D.f_current_state, 0) < 3 AND DATEDIFF(NOW(), A.f_order_date) > 7, '延期', '') AS DelayStatus,
          A.f_creator_time, A.FlagApp
     FROM tb_customer_order A
-    JOIN tb_customer_order_detail D ON D.f_order_id = A.f_id
+    JOIN tb_customer_order_detail D ON A.f_id IN (D.f_order_id, D.f_order_code)
     LEFT JOIN dt_Customer C ON C.CustomerCode = A.f_customer_code
     LEFT JOIN dt_customer_wool W ON W.f_id = D.f_product_id
    WHERE IFNULL(A.f_delete_mark, '') = '' AND IFNULL(D.f_delete_mark, '') = ''
@@ -824,13 +826,13 @@ BEGIN
     LEFT JOIN dt_Customer C ON C.CustomerCode = A.f_customer_code WHERE A.f_id = f_order_code;
   SELECT D.f_id, D.f_customer_code, D.f_order_id, D.f_product_id, W.f_WoolSpec AS f_WoolSpec, D.f_receipe_id, D.f_color_code, D.f_contract_number, D.f_color_name, D.f_order_code, D.f_order_date, D.f_qty, D.f_wt, D.f_related_wt, D.f_sync_qty, D.f_current_state, D.f_description, D.f_creator_time, D.f_creator_user_id, D.f_last_modify_time, D.f_last_modify_user_id, D.f_delete_time, D.f_delete_user_id, D.f_delete_mark, D.f_flow_task_id, D.f_flow_state, D.f_tenant_id, D.f_source_rowId, D.f_sort, D.f_batch_no
     FROM tb_customer_order_detail D LEFT JOIN dt_customer_wool W ON W.f_id = D.f_product_id
-   WHERE D.f_order_id = f_order_code AND IFNULL(D.f_delete_mark, '') = ''
+   WHERE f_order_code IN (D.f_order_id, D.f_order_code) AND IFNULL(D.f_delete_mark, '') = ''
    ORDER BY D.f_sort, D.f_creator_time;
 END$$
 
 CREATE PROCEDURE usp_customer_order_Delete(IN f_order_code VARCHAR(50), IN UserName VARCHAR(50))
 BEGIN
-  DELETE D FROM tb_customer_order_detail D WHERE D.f_order_id = f_order_code;
+  DELETE D FROM tb_customer_order_detail D WHERE f_order_code IN (D.f_order_id, D.f_order_code);
   DELETE A FROM tb_customer_order A WHERE A.f_id = f_order_code;
 END$$
 
@@ -844,7 +846,7 @@ BEGIN
    WHERE A.f_id = f_order_code;
   UPDATE tb_customer_order_detail D
      SET D.f_current_state = IF(FlagApp = 'Y', GREATEST(IFNULL(D.f_current_state, 0), 1), IF(D.f_current_state = 1, 0, D.f_current_state))
-   WHERE D.f_order_id = f_order_code;
+   WHERE f_order_code IN (D.f_order_id, D.f_order_code);
 END$$
 
 -- The order f_id (parameter sent without a type).
