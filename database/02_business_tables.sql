@@ -114,7 +114,8 @@ CREATE TABLE sys_DocNoRule (
   StationCode VARCHAR(20),
   LastPrefix VARCHAR(50),  -- sp_sys_GetDocNo: prefix of the last number, to reset the counter
   PRIMARY KEY (RowID),
-  UNIQUE KEY UX_sys_DocNoRule_isid (isid)
+  UNIQUE KEY UX_sys_DocNoRule_isid (isid),
+  KEY IX_sys_DocNoRule_DocCode (DocCode)
 );
 
 -- sys_Log (009_DRAROVIOModels/src/sys_Log.cs)
