@@ -16,8 +16,9 @@ mysql -e "CREATE USER IF NOT EXISTS '$DB_USER'@'localhost' IDENTIFIED BY '$DB_PA
           GRANT ALL ON *.* TO '$DB_USER'@'localhost' WITH GRANT OPTION;
           GRANT ALL ON *.* TO '$DB_USER'@'127.0.0.1' WITH GRANT OPTION;"
 
-# database/load.sh creates the databases from database/ where they are missing.
-if [ -x "$ROOT/database/load.sh" ]; then "$ROOT/database/load.sh"; fi
+# database/load.sh creates the databases from database/ where they are missing;
+# DB_RELOAD=1 (set by .ci/run) drops and loads them afresh.
+if [ -x "$ROOT/database/load.sh" ]; then "$ROOT/database/load.sh" ${DB_RELOAD:+--reload}; fi
 
 # The SQL Server stand-in, when it is built.
 SQLSTANDIN="$ROOT/bin/SqlServerStandIn.exe"
