@@ -3,9 +3,6 @@ using DevExpress.Data.Helpers;
 using DRAROVIO.Common;
 using DRAROVIO.Common.Controller;
 using DRAROVIO.Core;
-using DRAROVIO.Core.Security;
-using DRAROVIO.CodeGeneratorCore;
-using DRAROVIO.CodeGeneratorCore.Controller;
 using DRAROVIO.DataAccess;
 using DRAROVIO.Library.CommonForms;
 

@@ -2,9 +2,6 @@ using DevExpress.Data.Filtering;
 using DevExpress.Data.Helpers;
 using DRAROVIO.Common;
 using DRAROVIO.Core;
-using DRAROVIO.Core.Security;
-using DRAROVIO.CodeGeneratorCore;
-using DRAROVIO.CodeGeneratorCore.Controller;
 
 using DevExpress.XtraDataLayout;
 using DevExpress.XtraEditors;
@@ -206,7 +203,7 @@ namespace DRAROVIO.Library.CommonClass
                     }
                     else
                     {
-                        DRAROVIO.CodeGeneratorCore.DataConverter.SetValueOfObject(dataSource, dataMember, value);
+                        DRAROVIO.Common.DataConverter.SetValueOfObject(dataSource, dataMember, value);
                     }
                 }
 
@@ -218,7 +215,7 @@ namespace DRAROVIO.Library.CommonClass
                     }
                     else
                     {
-                        DRAROVIO.CodeGeneratorCore.DataConverter.SetValueOfObject(bindingControl, "EditValue", value);
+                        DRAROVIO.Common.DataConverter.SetValueOfObject(bindingControl, "EditValue", value);
                     }
                 }
             }

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevExpress.XtraBars.Ribbon;
 using DRAROVIO.Common;
 using DRAROVIO.Core;
-using DRAROVIO.Library.CommonForms.RibbonControlForms;
 
 namespace DRAROVIO.Library.CommonClass
 {

@@ -295,7 +295,7 @@ namespace DRAROVIO.Library.CommonClass
         {
             _NavBarControl = navBarControl;
             //使用管理器，创建功能列表
-            if (style == NavigatorStyle.NavigatorBar)
+            if (style == NavigatorStyle.BarItem)
             {
                 _CurrentNavigator = new NavigatorBarList(this);
             }

@@ -483,7 +483,7 @@ namespace DRAROVIO.Library.Entry
                 frm = MdiTools.OpenChildForm((MdiTools.MainForm as DRAROVIO.Core.IMdiForm), fType, command.MenuName, false);
                 if (frm is DRAROVIO.Core.IDataOperatable)
                 {
-                    ((frm as DRAROVIO.Core.IDataOperatable).DoAdd(null));
+                    (frm as DRAROVIO.Core.IDataOperatable).DoAdd(null);
                 }
             }
             else

@@ -1,0 +1,38 @@
+using System.Collections;
+using System.Windows.Forms;
+using DevExpress.XtraTab;
+
+namespace DRAROVIO.Library
+{
+    /// <summary>
+    /// 模块容器：主窗体的第一个子窗体，每个模块的主界面占一个标签页
+    /// </summary>
+    public class frmModuleContainer : frmBase
+    {
+        public XtraTabControl xtraTabControl1;
+
+        public frmModuleContainer()
+        {
+            this.xtraTabControl1 = new XtraTabControl();
+            this.SuspendLayout();
+            this.xtraTabControl1.Dock = DockStyle.Fill;
+            this.xtraTabControl1.Name = "xtraTabControl1";
+            this.Controls.Add(this.xtraTabControl1);
+            this.Name = "frmModuleContainer";
+            this.Text = "模块主窗体";
+            this.ControlBox = false;
+            this.WindowState = FormWindowState.Maximized;
+            this.ResumeLayout(false);
+        }
+
+        /// <summary>
+        /// 模块容器没有自己的工具栏按钮，清除主窗体工具栏上注册的按钮
+        /// </summary>
+        public void InitButtons()
+        {
+            Entry.frmMain mdi = this.MdiParent as Entry.frmMain;
+            if (mdi != null && mdi.MdiToolbar != null)
+                mdi.MdiToolbar.RegisteButton(new ArrayList());
+        }
+    }
+}
