@@ -141,13 +141,13 @@ namespace DRAROVIO.Library.CommonClass
                     switch (Ruler)
                     {
                         case IntRuler.大于0:
-                            IsNotEmp = edit.EditValue.ToDecimal() > 0;
+                            IsNotEmp = ConvertEx.ToDecimal(edit.EditValue) > 0;
                             break;
                         case IntRuler.不能等于0:
-                            IsNotEmp = edit.EditValue.ToDecimal() != 0;
+                            IsNotEmp = ConvertEx.ToDecimal(edit.EditValue) != 0;
                             break;
                         case IntRuler.小于0:
-                            IsNotEmp = edit.EditValue.ToDecimal() < 0;
+                            IsNotEmp = ConvertEx.ToDecimal(edit.EditValue) < 0;
                             break;
                     }
 

@@ -33,7 +33,7 @@ namespace DRAROVIO.Library.PermissionForms
 
         private void frmMenuEditor_Load(object sender, EventArgs e)
         {
-            _MenuPicker = new bllPermission().GetMenuPicker(true);
+            _MenuPicker = new bllPermission().GetMenuPicker();
 
             txtModuleID.Properties.DisplayMember = sys_ModuleFileList.ModuleName;
             txtModuleID.Properties.ValueMember = sys_ModuleFileList.ModuleID;

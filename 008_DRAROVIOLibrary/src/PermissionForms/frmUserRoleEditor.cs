@@ -4,7 +4,6 @@ using DRAROVIO.Business.BLL_Permission;
 using DRAROVIO.Common;
 using DRAROVIO.Core;
 using DRAROVIO.Library.CommonClass;
-using DRAROVIO.Library.DataForms;
 using DRAROVIO.Library.Properties;
 using DRAROVIO.Models;
 using System;
