@@ -312,6 +312,41 @@ namespace DRAROVIO.Tests.BusinessJobs
         }
 
         [Fact]
+        public void UsersFieldLayoutIsReplacedAsAWholeWhenSavedAgain()
+        {
+            Session.Start();
+            bllDataFieldConfig bll = new bllDataFieldConfig();
+            string config = Unique("grid");
+            Func<string[], DataTable> layout = fields =>
+            {
+                DataTable table = bll.GetConfig("admin", config).Clone();
+                foreach (string f in fields)
+                {
+                    DataRow row = table.NewRow();
+                    row[sys_DataFieldConfig.ConfigName] = config;
+                    row[sys_DataFieldConfig.UserName] = "admin";
+                    row[sys_DataFieldConfig.FieldName] = f;
+                    row[sys_DataFieldConfig.FieldCaption] = f + "名";
+                    table.Rows.Add(row);
+                }
+                return table;
+            };
+            Assert.True(bll.Update(layout(new[] { "DocNo", "Qty", "Price" })));
+            Assert.True(bll.Update(layout(new[] { "Qty", "Amount" })));
+            Assert.Equal(new[] { "Qty", "Amount" }, bll.GetConfig("admin", config).Rows.Cast<DataRow>().Select(r => ConvertEx.ToString(r[sys_DataFieldConfig.FieldName])));
+            Assert.Equal(2, bll.GetConfig(config).Rows.Count);
+            Assert.Empty(bll.GetConfig("t_nobody", config).Rows);
+
+            // Saving no rows at all fails and rolls back, leaving the stored layout.
+            Assert.False(bll.Update(layout(new string[0])));
+            Assert.Equal(2, bll.GetConfig(config).Rows.Count);
+
+            foreach (DataRow row in bll.GetConfig("admin", config).Rows)
+                Assert.True(bll.Delete(ConvertEx.ToString(row[sys_DataFieldConfig.isid])));
+            Assert.Empty(bll.GetConfig(config).Rows);
+        }
+
+        [Fact]
         public void ShortcutButtonIsSavedReadAndDeletedUntilThePlacesRunOut()
         {
             Session.Start();
