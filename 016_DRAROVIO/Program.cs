@@ -34,8 +34,16 @@ namespace DRAROVIO
 
                 SystemSecurity.SystemAuthentication.Current = new LoginSystemAuth();
 
-                if (frmLogin.Login())
-                    Application.Run(MdiTools.MainForm);
+                if (!frmLogin.Login()) return;
+
+                //注销后重新登录时主窗体换成新的窗体，继续运行新的主窗体
+                Form mainForm;
+                do
+                {
+                    mainForm = MdiTools.MainForm;
+                    Application.Run(mainForm);
+                }
+                while (MdiTools.MainForm != null && MdiTools.MainForm != mainForm && !MdiTools.MainForm.IsDisposed);
             }
             catch (Exception ex)
             {

@@ -7,6 +7,7 @@ using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DRAROVIO.Business;
 using DRAROVIO.Business.BLL_Permission;
 using DRAROVIO.Common;
 using DRAROVIO.Core;
@@ -202,6 +203,8 @@ namespace DRAROVIO.Library.Entry
             frmMain main = new frmMain();
             MdiTools.MainForm = main;
             main.InitUserInterface(splash);
+            //用户保存的皮肤
+            if (SystemSettings.Current.SkinName != string.Empty) main.SetSkin(SystemSettings.Current.SkinName);
             return true;
         }
 
