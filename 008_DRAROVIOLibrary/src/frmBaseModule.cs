@@ -1,10 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DRAROVIO.Business;
+using DRAROVIO.Common;
 using DRAROVIO.Core;
 using DRAROVIO.Library.CommonClass;
+using DRAROVIO.Models;
 
 namespace DRAROVIO.Library
 {
@@ -137,10 +141,38 @@ namespace DRAROVIO.Library
         }
 
         /// <summary>
-        /// 加载模块的自定义功能
+        /// 加载模块的自定义功能：当前用户设为常用的本模块窗体（sys_UserCustomAction），
+        /// 在模块容器的“常用功能”页中显示为快捷按钮，按钮执行对应的菜单
         /// </summary>
         public virtual void LoadCustomFunction()
         {
+            frmModuleContainer container = null;
+            if (this.MdiParent != null)
+            {
+                foreach (Form child in this.MdiParent.MdiChildren)
+                    if (child is frmModuleContainer) container = child as frmModuleContainer;
+            }
+            if (container == null) return;
+
+            DataTable actions = new bllUserCustomAction().GetCurrentCustomAction();
+            foreach (DataRow row in actions.Rows)
+            {
+                if (this.GetType().Assembly.GetType(ConvertEx.ToString(row[sys_UserCustomAction.FormFullName])) == null) continue;
+
+                ToolStripMenuItem menu = null;
+                foreach (ToolStripMenuItem item in _MapControls.Keys)
+                    if (item.Name == ConvertEx.ToString(row[sys_UserCustomAction.MenuName])) menu = item;
+                if (menu == null || !menu.Enabled) continue;
+
+                Control button = GetModuleMainFormButtonByBtnName(ConvertEx.ToString(row[sys_UserCustomAction.ButtonName])) ?? _MapControls[menu];
+                SimpleButton shortcut = new SimpleButton();
+                shortcut.Name = "shortcut_" + menu.Name;
+                shortcut.Text = button.Text;
+                if (button is SimpleButton) shortcut.Image = (button as SimpleButton).Image;
+                shortcut.Size = new System.Drawing.Size(ConvertEx.ToInt(row[sys_UserCustomAction.SizeW]), ConvertEx.ToInt(row[sys_UserCustomAction.SizeH]));
+                shortcut.Click += delegate { menu.PerformClick(); };
+                container.ShortcutPanel.Controls.Add(shortcut);
+            }
         }
 
         #endregion

@@ -25,6 +25,32 @@ namespace DRAROVIO.Library
             this.ResumeLayout(false);
         }
 
+        private FlowLayoutPanel _ShortcutPanel;
+
+        /// <summary>
+        /// “常用功能”页（第一页）中放置快捷按钮的面板，第一次使用时创建
+        /// </summary>
+        public FlowLayoutPanel ShortcutPanel
+        {
+            get
+            {
+                if (_ShortcutPanel == null)
+                {
+                    _ShortcutPanel = new FlowLayoutPanel();
+                    _ShortcutPanel.Dock = DockStyle.Fill;
+                    _ShortcutPanel.AutoScroll = true;
+                    XtraTabPage page = new XtraTabPage();
+                    page.Name = "tabShortcut";
+                    page.Text = "常用功能";
+                    page.AccessibleDescription = string.Empty;
+                    page.Controls.Add(_ShortcutPanel);
+                    this.xtraTabControl1.TabPages.Insert(0, page);
+                    this.xtraTabControl1.SelectedTabPage = page;
+                }
+                return _ShortcutPanel;
+            }
+        }
+
         /// <summary>
         /// 模块容器没有自己的工具栏按钮，清除主窗体工具栏上注册的按钮
         /// </summary>

@@ -59,7 +59,7 @@ namespace DRAROVIO.Tests.Library
                 }
 
                 frmModuleContainer container = main.MdiChildren.OfType<frmModuleContainer>().Single();
-                var loaded = container.xtraTabControl1.TabPages.Cast<XtraTabPage>().ToList();
+                var loaded = container.xtraTabControl1.TabPages.Cast<XtraTabPage>().Where(p => p.Tag != null).ToList();
                 Assert.Equal(expected.OrderBy(p => p), loaded.Select(p => p.Text).OrderBy(p => p));
                 foreach (XtraTabPage page in loaded)
                 {
