@@ -28,6 +28,16 @@ namespace DRAROVIO.Core
         string GroupName { get; }
 
         bool IsLargeButton { get; }
+
+        /// <summary>
+        /// 按钮名称（窗体按名称找按钮）
+        /// </summary>
+        string Name { get; }
+
+        /// <summary>
+        /// 按钮是否可用
+        /// </summary>
+        bool Enable { get; set; }
     }
 
     /// <summary>

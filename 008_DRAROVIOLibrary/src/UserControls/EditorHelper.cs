@@ -32,7 +32,11 @@ namespace DRAROVIO.Library.UserControls
         /// <summary>
         /// Has no Description, so the member name is the only text for it.
         /// </summary>
-        Center
+        Center,
+        /// <summary>
+        /// 拉伸到整个区域
+        /// </summary>
+        Squeeze
     }
 
     /// <summary>
