@@ -55,15 +55,16 @@ namespace DRAROVIO.Library.CommonClass
         }
 
         /// <summary>
-        /// 所有记录的勾选字段设为同一值
+        /// 所有记录的勾选字段设为同一值（布尔字段为true/false，其它为"Y"/"N"）
         /// </summary>
         public static void SetCheck(DataTable dataSource, string checkField, bool isChecked)
         {
             if (dataSource == null) return;
+            object value = dataSource.Columns[checkField].DataType == typeof(bool) ? (object)isChecked : (isChecked ? "Y" : "N");
             foreach (DataRow row in dataSource.Rows)
             {
                 if (row.RowState == DataRowState.Deleted) continue;
-                row[checkField] = isChecked;
+                row[checkField] = value;
             }
         }
     }
