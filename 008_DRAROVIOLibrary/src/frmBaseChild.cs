@@ -132,6 +132,15 @@ namespace DRAROVIO.Library
             if (this.MdiParent != null) RegisterButtons();
         }
 
+        /// <summary>
+        /// 窗体关闭后它的按钮从主窗体的工具栏撤下（下一个激活的窗体登记自己的按钮）
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            if (this.MdiParent != null) this.ToolbarRegister.RegisteButton(new ArrayList());
+            base.OnFormClosed(e);
+        }
+
         protected void ClearContainerEditorText(Control container)
         {
             CommonTools.ClearContainerEditorText(container);
