@@ -22,6 +22,11 @@ namespace DRAROVIO.Library
         /// </summary>
         protected bllBaseBusiness _BLL;
 
+        protected override string SummaryKeyFieldName
+        {
+            get { return _BLL == null ? null : _BLL.KeyFieldName; }
+        }
+
         protected override void InitializeForm()
         {
             if (_BLL == null) _BLL = GetFormBLL<bllBaseBusiness>();

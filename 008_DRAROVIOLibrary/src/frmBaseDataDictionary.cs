@@ -18,6 +18,11 @@ namespace DRAROVIO.Library
         /// </summary>
         protected bllBaseDataDict _BLL;
 
+        protected override string SummaryKeyFieldName
+        {
+            get { return _BLL == null ? null : _BLL.KeyFieldName; }
+        }
+
         protected override void InitializeForm()
         {
             if (_BLL == null) _BLL = GetFormBLL<bllBaseDataDict>();

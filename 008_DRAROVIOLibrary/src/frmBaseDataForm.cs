@@ -413,7 +413,16 @@ namespace DRAROVIO.Library
         }
 
         /// <summary>
-        /// 保存后把编辑的数据写到数据列表：新增时加一行，修改时更新当前记录
+        /// 数据列表的主键字段，子类按业务对象给出
+        /// </summary>
+        protected virtual string SummaryKeyFieldName
+        {
+            get { return null; }
+        }
+
+        /// <summary>
+        /// 保存后把编辑的数据写到数据列表：列表中有同一主键的记录时更新它，
+        /// 否则新增时加一行、修改时更新当前记录
         /// </summary>
         protected virtual void UpdateSummaryRow(DataRow drSource)
         {
@@ -421,19 +430,27 @@ namespace DRAROVIO.Library
             DataTable summary = _SummaryView.DataSource as DataTable;
             if (summary == null) return;
 
-            if (_UpdateType == UpdateType.Add)
+            DataRow row = null;
+            string key = this.SummaryKeyFieldName;
+            if (!string.IsNullOrEmpty(key) && summary.Columns.Contains(key) && drSource.Table.Columns.Contains(key))
             {
-                DataRow newRow = summary.NewRow();
-                CommonTools.ReplaceDataRowChanges(drSource, newRow);
-                summary.Rows.Add(newRow);
-                newRow.AcceptChanges();
+                foreach (DataRow r in summary.Rows)
+                    if (r.RowState != DataRowState.Deleted && ConvertEx.ToString(r[key]) == ConvertEx.ToString(drSource[key])) { row = r; break; }
+            }
+            if (row == null && _UpdateType != UpdateType.Add && _SummaryView.IsValidRowHandle(_SummaryView.FocusedRowHandle))
+                row = _SummaryView.GetDataRow(_SummaryView.FocusedRowHandle);
+
+            if (row == null)
+            {
+                row = summary.NewRow();
+                CommonTools.ReplaceDataRowChanges(drSource, row);
+                summary.Rows.Add(row);
+                row.AcceptChanges();
                 _SummaryView.RefreshDataSource();
                 _SummaryView.MoveLast();
             }
             else
             {
-                DataRow row = _SummaryView.GetDataRow(_SummaryView.FocusedRowHandle);
-                if (row == null) return;
                 CommonTools.ReplaceDataRowChanges(drSource, row);
                 row.AcceptChanges();
                 _SummaryView.RefreshRow(_SummaryView.FocusedRowHandle);
