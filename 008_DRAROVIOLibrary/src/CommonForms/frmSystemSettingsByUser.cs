@@ -6,6 +6,7 @@ using DRAROVIO.Business;
 using DRAROVIO.Common;
 using DRAROVIO.Core;
 using DRAROVIO.DataAccess;
+using DRAROVIO.DB;
 
 namespace DRAROVIO.Library
 {
@@ -40,7 +41,16 @@ namespace DRAROVIO.Library
         {
             try
             {
-                _Settings = DatabaseProvider.SystemDatabase.GetTable("SELECT ParamCode,ParamName,ParamValue,Description FROM sys_SystemSettings ORDER BY ParamCode");
+                IDatabase db = DatabaseProvider.SystemDatabase;
+                _Settings = db.GetTable("SELECT ParamCode,ParamName,ParamValue,Description FROM sys_SystemSettings ORDER BY ParamCode");
+                //只有个人设置的参数（如皮肤）
+                CommandHelper cmd = db.CreateCommand("SELECT ParamCode,ParamName,ParamValue,Description FROM sys_SystemSettingsByUser WHERE UserID=@UserID ORDER BY ParamCode");
+                cmd.AddParam("@UserID", DbType.String, Loginer.CurrentUser.Account, ParameterDirection.Input);
+                foreach (DataRow row in db.GetTable(cmd.Command).Rows)
+                {
+                    if (_Settings.Select("ParamCode='" + ConvertEx.ToString(row["ParamCode"]).Replace("'", "''") + "'").Length == 0)
+                        _Settings.ImportRow(row);
+                }
                 foreach (DataRow row in _Settings.Rows)
                     row["ParamValue"] = SystemSettings.Current.GetValue(ConvertEx.ToString(row["ParamCode"]));
                 _Settings.AcceptChanges();
