@@ -119,6 +119,7 @@ namespace DRAROVIO.Library
 
         public Control GetModuleMainFormButtonByBtnName(string btnName)
         {
+            if (string.IsNullOrEmpty(btnName)) return null;
             Control[] found = pnlContainer.Controls.Find(btnName, true);
             return found.Length > 0 ? found[0] : null;
         }
