@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 using System.Data;
 using DRAROVIO.Library.FastReportForms;
-using DRAROVIO.CodeGeneratorCore;
+using DRAROVIO.Common;
 using DRAROVIO.Library;
 
 namespace DRAROVIO.ReportFastReport

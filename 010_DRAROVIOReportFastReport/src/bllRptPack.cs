@@ -4,7 +4,7 @@ using System.Data;
 
 using DRAROVIO.Library.FastReportForms;
 using DRAROVIO.Library;
-using DRAROVIO.CodeGeneratorCore;
+using DRAROVIO.Common;
 
 namespace DRAROVIO.ReportFastReport
 {

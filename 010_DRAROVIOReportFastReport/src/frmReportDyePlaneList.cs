@@ -1,6 +1,5 @@
 using System.Data;
 using System.Windows.Forms;
-using DRAROVIO.CommonForms;
 
 using FastReport;
 using DRAROVIO.Business;
