@@ -857,10 +857,10 @@ BEGIN
 END$$
 
 -- dalcustomer_order.Query_Pack: packs made between the dates; IsNoPrint 'Y' keeps the ones never
--- printed.
+-- printed. FlagCheck is the pack list's tick for printing labels (frmReportPack).
 CREATE PROCEDURE usp_pack_query(IN StartDate DATETIME, IN EndDate DATETIME, IN IsNoPrint VARCHAR(10))
 BEGIN
-  SELECT K.*, C.CustomerCode, C.CustomerName, W.f_WoolSpec AS f_WoolSpec
+  SELECT 'N' AS FlagCheck, K.*, C.CustomerCode, C.CustomerName, W.f_WoolSpec AS f_WoolSpec
     FROM tb_pack K
     LEFT JOIN dt_Customer C ON C.f_id = K.f_customer_id OR C.CustomerCode = K.f_customer_id
     LEFT JOIN tb_customer_order_detail O ON O.f_id = K.f_related_order_rowIndex

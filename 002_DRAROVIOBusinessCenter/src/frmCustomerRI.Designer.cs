@@ -1,0 +1,235 @@
+namespace DRAROVIO.BusinessCenter
+{
+    partial class frmCustomerRI
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
+            this.pnlSearch = new DevExpress.XtraEditors.PanelControl();
+            this.lblCustomerCode = new DevExpress.XtraEditors.LabelControl();
+            this.txtCustomerCode = new DRAROVIO.Library.UserControls.ucDT_CustomerEditor();
+            this.lblPeriod = new DevExpress.XtraEditors.LabelControl();
+            this.txtPeriod = new DevExpress.XtraEditors.TextEdit();
+            this.btnQuery = new DevExpress.XtraEditors.SimpleButton();
+            this.btnEmpty = new DevExpress.XtraEditors.SimpleButton();
+            this.gcSummary = new DevExpress.XtraGrid.GridControl();
+            this.gvSummary = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.colCustomerCode = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colCustomerName = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colWoolSpec = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colBeginWT = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colInWT = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colOutWT = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colEndWT = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.tableLayoutPanel1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pnlSearch)).BeginInit();
+            this.pnlSearch.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gcSummary)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gvSummary)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // tableLayoutPanel1
+            // 
+            this.tableLayoutPanel1.ColumnCount = 1;
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel1.Controls.Add(this.pnlSearch, 0, 0);
+            this.tableLayoutPanel1.Controls.Add(this.gcSummary, 0, 1);
+            this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel1.Name = "tableLayoutPanel1";
+            this.tableLayoutPanel1.RowCount = 2;
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 60F));
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel1.Size = new System.Drawing.Size(1100, 600);
+            this.tableLayoutPanel1.TabIndex = 0;
+            // 
+            // pnlSearch
+            // 
+            this.pnlSearch.Controls.Add(this.lblCustomerCode);
+            this.pnlSearch.Controls.Add(this.txtCustomerCode);
+            this.pnlSearch.Controls.Add(this.lblPeriod);
+            this.pnlSearch.Controls.Add(this.txtPeriod);
+            this.pnlSearch.Controls.Add(this.btnQuery);
+            this.pnlSearch.Controls.Add(this.btnEmpty);
+            this.pnlSearch.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnlSearch.Name = "pnlSearch";
+            this.pnlSearch.TabIndex = 0;
+            // 
+            // lblCustomerCode
+            // 
+            this.lblCustomerCode.Location = new System.Drawing.Point(10, 11);
+            this.lblCustomerCode.Name = "lblCustomerCode";
+            this.lblCustomerCode.Text = "客户编号：";
+            // 
+            // txtCustomerCode
+            // 
+            this.txtCustomerCode.Location = new System.Drawing.Point(76, 8);
+            this.txtCustomerCode.Name = "txtCustomerCode";
+            this.txtCustomerCode.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton()});
+            this.txtCustomerCode.Size = new System.Drawing.Size(120, 20);
+            this.txtCustomerCode.TabIndex = 1;
+            // 
+            // lblPeriod
+            // 
+            this.lblPeriod.Location = new System.Drawing.Point(10, 35);
+            this.lblPeriod.Name = "lblPeriod";
+            this.lblPeriod.Text = "会计期间：";
+            // 
+            // txtPeriod
+            // 
+            this.txtPeriod.Location = new System.Drawing.Point(76, 32);
+            this.txtPeriod.Name = "txtPeriod";
+            this.txtPeriod.Size = new System.Drawing.Size(120, 20);
+            this.txtPeriod.TabIndex = 2;
+            // 
+            // btnQuery
+            // 
+            this.btnQuery.Location = new System.Drawing.Point(220, 8);
+            this.btnQuery.Name = "btnQuery";
+            this.btnQuery.Size = new System.Drawing.Size(85, 42);
+            this.btnQuery.TabIndex = 3;
+            this.btnQuery.Text = "查询(&S)";
+            this.btnQuery.Click += new System.EventHandler(this.btnQuery_Click);
+            // 
+            // btnEmpty
+            // 
+            this.btnEmpty.Location = new System.Drawing.Point(314, 8);
+            this.btnEmpty.Name = "btnEmpty";
+            this.btnEmpty.Size = new System.Drawing.Size(85, 42);
+            this.btnEmpty.TabIndex = 4;
+            this.btnEmpty.Text = "清空(&E)";
+            this.btnEmpty.Click += new System.EventHandler(this.btnEmpty_Click);
+            // 
+            // gcSummary
+            // 
+            this.gcSummary.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gcSummary.MainView = this.gvSummary;
+            this.gcSummary.Name = "gcSummary";
+            this.gcSummary.TabIndex = 5;
+            this.gcSummary.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gvSummary});
+            // 
+            // gvSummary
+            // 
+            this.gvSummary.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.colCustomerCode,
+            this.colCustomerName,
+            this.colWoolSpec,
+            this.colBeginWT,
+            this.colInWT,
+            this.colOutWT,
+            this.colEndWT});
+            this.gvSummary.GridControl = this.gcSummary;
+            this.gvSummary.Name = "gvSummary";
+            this.gvSummary.OptionsBehavior.Editable = false;
+            this.gvSummary.OptionsView.ShowGroupPanel = false;
+            // 
+            // colCustomerCode
+            // 
+            this.colCustomerCode.Caption = "客户编号";
+            this.colCustomerCode.FieldName = "CustomerCode";
+            this.colCustomerCode.Name = "colCustomerCode";
+            this.colCustomerCode.Visible = true;
+            this.colCustomerCode.VisibleIndex = 0;
+            // 
+            // colCustomerName
+            // 
+            this.colCustomerName.Caption = "客户名称";
+            this.colCustomerName.FieldName = "CustomerName";
+            this.colCustomerName.Name = "colCustomerName";
+            this.colCustomerName.Visible = true;
+            this.colCustomerName.VisibleIndex = 1;
+            // 
+            // colWoolSpec
+            // 
+            this.colWoolSpec.Caption = "规格";
+            this.colWoolSpec.FieldName = "WoolSpec";
+            this.colWoolSpec.Name = "colWoolSpec";
+            this.colWoolSpec.Visible = true;
+            this.colWoolSpec.VisibleIndex = 2;
+            // 
+            // colBeginWT
+            // 
+            this.colBeginWT.Caption = "期初重量";
+            this.colBeginWT.FieldName = "BeginWT";
+            this.colBeginWT.Name = "colBeginWT";
+            this.colBeginWT.Visible = true;
+            this.colBeginWT.VisibleIndex = 3;
+            // 
+            // colInWT
+            // 
+            this.colInWT.Caption = "入库重量";
+            this.colInWT.FieldName = "InWT";
+            this.colInWT.Name = "colInWT";
+            this.colInWT.Visible = true;
+            this.colInWT.VisibleIndex = 4;
+            // 
+            // colOutWT
+            // 
+            this.colOutWT.Caption = "出库重量";
+            this.colOutWT.FieldName = "OutWT";
+            this.colOutWT.Name = "colOutWT";
+            this.colOutWT.Visible = true;
+            this.colOutWT.VisibleIndex = 5;
+            // 
+            // colEndWT
+            // 
+            this.colEndWT.Caption = "结存重量";
+            this.colEndWT.FieldName = "EndWT";
+            this.colEndWT.Name = "colEndWT";
+            this.colEndWT.Visible = true;
+            this.colEndWT.VisibleIndex = 6;
+            // 
+            // frmCustomerRI
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(1100, 600);
+            this.Controls.Add(this.tableLayoutPanel1);
+            this.Name = "frmCustomerRI";
+            this.Text = "客户库存";
+            this.Load += new System.EventHandler(this.frmCustomerRI_Load);
+            this.tableLayoutPanel1.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.pnlSearch)).EndInit();
+            this.pnlSearch.ResumeLayout(false);
+            this.pnlSearch.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gcSummary)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gvSummary)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
+        private DevExpress.XtraEditors.PanelControl pnlSearch;
+        private DevExpress.XtraEditors.LabelControl lblCustomerCode;
+        private DRAROVIO.Library.UserControls.ucDT_CustomerEditor txtCustomerCode;
+        private DevExpress.XtraEditors.LabelControl lblPeriod;
+        private DevExpress.XtraEditors.TextEdit txtPeriod;
+        private DevExpress.XtraEditors.SimpleButton btnQuery;
+        private DevExpress.XtraEditors.SimpleButton btnEmpty;
+        private DevExpress.XtraGrid.GridControl gcSummary;
+        private DevExpress.XtraGrid.Views.Grid.GridView gvSummary;
+        private DevExpress.XtraGrid.Columns.GridColumn colCustomerCode;
+        private DevExpress.XtraGrid.Columns.GridColumn colCustomerName;
+        private DevExpress.XtraGrid.Columns.GridColumn colWoolSpec;
+        private DevExpress.XtraGrid.Columns.GridColumn colBeginWT;
+        private DevExpress.XtraGrid.Columns.GridColumn colInWT;
+        private DevExpress.XtraGrid.Columns.GridColumn colOutWT;
+        private DevExpress.XtraGrid.Columns.GridColumn colEndWT;
+    }
+}
