@@ -91,6 +91,11 @@ INSERT INTO sys_BusinessTables (RowID, ModuleID, SortID, DocCode, FormName, Form
 ('ST000008', 3, 8, 'OD', 'frmcustomer_order', 'DRAROVIO.BusinessCenter.frmcustomer_order', '客户订单', 'f_id', 'tb_customer_order', '客户订单', 'tb_customer_order_detail', '订单明细', NOW(), 'admin');
 INSERT INTO sys_DataSN (DataCode, CurrentValue) VALUES ('ST', 8);
 
+-- System options (frmSystemOptions; read through SystemSettings.Current at login).
+INSERT INTO sys_SystemSettings (RowID, ParamType, ParamCode, ParamName, ParamDataType, ParamValue, ParamList, Description) VALUES
+(REPLACE(UUID(), '-', ''), 'System', 'ModuleLoadType', '模块加载方式', 'String', 'Directory', 'Directory,Database', 'Directory：按程序目录的模块文件加载；Database：按sys_ModuleFileList加载'),
+(REPLACE(UUID(), '-', ''), 'System', 'PlaneShowDesign', '排缸显示设计信息', 'String', 'N', 'Y,N', 'Y：排缸计划显示设计信息');
+
 USE DyeingFactory_Business;
 
 -- Document-number rules of the fixed codes DocNoTool.GetNumber asks for; the per-customer codes

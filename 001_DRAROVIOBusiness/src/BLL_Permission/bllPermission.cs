@@ -33,6 +33,24 @@ namespace DRAROVIO.Business.BLL_Permission
         }
 
         /// <summary>
+        /// 菜单、功能（权限位）和功能的自定义名称：角色权限树（RoleActionsView）的数据
+        /// </summary>
+        public DataTable GetMenuData()
+        {
+            return _DAL.GetMenuData();
+        }
+
+        public DataTable GetActionData()
+        {
+            return _DAL.GetActionData();
+        }
+
+        public DataTable GetFormTagName()
+        {
+            return _DAL.GetFormTagName();
+        }
+
+        /// <summary>
         /// 用户在当前数据集可用的菜单和权限值（SystemSecurity.SystemAuthentication.UserAuthorities）
         /// </summary>
         public DataTable GetUserAuthorities(string account)

@@ -1,0 +1,98 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DRAROVIO.Business;
+using DRAROVIO.Common;
+using DRAROVIO.Core;
+using DRAROVIO.Library;
+using DRAROVIO.Library.CommonClass;
+using DRAROVIO.Models;
+
+namespace DRAROVIO.SystemModule
+{
+    /// <summary>
+    /// 公司资料（sys_CompanyInfo，只有一条记录）
+    /// </summary>
+    public class frmCompanyInfo : frmBaseChild
+    {
+        private bllCompanyInfo _BLL;
+        private DataTable _Data;
+        private TableLayoutPanel pnlEditor;
+        private TextEdit txtCompanyCode;
+        private TextEdit txtNativeName;
+        private TextEdit txtEnglishName;
+        private TextEdit txtAddress;
+        private TextEdit txtTel;
+        private TextEdit txtFax;
+
+        public frmCompanyInfo()
+        {
+            pnlEditor = new TableLayoutPanel();
+            pnlEditor.Dock = DockStyle.Top;
+            pnlEditor.AutoSize = true;
+            pnlEditor.ColumnCount = 2;
+            txtCompanyCode = AddEditor("公司编号：", "txtCompanyCode");
+            txtNativeName = AddEditor("公司名称：", "txtNativeName");
+            txtEnglishName = AddEditor("英文名称：", "txtEnglishName");
+            txtAddress = AddEditor("地址：", "txtAddress");
+            txtTel = AddEditor("电话：", "txtTel");
+            txtFax = AddEditor("传真：", "txtFax");
+            this.Controls.Add(pnlEditor);
+            this.ClientSize = new System.Drawing.Size(600, 300);
+            this.Name = "frmCompanyInfo";
+            this.Text = "公司资料";
+            this.Load += new EventHandler(frmCompanyInfo_Load);
+        }
+
+        private TextEdit AddEditor(string caption, string name)
+        {
+            TextEdit edit = new TextEdit();
+            edit.Name = name;
+            edit.Width = 400;
+            pnlEditor.Controls.Add(new Label { Text = caption, AutoSize = true, Anchor = AnchorStyles.Right });
+            pnlEditor.Controls.Add(edit);
+            return edit;
+        }
+
+        private void frmCompanyInfo_Load(object sender, EventArgs e)
+        {
+            _BLL = new bllCompanyInfo();
+            _Data = _BLL.GetSummaryData(true);
+            DataBinder.BindingTextEdit(txtCompanyCode, _Data, sys_CompanyInfo.CompanyCode);
+            DataBinder.BindingTextEdit(txtNativeName, _Data, sys_CompanyInfo.NativeName);
+            DataBinder.BindingTextEdit(txtEnglishName, _Data, sys_CompanyInfo.EnglishName);
+            DataBinder.BindingTextEdit(txtAddress, _Data, sys_CompanyInfo.Address);
+            DataBinder.BindingTextEdit(txtTel, _Data, sys_CompanyInfo.Tel);
+            DataBinder.BindingTextEdit(txtFax, _Data, sys_CompanyInfo.Fax);
+            // 公司编号是记录的主键，保存过就不能再改
+            txtCompanyCode.Properties.ReadOnly = _Data.Rows[0].RowState != DataRowState.Added;
+            pnlEditor.Enabled = ButtonAuthorized(frmBaseDataForm.ACTION_EDIT);
+            InitButtons();
+        }
+
+        public override void InitButtons()
+        {
+            base.InitButtons();
+            if (ButtonAuthorized(frmBaseDataForm.ACTION_EDIT)) AddButton("btnSave", "保存", true, new OnButtonClick(DoSave));
+        }
+
+        public void DoSave(IButtonInfo sender)
+        {
+            this.Validate();
+            if (ConvertEx.ToString(txtCompanyCode.EditValue).Trim() == string.Empty)
+            {
+                Msg.Warning("公司编号不能为空!");
+                txtCompanyCode.Focus();
+                return;
+            }
+            if (_BLL.Update())
+            {
+                txtCompanyCode.Properties.ReadOnly = true;
+                Msg.ShowInformation("保存成功!");
+            }
+            else
+                Msg.Warning("保存失败!");
+        }
+    }
+}

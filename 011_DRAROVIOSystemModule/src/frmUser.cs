@@ -1,0 +1,265 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DRAROVIO.Business;
+using DRAROVIO.Business.BLL_Permission;
+using DRAROVIO.Common;
+using DRAROVIO.Core;
+using DRAROVIO.Core.Common;
+using DRAROVIO.Interfaces;
+using DRAROVIO.Library;
+using DRAROVIO.Library.PermissionForms;
+using DRAROVIO.Models;
+
+namespace DRAROVIO.SystemModule
+{
+    /// <summary>
+    /// 用户管理：系统用户（tb_MyUser）和用户在当前帐套中的角色（tb_MyUserRoles，有过期日期）
+    /// </summary>
+    public class frmUser : frmBaseChild
+    {
+        private bllUser _BLL;
+        private DataTable _Users;
+        private DataTable _Roles;
+        private UserRoleDataSource _UserRoles;
+        private ListBox lbUsers;
+        private ListBox lbUserRoles;
+        private ComboBox cbRoles;
+        private TextEdit txtAccount;
+        private TextEdit txtUserName;
+        private TextEdit txtPassword;
+        private SimpleButton btnAddRole;
+        private SimpleButton btnRemoveRole;
+
+        public frmUser()
+        {
+            lbUsers = new ListBox();
+            lbUsers.Name = "lbUsers";
+            lbUsers.Dock = DockStyle.Left;
+            lbUsers.Width = 200;
+            txtAccount = new TextEdit();
+            txtAccount.Name = "txtAccount";
+            txtUserName = new TextEdit();
+            txtUserName.Name = "txtUserName";
+            txtPassword = new TextEdit();
+            txtPassword.Name = "txtPassword";
+            txtPassword.Properties.PasswordChar = '*';
+            cbRoles = new ComboBox();
+            cbRoles.Name = "cbRoles";
+            cbRoles.DropDownStyle = ComboBoxStyle.DropDownList;
+            cbRoles.Width = 160;
+            btnAddRole = new SimpleButton();
+            btnAddRole.Name = "btnAddRole";
+            btnAddRole.Text = "添加角色";
+            btnAddRole.Click += new EventHandler(btnAddRole_Click);
+            btnRemoveRole = new SimpleButton();
+            btnRemoveRole.Name = "btnRemoveRole";
+            btnRemoveRole.Text = "移除角色";
+            btnRemoveRole.Click += new EventHandler(btnRemoveRole_Click);
+            lbUserRoles = new ListBox();
+            lbUserRoles.Name = "lbUserRoles";
+            lbUserRoles.Dock = DockStyle.Fill;
+            lbUserRoles.DisplayMember = "Name";
+
+            FlowLayoutPanel pnlUser = new FlowLayoutPanel();
+            pnlUser.Dock = DockStyle.Top;
+            pnlUser.Height = 60;
+            pnlUser.Controls.Add(new Label { Text = "帐号：", AutoSize = true });
+            pnlUser.Controls.Add(txtAccount);
+            pnlUser.Controls.Add(new Label { Text = "姓名：", AutoSize = true });
+            pnlUser.Controls.Add(txtUserName);
+            pnlUser.Controls.Add(new Label { Text = "密码（不修改时留空）：", AutoSize = true });
+            pnlUser.Controls.Add(txtPassword);
+            FlowLayoutPanel pnlRole = new FlowLayoutPanel();
+            pnlRole.Dock = DockStyle.Top;
+            pnlRole.Height = 30;
+            pnlRole.Controls.Add(new Label { Text = "角色：", AutoSize = true });
+            pnlRole.Controls.Add(cbRoles);
+            pnlRole.Controls.Add(btnAddRole);
+            pnlRole.Controls.Add(btnRemoveRole);
+            this.Controls.Add(lbUserRoles);
+            this.Controls.Add(pnlRole);
+            this.Controls.Add(pnlUser);
+            this.Controls.Add(lbUsers);
+            this.ClientSize = new System.Drawing.Size(800, 500);
+            this.Name = "frmUser";
+            this.Text = "用户管理";
+            this.Load += new EventHandler(frmUser_Load);
+        }
+
+        private void frmUser_Load(object sender, EventArgs e)
+        {
+            _BLL = new bllUser();
+            _Users = _BLL.GetSummaryData(true);
+            _Roles = new bllPermission().GetRoleData();
+            cbRoles.DisplayMember = tb_MyRole.RoleName;
+            cbRoles.ValueMember = tb_MyRole.RoleID;
+            cbRoles.DataSource = _Roles;
+            lbUsers.DisplayMember = tb_MyUser.Account;
+            lbUsers.DataSource = _Users;
+            lbUsers.SelectedIndexChanged += new EventHandler(lbUsers_SelectedIndexChanged);
+            ShowUser();
+            btnAddRole.Enabled = btnRemoveRole.Enabled = ButtonAuthorized(frmBaseDataForm.ACTION_EDIT);
+            InitButtons();
+        }
+
+        public override void InitButtons()
+        {
+            base.InitButtons();
+            if (ButtonAuthorized(frmBaseDataForm.ACTION_ADD)) AddButton("btnAdd", "新增用户", true, new OnButtonClick(DoAdd));
+            if (ButtonAuthorized(frmBaseDataForm.ACTION_DELETE)) AddButton("btnDelete", "删除用户", false, new OnButtonClick(DoDelete));
+            if (ButtonAuthorized(frmBaseDataForm.ACTION_ADD) || ButtonAuthorized(frmBaseDataForm.ACTION_EDIT))
+                AddButton("btnSave", "保存", true, new OnButtonClick(DoSave));
+        }
+
+        private DataRow CurrentUser
+        {
+            get { return lbUsers.SelectedItem is DataRowView ? (lbUsers.SelectedItem as DataRowView).Row : null; }
+        }
+
+        private void lbUsers_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            ShowUser();
+        }
+
+        /// <summary>
+        /// 显示选中的用户和他在当前帐套中的角色
+        /// </summary>
+        private void ShowUser()
+        {
+            DataRow user = CurrentUser;
+            string account = user == null ? "" : ConvertEx.ToString(user[tb_MyUser.Account]);
+            txtAccount.EditValue = account;
+            txtUserName.EditValue = user == null ? "" : ConvertEx.ToString(user[tb_MyUser.UserName]);
+            txtPassword.EditValue = "";
+            // 帐号是用户的主键，保存过就不能再改
+            txtAccount.Properties.ReadOnly = user != null && user.RowState != DataRowState.Added;
+            DataTable roles = (BridgeFactory.CreateDataDictBridge(typeof(tb_MyUserRoles)) as IBridge_UserRole)
+                .SearchUserRole(account == "" ? "-" : account, "", new DateTime(1900, 1, 1), new DateTime(9999, 12, 31));
+            _UserRoles = new UserRoleDataSource(roles, account, true);
+            RefreshUserRoles();
+        }
+
+        private void RefreshUserRoles()
+        {
+            lbUserRoles.DataSource = null;
+            lbUserRoles.DataSource = _UserRoles;
+            lbUserRoles.DisplayMember = "Name";
+        }
+
+        public void DoAdd(IButtonInfo sender)
+        {
+            DataRow row = _Users.NewRow();
+            row[tb_MyUser.FlagAdmin] = "N";
+            row[tb_MyUser.DataSets] = Loginer.CurrentUser.DBID;
+            row[tb_MyUser.CreationDate] = DateTime.Now;
+            row[tb_MyUser.CreatedBy] = Loginer.CurrentUser.Account;
+            _Users.Rows.Add(row);
+            lbUsers.SelectedIndex = lbUsers.Items.Count - 1;
+            txtAccount.Focus();
+        }
+
+        /// <summary>
+        /// 给当前用户添加选中的角色（在角色编辑窗体中设定过期日期）
+        /// </summary>
+        private void btnAddRole_Click(object sender, EventArgs e)
+        {
+            DataRowView role = cbRoles.SelectedItem as DataRowView;
+            string account = ConvertEx.ToString(txtAccount.EditValue).Trim();
+            if (role == null || account == string.Empty)
+            {
+                Msg.Warning("请先输入帐号并选择角色!");
+                return;
+            }
+            ItemExtend tag = new ItemExtend();
+            tag.Code = ConvertEx.ToString(role[tb_MyRole.RoleID]);
+            tag.Name = ConvertEx.ToString(role[tb_MyRole.RoleName]);
+            UserRoleItem item;
+            if (frmUserRoleEditor.ExecuteAdd(account, tag, out item))
+            {
+                if (_UserRoles.AddToListAndTable(item) < 0) Msg.Warning("用户已有该角色!");
+                RefreshUserRoles();
+            }
+        }
+
+        private void btnRemoveRole_Click(object sender, EventArgs e)
+        {
+            if (lbUserRoles.SelectedItem == null) return;
+            _UserRoles.Remove(lbUserRoles.SelectedItem);
+            RefreshUserRoles();
+        }
+
+        /// <summary>
+        /// 保存用户（输入了密码时按登录的规则加密保存）和他的角色
+        /// </summary>
+        public void DoSave(IButtonInfo sender)
+        {
+            DataRow user = CurrentUser;
+            if (user == null) return;
+            string account = ConvertEx.ToString(txtAccount.EditValue).Trim();
+            if (account == string.Empty)
+            {
+                Msg.Warning("帐号不能为空!");
+                txtAccount.Focus();
+                return;
+            }
+            if (user.RowState == DataRowState.Added && _Users.Select(tb_MyUser.Account + "='" + account.Replace("'", "''") + "'").Length > 0)
+            {
+                Msg.Warning("帐号已存在!");
+                return;
+            }
+            string password = ConvertEx.ToString(txtPassword.EditValue);
+            if (user.RowState == DataRowState.Added && password == string.Empty)
+            {
+                Msg.Warning("新用户必须设定密码!");
+                txtPassword.Focus();
+                return;
+            }
+            user[tb_MyUser.Account] = account;
+            user[tb_MyUser.UserName] = ConvertEx.ToString(txtUserName.EditValue);
+            if (password != string.Empty) user[tb_MyUser.Password] = KeyProvider.Default.Encrypt(password);
+            if (user.RowState != DataRowState.Added)
+            {
+                user[tb_MyUser.LastUpdateDate] = DateTime.Now;
+                user[tb_MyUser.LastUpdatedBy] = Loginer.CurrentUser.Account;
+            }
+            // 新用户的帐号在添加角色后才改过时，角色跟随帐号
+            foreach (UserRoleItem item in _UserRoles)
+            {
+                if (item.Account == account) continue;
+                item.Account = account;
+                item.UpdateInnerDataRow();
+            }
+
+            DataTable users = _Users.GetChanges();
+            if (users != null && !_BLL.Update(users))
+            {
+                Msg.Warning("保存失败!");
+                return;
+            }
+            _Users.AcceptChanges();
+            DataTable roles = _UserRoles.GetChanges();
+            if (roles != null) bllBaseDataDict.Update(roles, typeof(tb_MyUserRoles));
+            ShowUser();
+            Msg.ShowInformation("保存成功!");
+        }
+
+        public void DoDelete(IButtonInfo sender)
+        {
+            DataRow user = CurrentUser;
+            if (user == null) return;
+            if (!Msg.AskQuestion("确定要删除当前用户吗?")) return;
+            if (user.RowState != DataRowState.Added)
+            {
+                string account = ConvertEx.ToString(user[tb_MyUser.Account]);
+                IBridge_UserRole userRoles = BridgeFactory.CreateDataDictBridge(typeof(tb_MyUserRoles)) as IBridge_UserRole;
+                foreach (UserRoleItem item in _UserRoles) userRoles.DeleteUserRole(account, item.RoleID);
+                _BLL.Delete(account);
+            }
+            user.Delete();
+            _Users.AcceptChanges();
+            ShowUser();
+        }
+    }
+}
