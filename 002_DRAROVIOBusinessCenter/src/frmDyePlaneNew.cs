@@ -20,7 +20,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.Utils;
 using Control = System.Windows.Forms.Control;
 using static DRAROVIO.BusinessCenter.frmDyePlaneNew;
-using DRAROVIO.Models.ModelsReport;
 using DRAROVIO.ReportFastReport;
 
 namespace DRAROVIO.BusinessCenter

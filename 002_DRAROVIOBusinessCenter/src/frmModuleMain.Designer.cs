@@ -217,6 +217,7 @@ namespace DRAROVIO.BusinessCenter
             this.menuFinance.Name = "menuFinance";
             this.menuFinance.Size = new System.Drawing.Size(180, 22);
             this.menuFinance.Text = "财务收款";
+            this.menuFinance.Click += new System.EventHandler(this.btnFinance_Click);
             // 
             // menuFinanceReport
             // 

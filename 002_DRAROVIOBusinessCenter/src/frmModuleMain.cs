@@ -62,7 +62,7 @@ namespace DRAROVIO.BusinessCenter
             this.menuReportTransferDetail.Tag = new MenuItemTag(MenuType.MenuBarItem, 3, 96);
             this.menuOrder.Tag = new MenuItemTag(MenuType.MenuBarItem, 3, 4223);
             this.menuReportCustomerOrder.Tag = new MenuItemTag(MenuType.MenuBarItem, 3, 96);
-            this.btnPack.Tag = new MenuItemTag(MenuType.MenuBarItem, 3, 96);
+            this.menuPack.Tag = new MenuItemTag(MenuType.MenuBarItem, 3, 96);
         }
         #endregion
 

@@ -1,4 +1,4 @@
-using DRAROVIO.Library; using System.Windows.Forms; using System; using DRAROVIO.Business; using DRAROVIO.Library.CommonClass; using System.Data; using DRAROVIO.Interfaces; using DRAROVIO.CodeGeneratorCore; using DRAROVIO.ReportFastReport;
+using DRAROVIO.Library; using DRAROVIO.Common; using System.Windows.Forms; using System; using DRAROVIO.Business; using DRAROVIO.Library.CommonClass; using System.Data; using DRAROVIO.Interfaces; using DRAROVIO.CodeGeneratorCore; using DRAROVIO.ReportFastReport;
 
 namespace DRAROVIO.BusinessCenter
 {
@@ -31,8 +31,8 @@ namespace DRAROVIO.BusinessCenter
 		{
 			Querycustomer_order query = new Querycustomer_order
 			{
-				Start_order_date = txt_start_order_date.DateTime.ToSqlDateTime(),
-				End_order_date = txt_end_order_date.DateTime.ToSqlDateTime(),
+				Start_order_date = ConvertEx.ToSqlDateTime(txt_start_order_date.DateTime),
+				End_order_date = ConvertEx.ToSqlDateTime(txt_end_order_date.DateTime),
 				f_customer_code = ConvertEx.ToString(txt_f_customer_code.EditValue),
                 f_order_code=txt_f_order_code.Text.ToString()
 

@@ -1,7 +1,9 @@
 using System;
 using System.Data;
+using System.Reflection;
 using DRAROVIO.Common;
 using DRAROVIO.Core;
+using DRAROVIO.Core.CodeGenerator;
 using DRAROVIO.DB;
 using DRAROVIO.Interfaces;
 
@@ -38,7 +40,7 @@ namespace DRAROVIO.DataAccess
         }
 
         /// <summary>
-        /// 保存单据：新单据取得单据号（_UpdateSummaryKeyMode），明细表的单据号字段随主表，所有表在一个事务中保存。
+        /// 保存单据：新单据取得单据号（_UpdateSummaryKeyMode，给主表的单据号字段），明细表的单据号字段随主表，所有表在一个事务中保存。
         /// 子类设置_UserManualControlTrans后自己开始和结束事务。
         /// </summary>
         public virtual SaveResult Update(DataSet data)
@@ -48,13 +50,14 @@ namespace DRAROVIO.DataAccess
             if (!manual) BeginTransaction();
             try
             {
-                string docNo = SetSummaryKey(data.Tables[_SummaryTableName], _SummaryKeyName);
+                string numberName = GetNumberKeyName();
+                string docNo = SetSummaryKey(data.Tables[_SummaryTableName], numberName);
                 foreach (DataTable detail in data.Tables)
                 {
-                    if (detail.TableName == _SummaryTableName || !detail.Columns.Contains(_SummaryKeyName) || docNo == "") continue;
+                    if (detail.TableName == _SummaryTableName || !detail.Columns.Contains(numberName) || docNo == "") continue;
                     foreach (DataRow row in detail.Rows)
-                        if (row.RowState != DataRowState.Deleted && ConvertEx.ToString(row[_SummaryKeyName]) != docNo)
-                            row[_SummaryKeyName] = docNo;
+                        if (row.RowState != DataRowState.Deleted && ConvertEx.ToString(row[numberName]) != docNo)
+                            row[numberName] = docNo;
                 }
                 SaveTables(data, false);
                 if (!manual) CommitTransaction();
@@ -65,6 +68,24 @@ namespace DRAROVIO.DataAccess
                 if (!manual) RollbackTransaction();
                 throw;
             }
+        }
+
+        /// <summary>
+        /// 主表的单据号字段：主表的ORM模型中标为编号（IsNumberKey）的字段，多数单据就是主键；
+        /// 客户订单的主键f_id新增时已有值，单据号在f_order_code（明细表的同名字段是它的外键）。没有标出时为主键
+        /// </summary>
+        private string GetNumberKeyName()
+        {
+            Type model = Type.GetType("DRAROVIO.Models." + _SummaryTableName + ", DRAROVIO.Models");
+            if (model != null)
+            {
+                foreach (FieldInfo field in model.GetFields(BindingFlags.Public | BindingFlags.Static))
+                {
+                    ORM_FieldAttribute attr = (ORM_FieldAttribute)Attribute.GetCustomAttribute(field, typeof(ORM_FieldAttribute));
+                    if (attr != null && attr.IsNumberKey) return Convert.ToString(field.GetValue(null));
+                }
+            }
+            return _SummaryKeyName;
         }
 
         /// <summary>
