@@ -22,7 +22,17 @@ namespace DRAROVIO.Library
             this.Text = "模块主窗体";
             this.ControlBox = false;
             this.WindowState = FormWindowState.Maximized;
+            this.FormClosing += new FormClosingEventHandler(this.frmModuleContainer_FormClosing);
             this.ResumeLayout(false);
+        }
+
+        /// <summary>
+        /// 模块容器随主窗体关闭，不能单独关闭
+        /// </summary>
+        private void frmModuleContainer_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (e.CloseReason == CloseReason.UserClosing && this.MdiParent != null && !this.MdiParent.Disposing)
+                e.Cancel = true;
         }
 
         private FlowLayoutPanel _ShortcutPanel;
