@@ -38,6 +38,28 @@ namespace DRAROVIO.BusinessCenter
             this.InitializeForm();
         }
 
+        /// <summary>
+        /// 初始化窗体：业务对象、数据列表、审核勾选，配方明细和适用客户两个表格的导航按钮（新增、插入、删除）、
+        /// 染料和客户的查找
+        /// </summary>
+        protected override void InitializeForm()
+        {
+            _BLLInstance = new bllCustomerColor();
+            _BLL = _BLLInstance;
+            _SummaryView = new DevGridView(gvSummary);
+            _DetailGroupControl = pcDetailEditor;
+            base.InitializeForm();
+
+            DataBinderTools.BoundCheckEdit(repM_FlagApp);
+            DetailGridButtons.Add(gcDetail, OnEmbeddedNavigatorButtonClick, "新增", "插入", "删除");
+            DetailGridButtons.Add(gcCustomer, OnEmbeddedNavigatorCustomerButtonClick, "新增", "插入", "删除");
+            gvDetail.CellValueChanged += OnCellValueChanged;
+            repD_DyeName.ButtonClick += repD_DyeName_ButtonClick;
+            repD_DyeName.Validating += repD_DyeName_Validating;
+            repS_CustomerCode.ButtonClick += repS_CustomerCode_ButtonClick;
+            repS_CustomerCode.Validating += repS_CustomerCode_Validating;
+        }
+
         public override bool ButtonAuthorized(int authorityValue)
         {
             // Authority value 32768 is always reported as not authorized here. Every other value

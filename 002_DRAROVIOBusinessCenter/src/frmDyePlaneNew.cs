@@ -56,6 +56,52 @@ namespace DRAROVIO.BusinessCenter
             InitializeForm();
         }
 
+        /// <summary>
+        /// 初始化窗体：业务对象、数据列表、班次的数据源，排缸表格的右键菜单（编辑时排缸、扫码、插入、删除、
+        /// 删除并清除空位；查看时打印、完成、取消；查看随时可用）和表格事件
+        /// </summary>
+        protected override void InitializeForm()
+        {
+            _BLLInstance = new bllDyePlaneNew();
+            _BLL = _BLLInstance;
+            _SummaryView = new DevGridView(gvSummary);
+            _DetailGroupControl = pcDetailEditor;
+
+            gridViewOption = new GridViewAddPopupMenuOption(gvDetail);
+            gridViewOption.addMenu(0, "menu_View", "查看");
+            gridViewOption.addMenu(1, "menu_SetData", "排缸");
+            gridViewOption.addMenu(1, "menu_SetScanData", "扫码排缸");
+            gridViewOption.addMenu(1, "menu_InsertData", "插入排缸");
+            gridViewOption.addMenu(1, "menu_Delete", "删除排缸");
+            gridViewOption.addMenu(1, "menu_DeleteClear", "删除并清除空位");
+            gridViewOption.addMenu(2, "menu_Print", "打印");
+            gridViewOption.addMenu(2, "menu_Complete", "完成");
+            gridViewOption.addMenu(2, "menu_Cancel", "取消");
+            gridViewOption.OnMenuItemClick += Option_OnMenuItemClick;
+            base.InitializeForm();
+
+            DataBinderTools.BoundWorkType(repM_WorkType);
+            DataBinderTools.BoundWorkType(txtWorkType);
+            DataBinderTools.BoundCheckEdit(repM_FlagApp);
+            DetailGridButtons.Add(gcDetail, OnEmbeddedNavigatorButtonClick, "新增", "插入", "删除");
+            gvDetail.CellValueChanged += OnCellValueChanged;
+            gvDetail.KeyDown += gvDetail_KeyDown;
+        }
+
+        /// <summary>
+        /// 审核在保存时自动进行（本窗体对审核的权限值返回否，基类不建审核按钮）：
+        /// 有审核权限时仍建审核和反审核按钮，由数据列表的当前单据启用
+        /// </summary>
+        public override void InitButtons()
+        {
+            base.InitButtons();
+            if (base.ButtonAuthorized(ACTION_APPROVAL))
+            {
+                AddButton("btnApproval", "审核", true, new OnButtonClick(DoApproval));
+                AddButton("btnUnApproval", "反审核", false, new OnButtonClick(DoApprovalUndo));
+            }
+        }
+
         private void InitData(DataTable dataSource)
         {
             // The grid always shows at least 24 slot rows, so an empty vat still has cells to

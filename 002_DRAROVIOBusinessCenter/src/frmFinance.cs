@@ -37,6 +37,22 @@ namespace DRAROVIO.BusinessCenter
         }
 
         /// <summary>
+        /// 初始化窗体：业务对象、数据列表、审核勾选，明细表格的导航按钮（新增、插入、删除）和单价的修改
+        /// </summary>
+        protected override void InitializeForm()
+        {
+            _BLLInstance = new bllFinance();
+            _BLL = _BLLInstance;
+            _SummaryView = new DevGridView(gvSummary);
+            _DetailGroupControl = pcDetailEditor;
+            base.InitializeForm();
+
+            DataBinderTools.BoundCheckEdit(repM_FlagApp);
+            DetailGridButtons.Add(gcDetail, OnEmbeddedNavigatorButtonClick, "新增", "插入", "删除");
+            gvDetail.CellValueChanged += OnCellValueChanged;
+        }
+
+        /// <summary>
         /// 外部选择数据类，返回结果后的回调方法，绑定至当前编辑器
         /// </summary>
         /// <param name="data">选择返回的数据</param>

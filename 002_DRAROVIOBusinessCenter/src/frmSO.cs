@@ -44,6 +44,28 @@ namespace DRAROVIO.BusinessCenter
         {
             InitializeForm();
         }
+
+        /// <summary>
+        /// 初始化窗体：业务对象、数据列表、状态和勾选的数据源，明细表格的导航按钮
+        /// （新增、插入、删除、从库存选）和编辑事件，车牌号的查找
+        /// </summary>
+        protected override void InitializeForm()
+        {
+            _BLLInstance = new bllSO();
+            _BLL = _BLLInstance;
+            _SummaryView = new DevGridView(gvSummary);
+            _DetailGroupControl = pcDetailEditor;
+            base.InitializeForm();
+
+            DataBinderTools.BoundSOStatus(repM_Status);
+            DataBinderTools.BoundSOStatus(txtStatus.Properties);
+            DataBinderTools.BoundCheckEdit(repM_FlagApp);
+            DetailGridButtons.Add(gcDetail, OnEmbeddedNavigatorButtonClick, "新增", "插入", "删除", "库存");
+            gvDetail.CellValueChanged += OnCellValueChanged;
+            gvDetail.KeyDown += gvDetail_KeyDown;
+            txtCarNo.ButtonClick += txtCarNo_ButtonClick;
+            txtCarNo.Validating += txtCarNo_Validating;
+        }
         #endregion
 
         #region 编辑表单公共事件

@@ -36,6 +36,27 @@ namespace DRAROVIO.BusinessCenter
             this.InitializeForm();
         }
 
+        /// <summary>
+        /// 初始化窗体：业务对象、数据列表，明细表格的导航按钮（新增、插入、删除）、重量的修改，
+        /// 明细中规格、色号的查找和拆包
+        /// </summary>
+        protected override void InitializeForm()
+        {
+            _BLLInstance = new bllcustomer_order();
+            _BLL = _BLLInstance;
+            _SummaryView = new DevGridView(gvSummary);
+            _DetailGroupControl = pcDetailEditor;
+            base.InitializeForm();
+
+            DetailGridButtons.Add(gcDetail, OnEmbeddedNavigatorButtonClick, "新增", "插入", "删除");
+            gvDetail.CellValueChanged += OnCellValueChanged;
+            btnUnpack.ButtonClick += btnUnpack_ButtonClick;
+            btnColorIds.ButtonClick += btnColorIds_ButtonClick;
+            btnColorIds.Validating += btnColorIds_Validating;
+            btnWoolSpec.ButtonClick += btnWoolSpec_ButtonClick;
+            btnWoolSpec.Validating += btnWoolSpec_Validating;
+        }
+
         private void btnUnpack_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
             DataRow sourceRow = gvDetail.GetDataRow(gvDetail.FocusedRowHandle);
