@@ -126,7 +126,7 @@ namespace DRAROVIO.Library
                 Msg.Warning("保存失败！");
         }
 
-        private void AfterSaved(string generatedKey)
+        protected void AfterSaved(string generatedKey)
         {
             DataRow row = _BLL.DataBinderRow;
             if (IsAddMode && !string.IsNullOrEmpty(generatedKey) && row.Table.Columns.Contains(_BLL.KeyFieldName))

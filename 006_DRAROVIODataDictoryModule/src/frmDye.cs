@@ -1,0 +1,101 @@
+using System;
+using System.Data;
+using DRAROVIO.Business;
+using DRAROVIO.Common;
+using DRAROVIO.Core;
+using DRAROVIO.Library;
+using DRAROVIO.Library.CommonClass;
+
+namespace DRAROVIO.DataDictoryModule
+{
+    /// <summary>
+    /// 染料管理（dt_Dye）
+    /// </summary>
+    public partial class frmDye : frmBaseDataDictionary
+    {
+        private bllDye _BLLInstance;
+
+        public frmDye()
+        {
+            InitializeComponent();
+        }
+
+        private void frmDye_Load(object sender, EventArgs e)
+        {
+            this.InitializeForm();
+        }
+
+        protected override void InitializeForm()
+        {
+            _SummaryView = new DevGridView(gvSummary);
+            _DetailGroupControl = pcDetailEditor;
+            _BLL = new bllDye();
+            _BLLInstance = _BLL as bllDye;
+
+            base.InitializeForm();
+        }
+
+        protected override void DoBindingSummaryEditor(DataTable summary)
+        {
+            this.DoBindingEditorPanel(pcDetailEditor, summary);
+        }
+
+        public override void DoAdd(IButtonInfo sender)
+        {
+            base.DoAdd(sender);
+            // The data layer numbers a new record whose key starts with "*"; a code typed over it is kept.
+            if (IsAddMode) this.SetEditorBindingValue(txtDocNo, "*自动生成*", true);
+        }
+
+        /// <summary>
+        /// 保存后取回生成的编号
+        /// </summary>
+        public override void DoSave(IButtonInfo sender)
+        {
+            this.DoSaveEx(sender);
+        }
+
+        /// <summary>
+        /// 按查询内容模糊查询
+        /// </summary>
+        public override void DoSearch(IButtonInfo sender)
+        {
+            this.DoBindingSummaryGrid(_BLLInstance.FuzzySearch(ConvertEx.ToString(txtContent.EditValue).Trim()));
+            this.ShowSummaryPage(true);
+        }
+
+        protected override bool ValidatingData()
+        {
+            string key = ConvertEx.ToString(txtDocNo.EditValue).Trim();
+            if (key == string.Empty)
+            {
+                Msg.Warning("染料编号不能为空!");
+                txtDocNo.Focus();
+                return false;
+            }
+
+            if (IsAddMode && !key.StartsWith("*") && _BLL.CheckNoExists(key))
+            {
+                Msg.Warning("染料编号已存在，不能重复添加!");
+                txtDocNo.Focus();
+                return false;
+            }
+
+            if (ConvertEx.ToString(txtDyeName.EditValue).Trim() == string.Empty)
+            {
+                Msg.Warning("染料名称不能为空!");
+                txtDyeName.Focus();
+                return false;
+            }
+
+            return true;
+        }
+
+        protected override void ButtonStateChanged(UpdateType currentState)
+        {
+            base.ButtonStateChanged(currentState);
+            // The number is the record's key: it can only be given when adding.
+            txtDocNo.Properties.ReadOnly = currentState != UpdateType.Add;
+        }
+    }
+}
