@@ -130,6 +130,17 @@ namespace DRAROVIO.Library
         {
             base.OnActivated(e);
             if (this.MdiParent != null) RegisterButtons();
+            SetShortCutButton(true);
+        }
+
+        /// <summary>
+        /// 主窗体的“设为常用”按钮：从菜单打开的子窗体激活时可用，关闭时不可用
+        /// </summary>
+        private void SetShortCutButton(bool enabled)
+        {
+            Entry.frmMain main = this.MdiParent as Entry.frmMain;
+            DevExpress.XtraBars.BarItem button = main == null ? null : main.GetToolBarButton("ribbon_btnShortCut") as DevExpress.XtraBars.BarItem;
+            if (button != null) button.Enabled = enabled && !string.IsNullOrEmpty(this.MenuName);
         }
 
         /// <summary>
@@ -138,6 +149,7 @@ namespace DRAROVIO.Library
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
             if (this.MdiParent != null) this.ToolbarRegister.RegisteButton(new ArrayList());
+            SetShortCutButton(false);
             base.OnFormClosed(e);
         }
 
