@@ -135,8 +135,17 @@ namespace DRAROVIO.SystemModule
             txtPassword.EditValue = "";
             // 帐号是用户的主键，保存过就不能再改
             txtAccount.Properties.ReadOnly = user != null && user.RowState != DataRowState.Added;
-            DataTable roles = (BridgeFactory.CreateDataDictBridge(typeof(tb_MyUserRoles)) as IBridge_UserRole)
-                .SearchUserRole(account == "" ? "-" : account, "", new DateTime(1900, 1, 1), new DateTime(9999, 12, 31));
+            // 用户在当前帐套的全部角色（包括没有过期日期的），显示角色名称
+            DataTable all = BridgeFactory.CreateDataDictBridge(typeof(tb_MyUserRoles)).GetSummaryData();
+            DataTable roles = all.Clone();
+            foreach (DataRow row in all.Rows)
+            {
+                if (ConvertEx.ToString(row[tb_MyUserRoles.Account]) != account || ConvertEx.ToString(row[tb_MyUserRoles.DataSetID]) != Loginer.CurrentUser.DBID) continue;
+                DataRow[] role = _Roles.Select(tb_MyRole.RoleID + "='" + ConvertEx.ToString(row[tb_MyUserRoles.RoleID]).Replace("'", "''") + "'");
+                if (role.Length > 0) row[tb_MyUserRoles.RoleName] = role[0][tb_MyRole.RoleName];
+                roles.ImportRow(row);
+            }
+            roles.AcceptChanges();
             _UserRoles = new UserRoleDataSource(roles, account, true);
             RefreshUserRoles();
         }
@@ -232,15 +241,17 @@ namespace DRAROVIO.SystemModule
                 item.UpdateInnerDataRow();
             }
 
+            // 两个表的修改都先取出：接受用户表的修改会重新选择用户，重新读取角色
             DataTable users = _Users.GetChanges();
+            DataTable roles = _UserRoles.GetChanges();
             if (users != null && !_BLL.Update(users))
             {
                 Msg.Warning("保存失败!");
                 return;
             }
-            _Users.AcceptChanges();
-            DataTable roles = _UserRoles.GetChanges();
             if (roles != null) bllBaseDataDict.Update(roles, typeof(tb_MyUserRoles));
+            _Users.AcceptChanges();
+            lbUsers.SelectedIndex = _Users.Rows.IndexOf(user);
             ShowUser();
             Msg.ShowInformation("保存成功!");
         }
