@@ -50,10 +50,13 @@ namespace DRAROVIO.Business
             {
                 base.CreateDataBinder(null);
                 _CurrentCustomerData = new DataSet();
-                // The new set holds the blank customer binder plus an empty wool table.
+                // The new set holds the blank customer binder plus an empty wool table. Both come
+                // from queries and still belong to their result sets, which they leave first.
+                if (_DataBinder.DataSet != null) _DataBinder.DataSet.Tables.Remove(_DataBinder);
                 _CurrentCustomerData.Tables.Add(_DataBinder);
 
                 wooldt = this.CreateCustomerWoolTable();
+                if (wooldt.DataSet != null) wooldt.DataSet.Tables.Remove(wooldt);
                 _CurrentCustomerData.Tables.Add(wooldt);
             }
             else
