@@ -16,10 +16,17 @@ using Xunit;
 namespace DRAROVIO.Tests.Reports
 {
     /// <summary>
+    /// The test's timers close the modal forms that open, so it runs apart from the other form tests.
+    /// </summary>
+    [CollectionDefinition("Reports", DisableParallelization = true)]
+    public class ReportsCollection { }
+
+    /// <summary>
     /// The delivery-note print form (frmReportSO) as the sales form opens it, on a delivery note saved
     /// through bllSO: the layout Reports\rptSO.frx filled from usp_Rpt_SO and printed, which here
     /// writes the PDF.
     /// </summary>
+    [Collection("Reports")]
     public class ReportTests
     {
         /// <summary>
