@@ -79,7 +79,6 @@ namespace DRAROVIO.SystemModule
 
         public void DoSave(IButtonInfo sender)
         {
-            this.Validate();
             if (ConvertEx.ToString(txtCompanyCode.EditValue).Trim() == string.Empty)
             {
                 Msg.Warning("公司编号不能为空!");
