@@ -106,6 +106,15 @@ namespace DRAROVIO.SystemModule
             }
         }
 
+        public override void DoEdit(IButtonInfo sender)
+        {
+            base.DoEdit(sender);
+
+            //修改时直接从列表进入，同查看一样解析编码规则，设置对应的控件显示和预览
+            this.DoShowConfigItem();
+            this.DoPreviewCode();
+        }
+
         public override void DoSave(IButtonInfo sender)
         {
             base.DoSave(sender);

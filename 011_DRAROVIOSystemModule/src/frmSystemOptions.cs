@@ -33,6 +33,12 @@ namespace DRAROVIO.SystemModule
             this.Load += new EventHandler(frmSystemOptions_Load);
         }
 
+        private static readonly System.Collections.Generic.Dictionary<string, string> Captions = new System.Collections.Generic.Dictionary<string, string>
+        {
+            { "ParamType", "参数类型" }, { "ParamCode", "参数编码" }, { "ParamName", "参数名称" }, { "ParamDataType", "参数数据类型" },
+            { "ParamValue", "参数值" }, { "ParamList", "参数列表" }, { "Description", "参数说明" }
+        };
+
         private IBridge_DataDict Bridge
         {
             get { return BridgeFactory.CreateDataDictBridge(typeof(sys_SystemSettings)); }
@@ -46,6 +52,7 @@ namespace DRAROVIO.SystemModule
             {
                 col.ReadOnly = col.DataPropertyName != sys_SystemSettings.ParamValue || !ButtonAuthorized(frmBaseDataForm.ACTION_EDIT);
                 col.Visible = col.DataPropertyName != sys_SystemSettings.isid && col.DataPropertyName != sys_SystemSettings.RowID;
+                if (Captions.ContainsKey(col.DataPropertyName)) col.HeaderText = Captions[col.DataPropertyName];
             }
             InitButtons();
         }

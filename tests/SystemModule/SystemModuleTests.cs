@@ -283,9 +283,10 @@ namespace DRAROVIO.Tests.SystemModule
             {
                 GridView summary = Field<GridView>(form, "gvSummary");
                 summary.FocusedRowHandle = Enumerable.Range(0, summary.RowCount).Single(i => ConvertEx.ToString(summary.GetRowCellValue(i, sys_DocNoRule.DocCode)) == "IA");
+                // Edited straight from the list: the items show the stored rule, only two are changed.
                 form.DoEdit(null);
+                Assert.Equal("<月月>", Field<Control>(form, "txxtItem2").Text);
                 Set(form, "txxtItem1", "<年年>");
-                Set(form, "txxtItem2", "<月月>");
                 Set(form, "txxtItem3", "<日日>");
                 Field<CheckEdit>(form, "txtFlagSpilitNo").Checked = true;
                 Assert.Equal("<年年><月月><日日>", Field<BaseEdit>(form, "txtRuleFormat").EditValue);
