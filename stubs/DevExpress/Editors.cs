@@ -3,6 +3,7 @@
 // its value in EditValue; popup editors (combo box, date, look-ups) open a drop-down list, calendar or
 // table under the box. Only the members the program calls; appearance is kept as plain properties.
 using System;
+using System.Reflection;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -520,7 +521,11 @@ namespace DevExpress.XtraEditors
             if (_dropDown == null) return;
             var d = _dropDown;
             _dropDown = null;
-            d.Close();
+            // Mono's Close keeps the keyboard capture Show gave the popup, so the next key press
+            // went to the disposed popup; its internal Dismiss closes the popup and releases it.
+            MethodInfo dismiss = typeof(ToolStripDropDown).GetMethod("Dismiss", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(ToolStripDropDownCloseReason) }, null);
+            if (dismiss != null) dismiss.Invoke(d, new object[] { ToolStripDropDownCloseReason.CloseCalled });
+            else d.Close();
             d.Dispose();
         }
 
@@ -1025,7 +1030,8 @@ namespace DevExpress.XtraEditors
                 if (grid.CurrentCell == null || grid.CurrentCell.RowIndex >= list.Count) return;
                 ClosePopup(RepositoryItemLookUpEditBase.GetField(list[grid.CurrentCell.RowIndex], Properties.ValueMember), true);
             };
-            grid.CellMouseClick += (s, e) => { if (e.RowIndex >= 0) { grid.CurrentCell = grid.Rows[e.RowIndex].Cells[Math.Max(0, e.ColumnIndex)]; accept(); } };
+            // Accepted once the click is done: closing the popup disposes the grid still handling it.
+            grid.CellMouseClick += (s, e) => { if (e.RowIndex >= 0) { grid.CurrentCell = grid.Rows[e.RowIndex].Cells[Math.Max(0, e.ColumnIndex)]; BeginInvoke(accept); } };
             grid.KeyDown += (s, e) =>
             {
                 if (e.KeyCode == Keys.Enter) { accept(); e.Handled = true; }
