@@ -1,0 +1,336 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using DRAROVIO.Business;
+using DRAROVIO.Business.BLL_Permission;
+using DRAROVIO.BusinessCenter;
+using DRAROVIO.Common;
+using DRAROVIO.Core;
+using DRAROVIO.Interfaces;
+using DRAROVIO.Library;
+using DRAROVIO.Library.CommonClass;
+using DRAROVIO.Library.Entry;
+using DRAROVIO.Tests.Business;
+using Xunit;
+
+namespace DRAROVIO.Tests.BusinessCenterDocs
+{
+    /// <summary>
+    /// The tests' timers answer the modal windows that open, so they run apart from other tests.
+    /// </summary>
+    [CollectionDefinition("BusinessCenterDocs", DisableParallelization = true)]
+    public class BusinessCenterDocsCollection { }
+
+    /// <summary>
+    /// The document forms of the business-centre module as a new user works them: logged in as the
+    /// seeded administrator, the form opened by its button on the module's page, a document added
+    /// with two lines through the toolbar and the lines grid, saved (the number comes back), found
+    /// by the search panel and approved; the stock-in is also printed with its barcodes.
+    /// </summary>
+    [Collection("BusinessCenterDocs")]
+    public class BusinessCenterDocsTests
+    {
+        private class NoSplash : IMsg
+        {
+            public void UpdateMessage(string msg) { }
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            for (Type t = owner.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo fi = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (fi != null) return (T)fi.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        private static frmMain Login()
+        {
+            frmMain main = MdiTools.MainForm as frmMain;
+            if (main != null && !main.IsDisposed) return main;
+            Session.LoadSystemDatabase();
+            SystemSecurity.SystemAuthentication.Current = new LoginSystemAuth();
+            Assert.True(frmLogin.DoLogin("admin", "admin", Session.DataSet, new NoSplash()));
+            main = (frmMain)MdiTools.MainForm;
+            main.Show();
+            return main;
+        }
+
+        /// <summary>
+        /// Clicks the button of the business-centre module's page that opens the form.
+        /// </summary>
+        private static T Open<T>(string moduleButton) where T : Form
+        {
+            frmMain main = Login();
+            frmModuleContainer container = main.MdiChildren.OfType<frmModuleContainer>().Single();
+            DevExpress.XtraTab.XtraTabPage page = container.xtraTabControl1.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().Single(p => p.Tag is frmModuleMain);
+            container.xtraTabControl1.SelectedTabPage = page;
+            Field<SimpleButton>(page.Tag, moduleButton).PerformClick();
+            return main.MdiChildren.OfType<T>().Single();
+        }
+
+        private static readonly Action<Form> Yes = f => f.DialogResult = DialogResult.Yes;
+        private static readonly Action<Form> No = f => f.DialogResult = DialogResult.No;
+
+        /// <summary>
+        /// Runs <paramref name="act"/>; each modal window it opens is handled by the next of
+        /// <paramref name="handlers"/> (closed when none is left). Returns the windows' captions.
+        /// </summary>
+        private static List<string> Run(Action act, params Action<Form>[] handlers)
+        {
+            var captions = new List<string>();
+            var seen = new HashSet<Form>();
+            var queue = new Queue<Action<Form>>(handlers);
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && !seen.Contains(f)).ToList())
+                {
+                    seen.Add(f);
+                    captions.Add(f.Text);
+                    // Handled after the tick, so that windows the handler opens are seen too.
+                    Action<Form> handle = queue.Count > 0 ? queue.Dequeue() : (x => x.Close());
+                    f.BeginInvoke((Action)(() => handle(f)));
+                }
+            };
+            timer.Start();
+            try { act(); }
+            finally { timer.Dispose(); }
+            return captions;
+        }
+
+        /// <summary>
+        /// Clicks a button of the form's toolbar.
+        /// </summary>
+        private static List<string> Click(frmBaseBusinessForm form, string button, params Action<Form>[] handlers)
+        {
+            IButtonInfo info = Field<ButtonInfoList>(form, "_buttons").GetButtonByName(button);
+            Assert.True(info != null && info.Enable, button + " is not there or not enabled");
+            return Run(() => ((DevExpress.XtraBars.BarItem)info.Button).PerformClick(), handlers);
+        }
+
+        private static void Type(Form form, string editor, object value)
+        {
+            Field<BaseEdit>(form, editor).EditValue = value;
+        }
+
+        /// <summary>
+        /// Adds, fills and saves a document, finds it by the search panel and approves it; returns
+        /// its number (the document stays for the caller, who deletes it).
+        /// </summary>
+        private static string AddSaveFindApprove(frmBaseBusinessForm form, object[] header, params object[][] lines)
+        {
+            Assert.Empty(Click(form, "btnAdd"));
+            for (int i = 0; i < header.Length; i += 2) Type(form, (string)header[i], header[i + 1]);
+            GridControl gcDetail = Field<GridControl>(form, "gcDetail");
+            GridView gvDetail = Field<GridView>(form, "gvDetail");
+            foreach (object[] line in lines)
+            {
+                gcDetail.EmbeddedNavigator.PerformButtonClick(gcDetail.EmbeddedNavigator.Buttons.CustomButtons[0]);
+                for (int i = 0; i < line.Length; i += 2) gvDetail.SetRowCellValue(gvDetail.FocusedRowHandle, (string)line[i], line[i + 1]);
+            }
+            Assert.Equal(lines.Length, gvDetail.RowCount);
+
+            // Saved without approving now: the number comes back into the form.
+            Assert.Equal(new[] { "确认" }, Click(form, "btnSave", No));
+            string docNo = ConvertEx.ToString(Field<BaseEdit>(form, "txtDocNo").EditValue);
+            Assert.False(docNo == "" || docNo.StartsWith("*"), "no number: " + docNo);
+            Assert.True(form.IsViewMode);
+
+            // Found by the search panel, not yet approved.
+            SimpleButton query = Field<SimpleButton>(form, "btnQuery");
+            Assert.Empty(Run(() => Field<SimpleButton>(form, "btnEmpty").PerformClick()));
+            if (form.GetType().GetField("txt_DocNo", BindingFlags.Instance | BindingFlags.NonPublic) != null)
+                Type(form, "txt_DocNo", docNo);
+            else
+            {
+                Type(form, "txt_FromDocDate", DateTime.Today);
+                Type(form, "txt_EndDocDate", DateTime.Today);
+            }
+            GridView gvSummary = Field<GridView>(form, "gvSummary");
+            Func<DataRow> found = () =>
+            {
+                Assert.Empty(Run(() => query.PerformClick()));
+                for (int h = 0; h < gvSummary.RowCount; h++)
+                {
+                    DataRow row = gvSummary.GetDataRow(h);
+                    if (ConvertEx.ToString(row["DocNo"]) != docNo) continue;
+                    gvSummary.FocusedRowHandle = h;
+                    return row;
+                }
+                return null;
+            };
+            DataRow saved = found();
+            Assert.NotNull(saved);
+            Assert.NotEqual("Y", ConvertEx.ToString(saved["FlagApp"]));
+
+            // Its lines as saved.
+            Assert.Empty(Click(form, "btnView"));
+            Assert.Equal(lines.Length, gvDetail.RowCount);
+
+            Assert.Equal(new[] { "确认" }, Click(form, "btnApproval", Yes));
+            Assert.Equal("Y", ConvertEx.ToString(found()["FlagApp"]));
+            return docNo;
+        }
+
+        private static void Close(frmBaseBusinessForm form, string docNo)
+        {
+            if (docNo != null) Field<bllBaseBusiness>(form, "_BLL").Delete(docNo);
+            form.Close();
+        }
+
+        private static string PdfText(string file)
+        {
+            var start = new System.Diagnostics.ProcessStartInfo("pdftotext", "-enc UTF-8 \"" + file + "\" -")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                StandardOutputEncoding = System.Text.Encoding.UTF8,
+            };
+            using (var process = System.Diagnostics.Process.Start(start))
+            {
+                string text = process.StandardOutput.ReadToEnd();
+                process.WaitForExit();
+                return text;
+            }
+        }
+
+        /// <summary>
+        /// Prints from a report form. Under the test runner Application.StartupPath is the runner's
+        /// folder; the layouts stand beside the test assembly as they stand beside the program.
+        /// </summary>
+        private static Action<Form> PrintReport(string layout)
+        {
+            return f =>
+            {
+                f.GetType().GetField("fileName", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .SetValue(f, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports", layout));
+                ((Button)f.Controls.Find("btnPrint", true)[0]).PerformClick();
+                f.Close();
+            };
+        }
+
+        [Fact]
+        public void StockInIsAddedSavedFoundApprovedAndPrintedWithItsBarcodes()
+        {
+            frmPO form = Open<frmPO>("btnSI");
+            string docNo = null;
+            try
+            {
+                docNo = AddSaveFindApprove(form, new object[] { "txtCustomerCode", "C914" },
+                    new object[] { "WoolSpec", "W14-1", "WT", 10m, "Price", 2m },
+                    new object[] { "WoolSpec", "W14-2", "WT", 5m, "Price", 4m });
+                // The header totals come from the lines.
+                DataRow head = Field<bllBaseBusiness>(form, "_BLL").DataBindRow;
+                Assert.Equal(15m, ConvertEx.ToDecimal(head["TotalWT"]));
+                Assert.Equal(40m, ConvertEx.ToDecimal(head["TotalAmount"]));
+
+                string dir = Path.Combine(Path.GetTempPath(), "FastReport.StandIn");
+                File.Delete(Path.Combine(dir, "rptPO.pdf"));
+                File.Delete(Path.Combine(dir, "rptBarcode.pdf"));
+                Assert.Single(Click(form, "btnPrint", PrintReport("rptPO.frx")));
+                Assert.Contains(docNo, PdfText(Path.Combine(dir, "rptPO.pdf")));
+                Assert.Single(Click(form, "btnBarcode", PrintReport("rptBarcode.frx")));
+                string labels = PdfText(Path.Combine(dir, "rptBarcode.pdf"));
+                Assert.Contains("W14-1", labels);
+                Assert.Contains("W14-2", labels);
+            }
+            finally { Close(form, docNo); }
+        }
+
+        [Fact]
+        public void TransferIsAddedSavedFoundAndApproved()
+        {
+            frmTransfer form = Open<frmTransfer>("btnTransfer");
+            string docNo = null;
+            try
+            {
+                docNo = AddSaveFindApprove(form, new object[] { "txtCustomerCodeO", "C914", "txtCustomerCodeI", "C915" },
+                    new object[] { "WoolSpec", "W14-1", "WT", 3m },
+                    new object[] { "WoolSpec", "W14-2", "WT", 1m });
+            }
+            finally { Close(form, docNo); }
+        }
+
+        [Fact]
+        public void ReturnIsAddedSavedFoundAndApproved()
+        {
+            frmReturnBack form = Open<frmReturnBack>("btnReturnBack");
+            string docNo = null;
+            try
+            {
+                docNo = AddSaveFindApprove(form, new object[] { "txtCustomerCode", "C914" },
+                    new object[] { "VatID", "1#", "WoolSpec", "W14-1", "WT", 2m },
+                    new object[] { "VatID", "2#", "WoolSpec", "W14-2", "WT", 1.5m });
+                Assert.Equal(3.5m, ConvertEx.ToDecimal(Field<bllBaseBusiness>(form, "_BLL").DataBindRow["TotalWT"]));
+            }
+            finally { Close(form, docNo); }
+        }
+
+        [Fact]
+        public void DyeStockInIsAddedSavedFoundAndApproved()
+        {
+            frmDyeSI form = Open<frmDyeSI>("btnDyeSI");
+            string docNo = null;
+            try
+            {
+                docNo = AddSaveFindApprove(form, new object[0],
+                    new object[] { "DyeName", "D14-RED", "Qty", 4m, "Price", 2.5m },
+                    new object[] { "DyeName", "D14-BLUE", "Qty", 1m, "Price", 3m });
+                DataTable lines = Field<bllBaseBusiness>(form, "_BLL").CurrentBusiness.Tables["tb_DyeSIs"];
+                Assert.Equal(13m, ConvertEx.ToDecimal(lines.Compute("SUM(Amount)", "")));
+            }
+            finally { Close(form, docNo); }
+        }
+
+        [Fact]
+        public void StockTakeOfGoodsIsAddedSavedFoundAndApproved()
+        {
+            frmInventory form = Open<frmInventory>("btnInventory");
+            string docNo = null;
+            try
+            {
+                docNo = AddSaveFindApprove(form, new object[] { "txtCustomerCode", "C914" },
+                    new object[] { "VatID", "1#", "WoolSpec", "W14-1", "WT", 6m },
+                    new object[] { "VatID", "2#", "WoolSpec", "W14-2", "WT", 7m });
+            }
+            finally { Close(form, docNo); }
+        }
+
+        [Fact]
+        public void CustomerStockTakeIsAddedSavedFoundAndApproved()
+        {
+            frmST form = Open<frmST>("btnST");
+            string docNo = null;
+            try
+            {
+                docNo = AddSaveFindApprove(form, new object[0],
+                    new object[] { "CustomerCode", "C914", "WoolSpec", "W14-1", "Qty", 8m },
+                    new object[] { "CustomerCode", "C914", "WoolSpec", "W14-2", "Qty", 9m });
+            }
+            finally { Close(form, docNo); }
+        }
+
+        [Fact]
+        public void OutboundConfirmationIsAddedSavedFoundAndApproved()
+        {
+            frmPlaneSI form = Open<frmPlaneSI>("btnPlaneSI");
+            string docNo = null;
+            try
+            {
+                docNo = AddSaveFindApprove(form, new object[] { "txtRefPlaneID", "PL-14" },
+                    new object[] { "CustomerCode", "C914", "VatName", "1#", "WoolSpec", "W14-1", "WT", 20m },
+                    new object[] { "CustomerCode", "C915", "VatName", "2#", "WoolSpec", "W14-2", "WT", 18m });
+            }
+            finally { Close(form, docNo); }
+        }
+    }
+}
