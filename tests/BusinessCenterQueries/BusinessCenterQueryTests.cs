@@ -9,11 +9,16 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DRAROVIO.Business;
+using DRAROVIO.Business.BLL_Permission;
 using DRAROVIO.BusinessCenter;
 using DRAROVIO.Common;
+using DRAROVIO.Core;
 using DRAROVIO.DB;
 using DRAROVIO.DataAccess;
 using DRAROVIO.Interfaces;
+using DRAROVIO.Library;
+using DRAROVIO.Library.CommonClass;
+using DRAROVIO.Library.Entry;
 using DRAROVIO.Models;
 using DRAROVIO.ReportFastReport;
 using DRAROVIO.Tests.Business;
@@ -25,8 +30,8 @@ namespace DRAROVIO.Tests.BusinessCenterQueries
     public class BusinessCenterQueriesCollection { }
 
     /// <summary>
-    /// The BusinessCenter module's query and report forms, each opened as its menu opens it (a new
-    /// form, shown), on documents saved through their bll: a filter that matches shows the saved
+    /// The BusinessCenter module's query and report forms, each opened with its button on the
+    /// module's page after the program's login, on documents saved through their bll: a filter that matches shows the saved
     /// rows, one that matches nothing an empty grid. Each run works on a wool spec of its own.
     /// Run apart from the other tests: forms and the label preview's modal window.
     /// </summary>
@@ -59,15 +64,38 @@ namespace DRAROVIO.Tests.BusinessCenterQueries
             return rows;
         }
 
-        /// <summary>Opens the form and works it; disposed unclosed, since closing validates the
-        /// customer editors against dt_Customer (the test customers are not there).</summary>
-        static void Check<TForm>(Action<TForm> work) where TForm : Form, new()
+        class NoSplash : IMsg
         {
-            Session.Start();
-            using (TForm form = new TForm())
+            public void UpdateMessage(string msg) { }
+        }
+
+        /// <summary>
+        /// Logs in as the program does (the main window is kept for the tests after) and opens the
+        /// form with the button of the business-centre module's page; works it, then empties its
+        /// filters (its 清空 button) and disposes it: leaving a customer editor validates its code
+        /// against dt_Customer, where the test customers are not.
+        /// </summary>
+        static void Check<TForm>(string moduleButton, Action<TForm> work) where TForm : Form
+        {
+            frmMain main = MdiTools.MainForm as frmMain;
+            if (main == null || main.IsDisposed)
             {
-                form.Show();
+                Session.LoadSystemDatabase();
+                SystemSecurity.SystemAuthentication.Current = new LoginSystemAuth();
+                Assert.True(frmLogin.DoLogin("admin", "admin", Session.DataSet, new NoSplash()));
+                main = (frmMain)MdiTools.MainForm;
+                main.Show();
+            }
+            frmModuleContainer container = main.MdiChildren.OfType<frmModuleContainer>().Single();
+            DevExpress.XtraTab.XtraTabPage page = container.xtraTabControl1.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().Single(p => p.Tag is frmModuleMain);
+            container.xtraTabControl1.SelectedTabPage = page;
+            SimpleButton button = Field<SimpleButton>(page.Tag, moduleButton);
+            Assert.True(button.Visible && button.Enabled);
+            button.PerformClick();
+            using (TForm form = main.MdiChildren.OfType<TForm>().Single())
+            {
                 work(form);
+                Field<SimpleButton>(form, "btnEmpty").PerformClick();
             }
         }
 
@@ -121,7 +149,7 @@ namespace DRAROVIO.Tests.BusinessCenterQueries
             });
             try
             {
-                Check<frmFinanceReport>(form =>
+                Check<frmFinanceReport>("btnFinanceReport", form =>
                 {
                     Set(form, "txtCustomerCode", Customer);
                     DataRow row = Single(Query(form), "DocNo", docNo);
@@ -145,7 +173,7 @@ namespace DRAROVIO.Tests.BusinessCenterQueries
             string planeID = SavePlan(plan);
             try
             {
-                Check<frmCustomerNSO>(form =>
+                Check<frmCustomerNSO>("btnCustomerDyeRI", form =>
                 {
                     Set(form, "txtCustomerCode", Customer);
                     DataRow row = Single(Query(form), "PlaneID", planeID);
@@ -167,7 +195,7 @@ namespace DRAROVIO.Tests.BusinessCenterQueries
             string docNo = SaveStockIn(po, true);
             try
             {
-                Check<frmCustomerRI>(form =>
+                Check<frmCustomerRI>("btnCustomerRI", form =>
                 {
                     Assert.Equal(CommonData.Current_Period, Field<TextEdit>(form, "txtPeriod").Text);
                     Set(form, "txtCustomerCode", Customer);
@@ -190,7 +218,7 @@ namespace DRAROVIO.Tests.BusinessCenterQueries
             string docNo = SaveStockIn(po, true);
             try
             {
-                Check<frmGetCustomerRIList>(form =>
+                Check<frmGetCustomerRIList>("btnCustomerRIlist", form =>
                 {
                     Set(form, "txtCustomerCode", Customer);
                     Set(form, "txtWoolSpec", Spec);
@@ -223,7 +251,7 @@ namespace DRAROVIO.Tests.BusinessCenterQueries
                 colors.Rows.Add(dye);
                 Assert.True(plan.UpdateDetailColor(colors));
 
-                Check<frmGetDyePlaneNewColor>(form =>
+                Check<frmGetDyePlaneNewColor>("btnDyeCount", form =>
                 {
                     DataRow row = Single(Query(form), "WoolSpec", Spec);
                     Assert.Equal(Customer, row["CustomerCode"]);
@@ -247,7 +275,7 @@ namespace DRAROVIO.Tests.BusinessCenterQueries
             string docNo = SaveStockIn(po, false);
             try
             {
-                Check<frmReportPODetail>(form =>
+                Check<frmReportPODetail>("btnReportPODetail", form =>
                 {
                     Set(form, "txtCustomerCode", Customer);
                     Set(form, "txtWoolSpec", Spec);
@@ -270,7 +298,7 @@ namespace DRAROVIO.Tests.BusinessCenterQueries
             string docNo = Save(so, b => { b.DataBindRow[tb_SO.CustomerCode] = Customer; Line(b, tb_SODetail.__TableName, tb_SODetail.WoolSpec, Spec, tb_SODetail.WT, 5m); });
             try
             {
-                Check<frmReportSODetai>(form =>
+                Check<frmReportSODetai>("btnReportSODetail", form =>
                 {
                     Set(form, "txtCustomerCode", Customer);
                     Set(form, "txtWoolSpec", Spec);
@@ -298,7 +326,7 @@ namespace DRAROVIO.Tests.BusinessCenterQueries
             });
             try
             {
-                Check<frmReportTransferDetail>(form =>
+                Check<frmReportTransferDetail>("btnReportTransferDetail", form =>
                 {
                     Set(form, "txtCustomerF", Customer);
                     Set(form, "txtCustomerT", OtherCustomer);
@@ -328,7 +356,7 @@ namespace DRAROVIO.Tests.BusinessCenterQueries
             db.ExecuteCommand(insert.Command);
             try
             {
-                Check<frmReportPack>(form =>
+                Check<frmReportPack>("btnPack", form =>
                 {
                     Field<CheckEdit>(form, "chkNoPrint").Checked = true;
                     DataRow row = Single(Query(form), "f_id", Spec);
