@@ -31,8 +31,9 @@ namespace DRAROVIO.Tests.BusinessCenterQueries
 
     /// <summary>
     /// The BusinessCenter module's query and report forms, each opened with its button on the
-    /// module's page after the program's login, on documents saved through their bll: a filter that matches shows the saved
-    /// rows, one that matches nothing an empty grid. Each run works on a wool spec of its own.
+    /// module's page after the program's login, on documents saved through their bll: a filter
+    /// that matches shows the saved rows, one that matches nothing an empty grid. Each run works
+    /// on a wool spec of its own.
     /// Run apart from the other tests: forms and the label preview's modal window.
     /// </summary>
     [Collection("BusinessCenterQueries")]
@@ -94,8 +95,8 @@ namespace DRAROVIO.Tests.BusinessCenterQueries
             button.PerformClick();
             using (TForm form = main.MdiChildren.OfType<TForm>().Single())
             {
-                work(form);
-                Field<SimpleButton>(form, "btnEmpty").PerformClick();
+                try { work(form); }
+                finally { Field<SimpleButton>(form, "btnEmpty").PerformClick(); }
             }
         }
 
