@@ -21,17 +21,12 @@ using Xunit;
 
 namespace DRAROVIO.Tests.DataDictory
 {
-    [CollectionDefinition("DataDictory", DisableParallelization = true)]
-    public class DataDictoryCollection { }
-
     /// <summary>
     /// The base-data forms of module 2, each opened as the module opens it (MdiTools.OpenChildForm
     /// with its menu) on the seeded database and worked through its toolbar methods: two records
     /// added (one numbered by the data layer, one with a typed key), a duplicate and an empty key
     /// refused, one edited, one deleted, the rest found again. Message boxes are answered Yes/OK.
-    /// Run alone, since one test changes the current user's rights for a moment.
     /// </summary>
-    [Collection("DataDictory")]
     public class DataDictoryFormsTests
     {
         private class Case
