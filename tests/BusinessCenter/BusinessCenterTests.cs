@@ -78,24 +78,17 @@ namespace DRAROVIO.Tests.BusinessCenter
         /// </summary>
         private static void Seed()
         {
-            IDatabase db = DatabaseFactory.CreateDatabase(DatabaseType.MySQL, "");
-            db.ConnectionString = TestDb.ConnectionString(DatabaseType.MySQL, "DyeingFactory_Business");
-            Action<string, object[]> exec = (sql, values) =>
-            {
-                CommandHelper cmd = db.CreateCommand(sql);
-                for (int i = 0; i < values.Length; i++)
-                    cmd.AddParam("@p" + i, values[i] is decimal ? DbType.Decimal : DbType.String, values[i], ParameterDirection.Input);
-                db.ExecuteCommand(cmd.Command);
-            };
-            exec("REPLACE INTO dt_Customer (CustomerCode, CustomerName, ZJM, f_id) VALUES (@p0, @p1, @p2, @p3)", new object[] { Customer, "十三号客户", "SSH", "CUST913" });
-            exec("REPLACE INTO dt_customer_wool (f_id, f_customer_code, f_WoolSpec, f_stand_wt) VALUES (@p0, @p1, @p2, @p3)", new object[] { "W913", Customer, Spec, 10m });
-            exec("REPLACE INTO dt_Drivers (DriverNo, DriverName, CardNo, Phone) VALUES (@p0, @p1, @p2, @p3)", new object[] { "DR913", "王师傅", "京A913", "13900000913" });
-            exec("REPLACE INTO dt_Dye (DocNo, DyeName) VALUES (@p0, @p1)", new object[] { "DY913A", "酸性红913" });
-            exec("REPLACE INTO dt_Dye (DocNo, DyeName) VALUES (@p0, @p1)", new object[] { "DY913B", "酸性蓝913" });
-            exec("REPLACE INTO tb_PlaneSI (DocNo, DocDate, FlagApp) VALUES (@p0, NOW(), @p1)", new object[] { "QR913", "Y" });
-            exec("DELETE FROM tb_PlaneSIs WHERE DocNo = @p0", new object[] { "QR913" });
-            exec("INSERT INTO tb_PlaneSIs (DocNo, BatchNo, ContactNo, ProductCode, CustomerCode, VatName, WoolSpec, ColorID, ColorName, WT) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9)",
-                new object[] { "QR913", "B913", "HT913", "W913", Customer, "3#", Spec, "R913", "大红", 500m });
+            Exec("REPLACE INTO dt_Customer (CustomerCode, CustomerName, ZJM, f_id) VALUES (@p0, @p1, @p2, @p3)", Customer, "十三号客户", "SSH", "CUST913");
+            Exec("REPLACE INTO dt_customer_wool (f_id, f_customer_code, f_WoolSpec, f_stand_wt) VALUES (@p0, @p1, @p2, @p3)", "W913", Customer, Spec, 10m);
+            Exec("REPLACE INTO dt_Drivers (DriverNo, DriverName, CardNo, Phone) VALUES (@p0, @p1, @p2, @p3)", "DR913", "王师傅", "京A913", "13900000913");
+            Exec("REPLACE INTO dt_Dye (DocNo, DyeName) VALUES (@p0, @p1)", "DY913A", "酸性红913");
+            Exec("REPLACE INTO dt_Dye (DocNo, DyeName) VALUES (@p0, @p1)", "DY913B", "酸性蓝913");
+            // Lines a stopped run left on the stock are given back.
+            Exec("DELETE FROM tb_SODetail WHERE BatchNo = @p0", "B913");
+            Exec("REPLACE INTO tb_PlaneSI (DocNo, DocDate, FlagApp) VALUES (@p0, NOW(), @p1)", "QR913", "Y");
+            Exec("DELETE FROM tb_PlaneSIs WHERE DocNo = @p0", "QR913");
+            Exec("INSERT INTO tb_PlaneSIs (DocNo, BatchNo, ContactNo, ProductCode, CustomerCode, VatName, WoolSpec, ColorID, ColorName, WT) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9)",
+                "QR913", "B913", "HT913", "W913", Customer, "3#", Spec, "R913", "大红", 500m);
             _Seeded = true;
         }
 
@@ -138,7 +131,8 @@ namespace DRAROVIO.Tests.BusinessCenter
         private static List<string> Run(Action act, params Action<Form>[] handlers)
         {
             var shown = new List<string>();
-            var seen = new HashSet<Form>();
+            // Windows open before (such as the dialog a handler works in) are not this call's.
+            var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             var queue = new Queue<Action<Form>>(handlers);
             Exception failure = null;
             var timer = new Timer { Interval = 50 };
@@ -149,12 +143,15 @@ namespace DRAROVIO.Tests.BusinessCenter
                     seen.Add(f);
                     FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                     shown.Add(text == null ? f.Text : f.Text + ":" + text.GetValue(f));
-                    try
+                    if (queue.Count == 0) { f.Close(); continue; }
+                    // Worked after this tick, so that the dialogs it opens in turn are seen too.
+                    Action<Form> handler = queue.Dequeue();
+                    Form dialog = f;
+                    dialog.BeginInvoke((Action)(() =>
                     {
-                        if (queue.Count > 0) queue.Dequeue()(f);
-                        else f.Close();
-                    }
-                    catch (Exception ex) { failure = failure ?? ex; f.Close(); }
+                        try { handler(dialog); }
+                        catch (Exception ex) { failure = failure ?? ex; dialog.Close(); }
+                    }));
                 }
             };
             timer.Start();
@@ -249,16 +246,80 @@ namespace DRAROVIO.Tests.BusinessCenter
 
         /// <summary>
         /// The report form's 打印 button: the report is printed (to its PDF) and the form closed.
+        /// Under the test runner Application.StartupPath is the runner's folder; the layouts stand
+        /// beside the test assembly as they stand beside the program.
         /// </summary>
-        private static readonly Action<Form> PrintReport = f =>
+        private static Action<Form> PrintReport(string layout)
         {
-            ((SimpleButton)f.Controls.Find("btnPrint", true)[0]).PerformClick();
-            f.Close();
-        };
+            return f =>
+            {
+                f.GetType().GetField("fileName", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .SetValue(f, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports", layout + ".frx"));
+                ((SimpleButton)f.Controls.Find("btnPrint", true)[0]).PerformClick();
+                f.Close();
+            };
+        }
 
         private static string Editor(Form form, string editor)
         {
             return ConvertEx.ToString(Field<BaseEdit>(form, editor).EditValue);
+        }
+
+        /// <summary>
+        /// Clicks the button of a grid cell's editor (a picker), as a user does in the focused row.
+        /// </summary>
+        private static List<string> PressCell(Form form, string view, string column, params Action<Form>[] handlers)
+        {
+            GridView gv = Field<GridView>(form, view);
+            gv.FocusedColumn = Field<DevExpress.XtraGrid.Columns.GridColumn>(form, column);
+            gv.ShowEditor();
+            ButtonEdit editor = (ButtonEdit)gv.ActiveEditor;
+            List<string> shown = Run(() => editor.PerformClick(editor.Properties.Buttons[0]), handlers);
+            // The picker wrote the row; the untouched cell editor is closed without posting its old
+            // value (the grid stand-in would post it over the picked one).
+            gv.HideEditor();
+            return shown;
+        }
+
+        /// <summary>
+        /// Right-clicks a cell of a grid and clicks the item of the row menu with the caption.
+        /// </summary>
+        private static List<string> RowMenu(Form form, string view, int rowHandle, string column, string caption, params Action<Form>[] handlers)
+        {
+            GridView gv = Field<GridView>(form, view);
+            var hit = new DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo();
+            typeof(DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo).GetProperty("HitTest").SetValue(hit, DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitTest.RowCell);
+            typeof(DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo).GetProperty("RowHandle").SetValue(hit, rowHandle);
+            typeof(DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo).GetProperty("Column").SetValue(hit, gv.Columns[column]);
+            var menu = new DevExpress.XtraGrid.Menu.GridViewMenu(gv);
+            var args = new PopupMenuShowingEventArgs(GridMenuType.Row, menu, hit, System.Drawing.Point.Empty);
+            ((MulticastDelegate)typeof(GridView).GetField("PopupMenuShowing", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(gv)).DynamicInvoke(gv, args);
+            var item = menu.Items.Cast<DevExpress.Utils.Menu.DXMenuItem>().FirstOrDefault(i => i.Caption == caption);
+            Assert.True(item != null, caption + " is not in the row menu");
+            return Run(() => item.PerformClick(), handlers);
+        }
+
+        /// <summary>
+        /// The newest printout of the grids (the stand-in writes them as text files).
+        /// </summary>
+        private static string GridPrintout(Action print)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "DRAROVIO-print-13");
+            if (Directory.Exists(dir)) Directory.Delete(dir, true);
+            Environment.SetEnvironmentVariable("DRAROVIO_PRINT_DIR", dir);
+            Environment.SetEnvironmentVariable("DRAROVIO_PRINT_QUIET", "1");
+            print();
+            return File.ReadAllText(Directory.GetFiles(dir).Single());
+        }
+
+        private static void Exec(string sql, params object[] values)
+        {
+            IDatabase db = DatabaseFactory.CreateDatabase(DatabaseType.MySQL, "");
+            db.ConnectionString = TestDb.ConnectionString(DatabaseType.MySQL, "DyeingFactory_Business");
+            CommandHelper cmd = db.CreateCommand(sql);
+            for (int i = 0; i < values.Length; i++)
+                cmd.AddParam("@p" + i, values[i] is decimal ? DbType.Decimal : DbType.String, values[i], ParameterDirection.Input);
+            db.ExecuteCommand(cmd.Command);
         }
 
         #endregion
@@ -309,12 +370,226 @@ namespace DRAROVIO.Tests.BusinessCenter
                 Assert.NotEqual("Y", ConvertEx.ToString(Find(form, "DocNo", docNo, "txt_DocNo", docNo)["FlagApp"]));
 
                 DeletePdf("rptSO");
-                Click(form, "btnPrint", PrintReport);
+                Assert.Single(Click(form, "btnPrint", PrintReport("rptSO")));
                 Assert.Contains(docNo, PdfText("rptSO"));
             }
             finally
             {
                 if (docNo != null) new bllSO().Delete(docNo);
+                form.Close();
+            }
+        }
+        [Fact]
+        public void ColourRecipeIsAddedWithADyePickedSavedFoundApprovedUnapprovedAndPrinted()
+        {
+            frmCustomerColor form = Open<frmCustomerColor>("btnCustomerColor");
+            string colorId = "R913-" + DateTime.Now.ToString("HHmmssfff");
+            string guid = null;
+            try
+            {
+                Assert.Empty(Click(form, "btnAdd"));
+                Assert.Contains("警告:色号不能为空!", Click(form, "btnSave"));
+                Type(form, "txtColorID", colorId);
+                Type(form, "txtColorName", "大红");
+                // A dye picked into the new line (the empty line gives way to it), one typed.
+                Navigate(form, "gcDetail", 0);
+                PressCell(form, "gvDetail", "colD_DyeName", Pick());
+                GridView lines = Field<GridView>(form, "gvDetail");
+                Assert.Equal(1, lines.RowCount);
+                lines.FocusedRowHandle = 0;
+                SetCells(form, "gvDetail", "WT", 1.5m);
+                Navigate(form, "gcDetail", 0);
+                SetCells(form, "gvDetail", "DyeName", "酸性蓝913", "WT", 0.5m);
+                // The customer it is for, picked.
+                Navigate(form, "gcCustomer", 0);
+                PressCell(form, "gvCustomer", "colD_CustomerCode", Pick());
+
+                Assert.Equal(new[] { "提示:保存成功!" }, Click(form, "btnSave"));
+                guid = Editor(form, "txtGUID");
+                Assert.False(guid == "" || guid.StartsWith("*"), guid);
+
+                Assert.NotNull(Find(form, "GUID", guid, "txt_ColorID", colorId));
+                Assert.Empty(Click(form, "btnView"));
+                Assert.Equal(2, lines.RowCount);
+                Assert.Equal(1, Field<GridView>(form, "gvCustomer").RowCount);
+                Assert.Equal(Customer, ConvertEx.ToString(Field<GridView>(form, "gvCustomer").GetRowCellValue(0, "CustomerCode")));
+
+                Click(form, "btnApproval", Yes, Ok);
+                Assert.Equal("Y", ConvertEx.ToString(Find(form, "GUID", guid, "txt_ColorID", colorId)["FlagApp"]));
+                Click(form, "btnUnApproval", Yes, Ok);
+                Assert.NotEqual("Y", ConvertEx.ToString(Find(form, "GUID", guid, "txt_ColorID", colorId)["FlagApp"]));
+
+                Assert.Contains(colorId, GridPrintout(() => Click(form, "btnPrint")));
+            }
+            finally
+            {
+                if (guid != null) new bllCustomerColor().Delete(guid);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void DyePlanIsSetInTwoSlotsSavedApprovedFoundUnapprovedAndPrinted()
+        {
+            frmDyePlaneNew form = Open<frmDyePlaneNew>("btnDyePlane");
+            string planId = null;
+            try
+            {
+                Assert.Empty(Click(form, "btnAdd"));
+                Assert.Contains("警告:班次不能为空!", Click(form, "btnSave"));
+                Type(form, "txtWorkType", "白班");
+                // Slot 1 of vat 1#: the spec picked in the slot dialog; slot 2 typed.
+                RowMenu(form, "gvDetail", 0, "Vat_1#", "排缸", f =>
+                {
+                    var d = (frmDialogPlaneAdd)f;
+                    d.txtCustomerCode.EditValue = Customer;
+                    d.txtCustomerName.EditValue = "十三号客户";
+                    d.txtColorID.EditValue = "R913";
+                    d.txtColorName.EditValue = "大红";
+                    d.txtWT.EditValue = 80m;
+                    d.txtContactNo.EditValue = "HT913-1";
+                    d.txtWoolSpec.PerformClick(d.txtWoolSpec.Properties.Buttons[0]);
+                    Assert.Equal(Spec, ConvertEx.ToString(d.txtWoolSpec.EditValue));
+                    Field<SimpleButton>(f, "btnOk").PerformClick();
+                }, Pick());
+                // More than the vat holds is refused by the slot dialog.
+                Assert.Contains("警告:重量不能超过缸的容量(100公斤)！", RowMenu(form, "gvDetail", 1, "Vat_1#", "排缸", f =>
+                {
+                    var d = (frmDialogPlaneAdd)f;
+                    d.txtCustomerCode.EditValue = Customer;
+                    d.txtColorID.EditValue = "R913";
+                    d.txtWoolSpec.EditValue = Spec;
+                    d.txtWT.EditValue = 120m;
+                    Run(() => Field<SimpleButton>(f, "btnOk").PerformClick());
+                    d.txtWT.EditValue = 60m;
+                    Field<SimpleButton>(f, "btnOk").PerformClick();
+                }));
+                DataTable slots = Field<bllBaseBusiness>(form, "_BLL").CurrentBusiness.Tables["tb_DyePlaneNewDetail"];
+                Assert.Equal(2, slots.Rows.Count);
+
+                // Saved, numbered and approved at once.
+                Assert.Contains("提示:保存成功!", Click(form, "btnSave"));
+                planId = Editor(form, "txtPlaneID");
+                Assert.StartsWith("PL", planId);
+                DataRow found = Find(form, "PlaneID", planId, "txt_PlaneID", planId);
+                Assert.Equal("Y", ConvertEx.ToString(found["FlagApp"]));
+                Assert.Empty(Click(form, "btnView"));
+                Assert.StartsWith("合同编号：HT913-1", ConvertEx.ToString(Field<GridView>(form, "gvDetail").GetRowCellValue(0, "Vat_1#")));
+
+                Click(form, "btnUnApproval", Yes, Ok);
+                Assert.NotEqual("Y", ConvertEx.ToString(Find(form, "PlaneID", planId, "txt_PlaneID", planId)["FlagApp"]));
+
+                DeletePdf("rptDyePlanList");
+                Assert.Single(Click(form, "btnPrint", PrintReport("rptDyePlanList")));
+                Assert.Contains(planId, PdfText("rptDyePlanList"));
+            }
+            finally
+            {
+                if (planId != null) new bllDyePlaneNew().Delete(planId);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void FinanceReceiptTakesADeliveryNoteIsPricedSavedFoundApprovedUnapprovedAndPrinted()
+        {
+            // An approved delivery note of the customer to collect for.
+            string soNo = "S913-F" + DateTime.Now.ToString("HHmmss");
+            Exec("INSERT INTO tb_SO (DocNo, DocDate, CustomerCode, TotalWT, FlagApp, f_id) VALUES (@p0, NOW(), @p1, @p2, 'Y', @p0)", soNo, Customer, 30m);
+            Exec("INSERT INTO tb_SODetail (DocNo, BatchNo, ContactNo, VatID, WoolSpec, ColorID, ColorName, WT, f_id) VALUES (@p0, @p1, 'HT913', '1#', @p2, 'R913', '大红', @p3, @p1)", soNo, soNo + "-1", Spec, 10m);
+            Exec("INSERT INTO tb_SODetail (DocNo, BatchNo, ContactNo, VatID, WoolSpec, ColorID, ColorName, WT, f_id) VALUES (@p0, @p1, 'HT913', '2#', @p2, 'R913', '大红', @p3, @p1)", soNo, soNo + "-2", Spec, 20m);
+
+            // Opened by the module's menu item (the toolbar and the navigation pane run it).
+            frmMain main = Login();
+            frmModuleContainer container = main.MdiChildren.OfType<frmModuleContainer>().Single();
+            Form module = (Form)container.xtraTabControl1.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().Single(p => p.Tag is frmModuleMain).Tag;
+            Field<ToolStripMenuItem>(module, "menuFinance").PerformClick();
+            frmFinance form = main.MdiChildren.OfType<frmFinance>().Single();
+            string docNo = null;
+            try
+            {
+                Assert.Empty(Click(form, "btnAdd"));
+                Assert.Contains("警告:客户编号不能为空!", Click(form, "btnSave"));
+                Type(form, "txtCustomerCode", Customer);
+                Type(form, "txtCustomerName", "十三号客户");
+                // The note's lines picked by its number, priced.
+                Press(form, "btnGetData", Pick(f => ((frmGetSOImportData)f).LoadSO(soNo)));
+                Assert.Equal(2, Field<GridView>(form, "gvDetail").RowCount);
+                Type(form, "txtPrice", 12m);
+                Press(form, "btnCompute");
+                Assert.Equal(360m, ConvertEx.ToDecimal(Field<bllBaseBusiness>(form, "_BLL").DataBindRow["TotalAmount"]));
+
+                List<string> saved = Click(form, "btnSave", No);
+                docNo = Editor(form, "txtDocNo");
+                Assert.True(saved.Count == 1 && docNo.StartsWith("A913"), docNo + " " + string.Join(" | ", saved));
+
+                Assert.NotNull(Find(form, "DocNo", docNo, "txt_DocNo", docNo));
+                Click(form, "btnApproval", Yes, Ok);
+                Assert.Equal("Y", ConvertEx.ToString(Find(form, "DocNo", docNo, "txt_DocNo", docNo)["FlagApp"]));
+                Click(form, "btnUnApproval", Yes, Ok);
+                Assert.NotEqual("Y", ConvertEx.ToString(Find(form, "DocNo", docNo, "txt_DocNo", docNo)["FlagApp"]));
+
+                DeletePdf("rptFinance");
+                Assert.Single(Click(form, "btnPrint", PrintReport("rptFinance")));
+                Assert.Contains(docNo, PdfText("rptFinance"));
+            }
+            finally
+            {
+                if (docNo != null) new bllFinance().Delete(docNo);
+                Exec("DELETE FROM tb_SODetail WHERE DocNo = @p0", soNo);
+                Exec("DELETE FROM tb_SO WHERE DocNo = @p0", soNo);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void CustomerOrderIsAddedSplitSavedWithItsNumberFoundApprovedUnapprovedAndPrinted()
+        {
+            frmcustomer_order form = Open<frmcustomer_order>("btnOrder");
+            string orderId = null;
+            try
+            {
+                Assert.Empty(Click(form, "btnAdd"));
+                Assert.Contains("警告:客户信息不能为空!", Click(form, "btnSave"));
+                Type(form, "txtf_customer_code", Customer);
+                Type(form, "txtCustomerName", "十三号客户");
+                // A line whose spec is picked: its pieces follow from the weight and the spec's standard weight.
+                Navigate(form, "gcDetail", 0);
+                PressCell(form, "gvDetail", "colD_f_WoolSpec", Pick());
+                SetCells(form, "gvDetail", "f_wt", 25m);
+                GridView lines = Field<GridView>(form, "gvDetail");
+                Assert.Equal(3m, ConvertEx.ToDecimal(lines.GetRowCellValue(0, "f_qty")));
+                Navigate(form, "gcDetail", 0);
+                SetCells(form, "gvDetail", "f_product_id", "W913", "f_WoolSpec", Spec, "f_related_wt", 10m, "f_wt", 40m);
+                // The second line split in two batches.
+                PressCell(form, "gvDetail", "colUnpack", Pick());
+                Assert.Equal(3, lines.RowCount);
+                Assert.Equal(20m, ConvertEx.ToDecimal(lines.GetRowCellValue(1, "f_wt")));
+                Assert.Equal(20m, ConvertEx.ToDecimal(lines.GetRowCellValue(2, "f_wt")));
+
+                Assert.Equal(new[] { "提示:保存成功!" }, Click(form, "btnSave"));
+                string orderCode = Editor(form, "txtf_order_code");
+                Assert.StartsWith("OD", orderCode);
+                orderId = ConvertEx.ToString(Field<bllBaseBusiness>(form, "_BLL").DataBindRow["f_id"]);
+
+                // Stored: three lines, each its own, all of the order and carrying its number.
+                DataTable saved = new bllcustomer_order().GetDataByKey(orderId, false).Tables["tb_customer_order_detail"];
+                Assert.Equal(3, saved.Rows.Count);
+                Assert.Equal(3, saved.AsEnumerable().Select(r => ConvertEx.ToString(r["f_id"])).Distinct().Count());
+                Assert.All(saved.AsEnumerable(), r => Assert.Equal(orderId, ConvertEx.ToString(r["f_order_id"])));
+                Assert.All(saved.AsEnumerable(), r => Assert.Equal(orderCode, ConvertEx.ToString(r["f_order_code"])));
+
+                Assert.NotNull(Find(form, "f_order_code", orderCode, "txt_f_order_code", orderCode));
+                Click(form, "btnApproval", Yes, Ok);
+                Assert.Equal("Y", ConvertEx.ToString(Find(form, "f_order_code", orderCode, "txt_f_order_code", orderCode)["FlagApp"]));
+                Click(form, "btnUnApproval", Yes, Ok);
+                Assert.NotEqual("Y", ConvertEx.ToString(Find(form, "f_order_code", orderCode, "txt_f_order_code", orderCode)["FlagApp"]));
+
+                Assert.Contains(orderCode, GridPrintout(() => Click(form, "btnPrint")));
+            }
+            finally
+            {
+                if (orderId != null) new bllcustomer_order().Delete(orderId);
                 form.Close();
             }
         }
