@@ -213,7 +213,9 @@ namespace DevExpress.XtraEditors.Controls
         internal event EventHandler Changed;
         public EditorButton this[int index] { get { return (EditorButton)List[index]; } }
         public int Add(EditorButton button) { return List.Add(button); }
-        public void AddRange(EditorButton[] buttons) { foreach (EditorButton b in buttons) List.Add(b); }
+        // Designer code lists the editor's buttons with AddRange: they replace the default button.
+        internal bool HoldsDefault;
+        public void AddRange(EditorButton[] buttons) { if (HoldsDefault) List.Clear(); HoldsDefault = false; foreach (EditorButton b in buttons) List.Add(b); }
         public void Insert(int index, EditorButton button) { List.Insert(index, button); }
         public void Remove(EditorButton button) { List.Remove(button); }
         public int IndexOf(EditorButton button) { return List.IndexOf(button); }
@@ -432,6 +434,7 @@ namespace DevExpress.XtraEditors.Repository
         {
             _buttons.Changed += (s, e) => OnPropertiesChanged();
             AddDefaultButtons();
+            _buttons.HoldsDefault = true;
         }
         protected virtual void AddDefaultButtons() { _buttons.Add(new EditorButton()); }
         public EditorButtonCollection Buttons { get { return _buttons; } }
