@@ -27,12 +27,6 @@ namespace DRAROVIO.Library
             get { return _BLL == null ? null : _BLL.KeyFieldName; }
         }
 
-        protected override void InitializeForm()
-        {
-            if (_BLL == null) _BLL = GetFormBLL<bllBaseBusiness>();
-            base.InitializeForm();
-        }
-
         /// <summary>
         /// 标准按钮加审核、反审核和附件
         /// </summary>
