@@ -582,6 +582,25 @@ namespace DRAROVIO.Tests.BusinessCenter
                 Assert.NotNull(Find(form, "f_order_code", orderCode, "txt_f_order_code", orderCode));
                 Click(form, "btnApproval", Yes, Ok);
                 Assert.Equal("Y", ConvertEx.ToString(Find(form, "f_order_code", orderCode, "txt_f_order_code", orderCode)["FlagApp"]));
+
+                // Its labels, one a line, from the order report of the module's page.
+                frmReportCustomerOrder labels = Open<frmReportCustomerOrder>("btnReportCustomerOrder");
+                try
+                {
+                    typeof(DRAROVIO.ReportFastReport.bllRptBarcode).GetField("reprtFile", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .SetValue(DRAROVIO.ReportFastReport.bllRptBarcode.Current, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports", "barcode.frx"));
+                    Type(labels, "txt_f_order_code", orderCode);
+                    Press(labels, "btnQuery");
+                    Assert.Equal(3, Field<GridView>(labels, "gvSummary").RowCount);
+                    Assert.Contains("警告:您还未选择需要打印的数据！", Press(labels, "btnPrint"));
+                    Field<CheckEdit>(labels, "chkAll").Checked = true;
+                    string preview = null;
+                    Press(labels, "btnPrint", f => { preview = string.Join("\n", f.Controls.Cast<Control>().Select(c => c.Text)); f.Close(); });
+                    Assert.Contains(orderCode, preview);
+                    Assert.Contains(Spec, preview);
+                }
+                finally { labels.Close(); }
+
                 Click(form, "btnUnApproval", Yes, Ok);
                 Assert.NotEqual("Y", ConvertEx.ToString(Find(form, "f_order_code", orderCode, "txt_f_order_code", orderCode)["FlagApp"]));
 
