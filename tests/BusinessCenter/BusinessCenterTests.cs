@@ -27,12 +27,19 @@ using Xunit;
 namespace DRAROVIO.Tests.BusinessCenter
 {
     /// <summary>
+    /// The forms share the program's one main window, so they are not run beside other tests.
+    /// </summary>
+    [CollectionDefinition("BusinessCenter", DisableParallelization = true)]
+    public class BusinessCenterCollection { }
+
+    /// <summary>
     /// The five document forms of the business-centre module as a new user works them: logged in
     /// as the seeded administrator, the form opened by its button on the module's page, a document
     /// added with two lines (one of them through a picker), saved with a number, found by the
     /// search panel, approved, unapproved and printed; a required field left empty is refused with
     /// the form's message. Message boxes and dialogs are answered by timers, as a user would.
     /// </summary>
+    [Collection("BusinessCenter")]
     public class BusinessCenterTests
     {
         const string Customer = "C913";
