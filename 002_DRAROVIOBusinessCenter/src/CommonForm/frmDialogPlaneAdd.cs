@@ -34,13 +34,10 @@ namespace DRAROVIO.BusinessCenter.CommonForm
             this.Text = "排缸";
             txtCustomerName = new TextEdit { Name = "txtCustomerName", Enabled = false };
             txtCustomerCode = new ucDT_CustomerEditor { Name = "txtCustomerCode", CustomerNameControl = txtCustomerName };
-            txtCustomerCode.Properties.Buttons.Add(new EditorButton());
             txtColorID = new ButtonEdit { Name = "txtColorID" };
-            txtColorID.Properties.Buttons.Add(new EditorButton());
             txtColorID.ButtonClick += txtColorID_ButtonClick;
             txtColorName = new TextEdit { Name = "txtColorName", Enabled = false };
             txtWoolSpec = new ButtonEdit { Name = "txtWoolSpec" };
-            txtWoolSpec.Properties.Buttons.Add(new EditorButton());
             txtWoolSpec.ButtonClick += txtWoolSpec_ButtonClick;
             txtWT = new TextEdit { Name = "txtWT" };
             txtContactNo = new TextEdit { Name = "txtContactNo" };
