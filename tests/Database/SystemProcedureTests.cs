@@ -71,9 +71,11 @@ namespace DRAROVIO.Tests.Database
                 Assert.Matches("^C\\d{3,}$", c1);
                 Assert.Equal(int.Parse(c1.Substring(1)) + 1, int.Parse(c2.Substring(1)));
                 Assert.Matches("^\\d{3,}$", Convert.ToString(Proc(conn, tran, "sp_sys_GetDataSN", "@DataCode", "RL", "AsHeader", "N", "AsLength", "3").ExecuteScalar()));
-                // The vat counter continues after the vats there are.
+                // The vat counter continues after the vats there are (other tests may have taken numbers since).
                 int vats = Convert.ToInt32(Scalar(conn, tran, "SELECT MAX(CAST(SUBSTRING(DocNo, 3) AS UNSIGNED)) FROM dt_Vat"));
-                Assert.Equal("VA" + (vats + 1).ToString("000000"), Convert.ToString(Proc(conn, tran, "sp_sys_GetDataSN", "@DataCode", "VA", "AsHeader", "Y", "AsLength", "6").ExecuteScalar()));
+                string va = Convert.ToString(Proc(conn, tran, "sp_sys_GetDataSN", "@DataCode", "VA", "AsHeader", "Y", "AsLength", "6").ExecuteScalar());
+                Assert.Matches("^VA\\d{6}$", va);
+                Assert.True(int.Parse(va.Substring(2)) > vats, va + " is not after the vats there are");
                 tran.Rollback();
             }
         }
