@@ -211,10 +211,11 @@ namespace DRAROVIO.Tests.BusinessCenter
         }
 
         /// <summary>
-        /// Searches by the search panel and focuses the document's row; returns it (null when not found).
+        /// Opens the list page (查询), searches by its search panel and focuses the document's row; returns it (null when not found).
         /// </summary>
         private static DataRow Find(Form form, string keyField, string key, params object[] searchValues)
         {
+            Click((frmBaseBusinessForm)form, "btnSearch");
             Press(form, "btnEmpty");
             for (int i = 0; i < searchValues.Length; i += 2) Type(form, (string)searchValues[i], searchValues[i + 1]);
             Press(form, "btnQuery");
