@@ -116,7 +116,7 @@ namespace DevExpress.XtraEditors
             }
             OldEditValue = _editValue;
             _editValue = changing.NewValue;
-            if (fromUser) IsModified = true;
+            IsModified = true;
             if (!fromUser || !ReferenceEquals(changing.NewValue, value)) UpdateDisplay();
             OnEditValueChanged();
         }

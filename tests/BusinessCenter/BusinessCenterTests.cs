@@ -283,9 +283,6 @@ namespace DRAROVIO.Tests.BusinessCenter
             gv.ShowEditor();
             ButtonEdit editor = (ButtonEdit)gv.ActiveEditor;
             List<string> shown = Run(() => editor.PerformClick(editor.Properties.Buttons[0]), handlers);
-            // The picker wrote the row; the untouched cell editor is closed without posting its old
-            // value (the grid stand-in would post it over the picked one).
-            gv.HideEditor();
             return shown;
         }
 
