@@ -37,6 +37,16 @@ namespace DRAROVIO.Library.CommonClass
             edit.DataBindings.Clear();
             Binding binding = new Binding("EditValue", dataSource, bindField, false, DataSourceUpdateMode.OnPropertyChanged);
             edit.DataBindings.Add(binding);
+            // 数据源字段的值改变后刷新编辑控件（SetEditorBindingValue只写数据源）：Mono的OnPropertyChanged绑定不会读回数据源的改变
+            DataTable table = dataSource as DataTable;
+            if (table == null) return;
+            DataColumnChangeEventHandler handler = null;
+            handler = (sender, e) =>
+            {
+                if (edit.IsDisposed || edit.DataBindings["EditValue"] != binding) { table.ColumnChanged -= handler; return; }
+                if (string.Equals(e.Column.ColumnName, bindField, System.StringComparison.OrdinalIgnoreCase)) binding.ReadValue();
+            };
+            table.ColumnChanged += handler;
         }
 
         public static void BindingTextEditBase(BaseEdit edit, DataTable dataSource, string bindField)
