@@ -25,7 +25,6 @@ namespace DRAROVIO.Library
 
         protected override void InitializeForm()
         {
-            if (_BLL == null) _BLL = GetFormBLL<bllBaseDataDict>();
             base.InitializeForm();
             if (_BLL != null) this.DoBindingSummaryGrid(_BLL.GetSummaryData(true));
         }

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
@@ -179,20 +178,10 @@ namespace DRAROVIO.Library
         #region 初始化
 
         /// <summary>
-        /// 初始化窗体：数据列表、按钮和查看状态。子类在调用前设置_BLL、_SummaryView和_DetailGroupControl；
-        /// 没有设置的按代码生成器的命名取子类的字段：_BLLInstance（业务对象，没有实例时创建）、
-        /// gvSummary（数据列表）、pcDetailEditor（编辑控件容器）
+        /// 初始化窗体：数据列表、按钮和查看状态。子类在调用前设置_BLL、_SummaryView和_DetailGroupControl
         /// </summary>
         protected virtual void InitializeForm()
         {
-            if (_SummaryView == null)
-            {
-                GridView gv = GetFormField("gvSummary") as GridView;
-                if (gv != null) _SummaryView = new DevGridView(gv);
-            }
-            if (_DetailGroupControl == null)
-                _DetailGroupControl = GetFormField("pcDetailEditor") as PanelControl;
-
             if (_SummaryView != null)
             {
                 _SummaryView.BindingDoubleClick(new EventHandler(OnSummaryViewDoubleClick));
@@ -207,41 +196,6 @@ namespace DRAROVIO.Library
             this.SetViewMode();
             this.ButtonStateChanged(_UpdateType);
             this.ShowSummaryPage(true);
-        }
-
-        /// <summary>
-        /// 子类（设计器生成）的字段
-        /// </summary>
-        protected object GetFormField(string name)
-        {
-            FieldInfo field = GetFormFieldInfo(name);
-            return field == null ? null : field.GetValue(this);
-        }
-
-        protected FieldInfo GetFormFieldInfo(string name)
-        {
-            for (Type t = this.GetType(); t != null && t != typeof(frmBaseDataForm); t = t.BaseType)
-            {
-                FieldInfo field = t.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-                if (field != null) return field;
-            }
-            return null;
-        }
-
-        /// <summary>
-        /// 按子类字段_BLLInstance的类型取业务对象：字段没有实例时创建并赋给它
-        /// </summary>
-        protected T GetFormBLL<T>() where T : class
-        {
-            FieldInfo field = GetFormFieldInfo("_BLLInstance");
-            if (field == null || !typeof(T).IsAssignableFrom(field.FieldType)) return null;
-            object bll = field.GetValue(this);
-            if (bll == null)
-            {
-                bll = Activator.CreateInstance(field.FieldType);
-                field.SetValue(this, bll);
-            }
-            return (T)bll;
         }
 
         /// <summary>
