@@ -23,6 +23,7 @@ using DRAROVIO.Library.Entry;
 using DRAROVIO.Tests.Business;
 using DRAROVIO.Tests.Core;
 using Xunit;
+using static DRAROVIO.Tests.FormDriver;
 
 namespace DRAROVIO.Tests.BusinessCenter
 {
@@ -45,36 +46,13 @@ namespace DRAROVIO.Tests.BusinessCenter
         const string Customer = "C913";
         const string Spec = "W13-28";
 
-        private class NoSplash : IMsg
-        {
-            public void UpdateMessage(string msg) { }
-        }
-
         #region the program, its forms and their dialogs
-
-        private static T Field<T>(object owner, string name)
-        {
-            for (Type t = owner.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo fi = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (fi != null) return (T)fi.GetValue(owner);
-            }
-            throw new MissingFieldException(owner.GetType().Name, name);
-        }
 
         private static bool _Seeded;
 
         private static frmMain Login()
         {
-            frmMain main = MdiTools.MainForm as frmMain;
-            if (main == null || main.IsDisposed)
-            {
-                Session.LoadSystemDatabase();
-                SystemSecurity.SystemAuthentication.Current = new LoginSystemAuth();
-                Assert.True(frmLogin.DoLogin("admin", "admin", Session.DataSet, new NoSplash()));
-                main = (frmMain)MdiTools.MainForm;
-                main.Show();
-            }
+            frmMain main = FormDriver.Login();
             if (!_Seeded) Seed();
             return main;
         }
@@ -99,19 +77,9 @@ namespace DRAROVIO.Tests.BusinessCenter
             _Seeded = true;
         }
 
-        /// <summary>
-        /// Clicks the button of the business-centre module's page that opens the form.
-        /// </summary>
         private static T Open<T>(string moduleButton) where T : Form
         {
-            frmMain main = Login();
-            frmModuleContainer container = main.MdiChildren.OfType<frmModuleContainer>().Single();
-            DevExpress.XtraTab.XtraTabPage page = container.xtraTabControl1.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().Single(p => p.Tag is frmModuleMain);
-            // The module's page is brought to the front, so its buttons can be clicked.
-            container.xtraTabControl1.SelectedTabPage = page;
-            Field<SimpleButton>(page.Tag, moduleButton).PerformClick();
-            T form = main.MdiChildren.OfType<T>().Single();
-            return form;
+            return OpenByModuleButton<T>(Login(), moduleButton);
         }
 
         private static readonly Action<Form> Yes = f => f.DialogResult = DialogResult.Yes;
@@ -178,11 +146,6 @@ namespace DRAROVIO.Tests.BusinessCenter
             return Run(() => ((DevExpress.XtraBars.BarItem)info.Button).PerformClick(), handlers);
         }
 
-        private static void Type(Form form, string editor, object value)
-        {
-            Field<BaseEdit>(form, editor).EditValue = value;
-        }
-
         /// <summary>
         /// Clicks a custom button (by its index) of a grid's navigator.
         /// </summary>
@@ -217,7 +180,7 @@ namespace DRAROVIO.Tests.BusinessCenter
         {
             Click((frmBaseBusinessForm)form, "btnSearch");
             Press(form, "btnEmpty");
-            for (int i = 0; i < searchValues.Length; i += 2) Type(form, (string)searchValues[i], searchValues[i + 1]);
+            for (int i = 0; i < searchValues.Length; i += 2) Set(form, (string)searchValues[i], searchValues[i + 1]);
             Press(form, "btnQuery");
             GridView gvSummary = Field<GridView>(form, "gvSummary");
             for (int h = 0; h < gvSummary.RowCount; h++)
@@ -232,19 +195,7 @@ namespace DRAROVIO.Tests.BusinessCenter
 
         private static string PdfText(string report)
         {
-            string file = Path.Combine(Path.GetTempPath(), "FastReport.StandIn", report + ".pdf");
-            var start = new System.Diagnostics.ProcessStartInfo("pdftotext", "-enc UTF-8 \"" + file + "\" -")
-            {
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-                StandardOutputEncoding = System.Text.Encoding.UTF8,
-            };
-            using (var process = System.Diagnostics.Process.Start(start))
-            {
-                string text = process.StandardOutput.ReadToEnd();
-                process.WaitForExit();
-                return text;
-            }
+            return FormDriver.PdfText(Path.Combine(Path.GetTempPath(), "FastReport.StandIn", report + ".pdf"));
         }
 
         private static void DeletePdf(string report)
@@ -345,7 +296,7 @@ namespace DRAROVIO.Tests.BusinessCenter
                 Assert.Contains("警告:客户编号不能为空!", Click(form, "btnSave"));
                 Assert.True(form.IsAddMode);
 
-                Type(form, "txtCustomerCode", Customer);
+                Set(form, "txtCustomerCode", Customer);
                 // A line picked from the customer's stock through the picker.
                 Navigate(form, "gcDetail", 3, Pick(f => Assert.Equal(1, Field<GridView>(f, "gvResult").RowCount)));
                 GridView lines = Field<GridView>(form, "gvDetail");
@@ -394,8 +345,8 @@ namespace DRAROVIO.Tests.BusinessCenter
             {
                 Assert.Empty(Click(form, "btnAdd"));
                 Assert.Contains("警告:色号不能为空!", Click(form, "btnSave"));
-                Type(form, "txtColorID", colorId);
-                Type(form, "txtColorName", "大红");
+                Set(form, "txtColorID", colorId);
+                Set(form, "txtColorName", "大红");
                 // A dye picked into the new line (the empty line gives way to it), one typed.
                 Navigate(form, "gcDetail", 0);
                 PressCell(form, "gvDetail", "colD_DyeName", Pick());
@@ -442,7 +393,7 @@ namespace DRAROVIO.Tests.BusinessCenter
             {
                 Assert.Empty(Click(form, "btnAdd"));
                 Assert.Contains("警告:班次不能为空!", Click(form, "btnSave"));
-                Type(form, "txtWorkType", "白班");
+                Set(form, "txtWorkType", "白班");
                 // Slot 1 of vat 1#: the spec picked in the slot dialog; slot 2 typed.
                 RowMenu(form, "gvDetail", 0, "Vat_1#", "排缸", f =>
                 {
@@ -515,12 +466,12 @@ namespace DRAROVIO.Tests.BusinessCenter
             {
                 Assert.Empty(Click(form, "btnAdd"));
                 Assert.Contains("警告:客户编号不能为空!", Click(form, "btnSave"));
-                Type(form, "txtCustomerCode", Customer);
-                Type(form, "txtCustomerName", "十三号客户");
+                Set(form, "txtCustomerCode", Customer);
+                Set(form, "txtCustomerName", "十三号客户");
                 // The note's lines picked by its number, priced.
                 Press(form, "btnGetData", Pick(f => ((frmGetSOImportData)f).LoadSO(soNo)));
                 Assert.Equal(2, Field<GridView>(form, "gvDetail").RowCount);
-                Type(form, "txtPrice", 12m);
+                Set(form, "txtPrice", 12m);
                 Press(form, "btnCompute");
                 Assert.Equal(360m, ConvertEx.ToDecimal(Field<bllBaseBusiness>(form, "_BLL").DataBindRow["TotalAmount"]));
 
@@ -556,8 +507,8 @@ namespace DRAROVIO.Tests.BusinessCenter
             {
                 Assert.Empty(Click(form, "btnAdd"));
                 Assert.Contains("警告:客户信息不能为空!", Click(form, "btnSave"));
-                Type(form, "txtf_customer_code", Customer);
-                Type(form, "txtCustomerName", "十三号客户");
+                Set(form, "txtf_customer_code", Customer);
+                Set(form, "txtCustomerName", "十三号客户");
                 // A line whose spec is picked: its pieces follow from the weight and the spec's standard weight.
                 Navigate(form, "gcDetail", 0);
                 PressCell(form, "gvDetail", "colD_f_WoolSpec", Pick());
@@ -594,7 +545,7 @@ namespace DRAROVIO.Tests.BusinessCenter
                 {
                     typeof(DRAROVIO.ReportFastReport.bllRptBarcode).GetField("reprtFile", BindingFlags.Instance | BindingFlags.NonPublic)
                         .SetValue(DRAROVIO.ReportFastReport.bllRptBarcode.Current, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports", "barcode.frx"));
-                    Type(labels, "txt_f_order_code", orderCode);
+                    Set(labels, "txt_f_order_code", orderCode);
                     Press(labels, "btnQuery");
                     Assert.Equal(3, Field<GridView>(labels, "gvSummary").RowCount);
                     Assert.Contains("警告:您还未选择需要打印的数据！", Press(labels, "btnPrint"));

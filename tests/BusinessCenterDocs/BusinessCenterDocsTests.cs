@@ -19,6 +19,7 @@ using DRAROVIO.Library.CommonClass;
 using DRAROVIO.Library.Entry;
 using DRAROVIO.Tests.Business;
 using Xunit;
+using static DRAROVIO.Tests.FormDriver;
 
 namespace DRAROVIO.Tests.BusinessCenterDocs
 {
@@ -37,44 +38,9 @@ namespace DRAROVIO.Tests.BusinessCenterDocs
     [Collection("BusinessCenterDocs")]
     public class BusinessCenterDocsTests
     {
-        private class NoSplash : IMsg
-        {
-            public void UpdateMessage(string msg) { }
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            for (Type t = owner.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo fi = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (fi != null) return (T)fi.GetValue(owner);
-            }
-            throw new MissingFieldException(owner.GetType().Name, name);
-        }
-
-        private static frmMain Login()
-        {
-            frmMain main = MdiTools.MainForm as frmMain;
-            if (main != null && !main.IsDisposed) return main;
-            Session.LoadSystemDatabase();
-            SystemSecurity.SystemAuthentication.Current = new LoginSystemAuth();
-            Assert.True(frmLogin.DoLogin("admin", "admin", Session.DataSet, new NoSplash()));
-            main = (frmMain)MdiTools.MainForm;
-            main.Show();
-            return main;
-        }
-
-        /// <summary>
-        /// Clicks the button of the business-centre module's page that opens the form.
-        /// </summary>
         private static T Open<T>(string moduleButton) where T : Form
         {
-            frmMain main = Login();
-            frmModuleContainer container = main.MdiChildren.OfType<frmModuleContainer>().Single();
-            DevExpress.XtraTab.XtraTabPage page = container.xtraTabControl1.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().Single(p => p.Tag is frmModuleMain);
-            container.xtraTabControl1.SelectedTabPage = page;
-            Field<SimpleButton>(page.Tag, moduleButton).PerformClick();
-            return main.MdiChildren.OfType<T>().Single();
+            return OpenByModuleButton<T>(Login(), moduleButton);
         }
 
         private static readonly Action<Form> Yes = f => f.DialogResult = DialogResult.Yes;
@@ -117,11 +83,6 @@ namespace DRAROVIO.Tests.BusinessCenterDocs
             return Run(() => ((DevExpress.XtraBars.BarItem)info.Button).PerformClick(), handlers);
         }
 
-        private static void Type(Form form, string editor, object value)
-        {
-            Field<BaseEdit>(form, editor).EditValue = value;
-        }
-
         /// <summary>
         /// Adds, fills and saves a document, finds it by the search panel and approves it; returns
         /// its number (the document stays for the caller, who deletes it).
@@ -129,7 +90,7 @@ namespace DRAROVIO.Tests.BusinessCenterDocs
         private static string AddSaveFindApprove(frmBaseBusinessForm form, object[] header, params object[][] lines)
         {
             Assert.Empty(Click(form, "btnAdd"));
-            for (int i = 0; i < header.Length; i += 2) Type(form, (string)header[i], header[i + 1]);
+            for (int i = 0; i < header.Length; i += 2) Set(form, (string)header[i], header[i + 1]);
             GridControl gcDetail = Field<GridControl>(form, "gcDetail");
             GridView gvDetail = Field<GridView>(form, "gvDetail");
             foreach (object[] line in lines)
@@ -149,11 +110,11 @@ namespace DRAROVIO.Tests.BusinessCenterDocs
             SimpleButton query = Field<SimpleButton>(form, "btnQuery");
             Assert.Empty(Run(() => Field<SimpleButton>(form, "btnEmpty").PerformClick()));
             if (form.GetType().GetField("txt_DocNo", BindingFlags.Instance | BindingFlags.NonPublic) != null)
-                Type(form, "txt_DocNo", docNo);
+                Set(form, "txt_DocNo", docNo);
             else
             {
-                Type(form, "txt_FromDocDate", DateTime.Today);
-                Type(form, "txt_EndDocDate", DateTime.Today);
+                Set(form, "txt_FromDocDate", DateTime.Today);
+                Set(form, "txt_EndDocDate", DateTime.Today);
             }
             GridView gvSummary = Field<GridView>(form, "gvSummary");
             Func<DataRow> found = () =>
@@ -185,22 +146,6 @@ namespace DRAROVIO.Tests.BusinessCenterDocs
         {
             if (docNo != null) Field<bllBaseBusiness>(form, "_BLL").Delete(docNo);
             form.Close();
-        }
-
-        private static string PdfText(string file)
-        {
-            var start = new System.Diagnostics.ProcessStartInfo("pdftotext", "-enc UTF-8 \"" + file + "\" -")
-            {
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-                StandardOutputEncoding = System.Text.Encoding.UTF8,
-            };
-            using (var process = System.Diagnostics.Process.Start(start))
-            {
-                string text = process.StandardOutput.ReadToEnd();
-                process.WaitForExit();
-                return text;
-            }
         }
 
         /// <summary>

@@ -18,6 +18,7 @@ using DRAROVIO.Library.CommonClass;
 using DRAROVIO.Models;
 using DRAROVIO.Tests.Business;
 using Xunit;
+using static DRAROVIO.Tests.FormDriver;
 
 namespace DRAROVIO.Tests.DataDictory
 {
@@ -34,42 +35,6 @@ namespace DRAROVIO.Tests.DataDictory
             public string Menu, Key, Name, KeyCaption, Prefix;
             public Action<frmBaseDataDictionary> Fill;
             public bool Fuzzy = true;
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            for (Type t = owner.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo fi = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (fi != null) return (T)fi.GetValue(owner);
-            }
-            throw new MissingFieldException(owner.GetType().Name, name);
-        }
-
-        /// <summary>Runs a toolbar method; returns the texts of the message boxes it raised (each answered Yes/OK).</summary>
-        private static List<string> Do(Action action)
-        {
-            var messages = new List<string>();
-            var closer = new Timer { Interval = 50 };
-            closer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                    if (text == null || !f.Visible) continue;
-                    messages.Add((string)text.GetValue(f));
-                    f.DialogResult = f.Text == "确认" ? DialogResult.Yes : DialogResult.OK;
-                }
-            };
-            closer.Start();
-            try { action(); }
-            finally { closer.Dispose(); }
-            return messages;
-        }
-
-        private static void Set(Control form, string editor, object value)
-        {
-            Field<BaseEdit>(form, editor).EditValue = value;
         }
 
         private static GridView Summary(Control form)

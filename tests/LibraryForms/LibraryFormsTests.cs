@@ -22,6 +22,7 @@ using DRAROVIO.Library.UserControls;
 using DRAROVIO.Models;
 using DRAROVIO.Tests.Business;
 using Xunit;
+using static DRAROVIO.Tests.FormDriver;
 
 namespace DRAROVIO.Tests.LibraryForms
 {
@@ -68,16 +69,6 @@ namespace DRAROVIO.Tests.LibraryForms
             if (failure != null) throw new Exception("in the dialog: " + failure.Message, failure);
             Assert.True(handled, typeof(TForm).Name + " was not shown");
             return messages;
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            for (Type t = owner.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo fi = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (fi != null) return (T)fi.GetValue(owner);
-            }
-            throw new MissingFieldException(owner.GetType().Name, name);
         }
 
         [Fact]

@@ -12,6 +12,7 @@ using DRAROVIO.Models;
 using DRAROVIO.ReportFastReport;
 using DRAROVIO.Tests.Business;
 using Xunit;
+using static DRAROVIO.Tests.FormDriver;
 
 namespace DRAROVIO.Tests.Reports
 {
@@ -66,22 +67,6 @@ namespace DRAROVIO.Tests.Reports
             finally { closer.Dispose(); driver.Dispose(); }
             Assert.True(clicked, "frmReportSO was not shown");
             return messages;
-        }
-
-        private static string PdfText(string file)
-        {
-            var start = new ProcessStartInfo("pdftotext", "-enc UTF-8 \"" + file + "\" -")
-            {
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-                StandardOutputEncoding = System.Text.Encoding.UTF8,
-            };
-            using (Process process = Process.Start(start))
-            {
-                string text = process.StandardOutput.ReadToEnd();
-                process.WaitForExit();
-                return text;
-            }
         }
 
         [Fact]

@@ -20,6 +20,7 @@ using DRAROVIO.Models;
 using DRAROVIO.SystemModule;
 using DRAROVIO.Tests.Business;
 using Xunit;
+using static DRAROVIO.Tests.FormDriver;
 
 namespace DRAROVIO.Tests.SystemModule
 {
@@ -35,37 +36,6 @@ namespace DRAROVIO.Tests.SystemModule
     [Collection("SystemModule")]
     public class SystemModuleTests
     {
-        private static T Field<T>(object owner, string name)
-        {
-            for (Type t = owner.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo fi = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (fi != null) return (T)fi.GetValue(owner);
-            }
-            throw new MissingFieldException(owner.GetType().Name, name);
-        }
-
-        /// <summary>Runs a form method; returns the texts of the message boxes it raised (each answered Yes/OK).</summary>
-        private static List<string> Do(Action action)
-        {
-            var messages = new List<string>();
-            var closer = new Timer { Interval = 50 };
-            closer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                    if (text == null || !f.Visible) continue;
-                    messages.Add((string)text.GetValue(f));
-                    f.DialogResult = f.Text == "确认" ? DialogResult.Yes : DialogResult.OK;
-                }
-            };
-            closer.Start();
-            try { action(); }
-            finally { closer.Dispose(); }
-            return messages;
-        }
-
         /// <summary>Runs an action that opens a modal dialog; once the dialog shows, <paramref name="onShown"/> works it.</summary>
         private static void Modal<TForm>(Action showDialog, Action<TForm> onShown) where TForm : Form
         {
@@ -83,11 +53,6 @@ namespace DRAROVIO.Tests.SystemModule
             try { showDialog(); }
             finally { driver.Dispose(); }
             Assert.True(handled, typeof(TForm).Name + " was not shown");
-        }
-
-        private static void Set(Control form, string editor, object value)
-        {
-            Field<BaseEdit>(form, editor).EditValue = value;
         }
 
         /// <summary>The administrator's session, with the menu rights the login reads.</summary>

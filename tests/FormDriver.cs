@@ -1,0 +1,108 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DRAROVIO.Business.BLL_Permission;
+using DRAROVIO.BusinessCenter;
+using DRAROVIO.Core;
+using DRAROVIO.Interfaces;
+using DRAROVIO.Library;
+using DRAROVIO.Library.CommonClass;
+using DRAROVIO.Library.Entry;
+using DRAROVIO.Tests.Business;
+using Xunit;
+
+namespace DRAROVIO.Tests
+{
+    /// <summary>
+    /// What the form tests share to work the program's forms as a user does: their fields, editors,
+    /// message boxes, the login of the seeded administrator and the printed PDFs.
+    /// </summary>
+    internal static class FormDriver
+    {
+        private class NoSplash : IMsg
+        {
+            public void UpdateMessage(string msg) { }
+        }
+
+        public static T Field<T>(object owner, string name)
+        {
+            for (Type t = owner.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo fi = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (fi != null) return (T)fi.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        public static void Set(Control form, string editor, object value)
+        {
+            Field<BaseEdit>(form, editor).EditValue = value;
+        }
+
+        /// <summary>Runs a form method; returns the texts of the message boxes it raised (each answered Yes/OK).</summary>
+        public static List<string> Do(Action action)
+        {
+            var messages = new List<string>();
+            var closer = new Timer { Interval = 50 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    if (text == null || !f.Visible) continue;
+                    messages.Add((string)text.GetValue(f));
+                    f.DialogResult = f.Text == "确认" ? DialogResult.Yes : DialogResult.OK;
+                }
+            };
+            closer.Start();
+            try { action(); }
+            finally { closer.Dispose(); }
+            return messages;
+        }
+
+        /// <summary>The program's main window, after the administrator's login the first time.</summary>
+        public static frmMain Login()
+        {
+            frmMain main = MdiTools.MainForm as frmMain;
+            if (main != null && !main.IsDisposed) return main;
+            Session.LoadSystemDatabase();
+            SystemSecurity.SystemAuthentication.Current = new LoginSystemAuth();
+            Assert.True(frmLogin.DoLogin("admin", "admin", Session.DataSet, new NoSplash()));
+            main = (frmMain)MdiTools.MainForm;
+            main.Show();
+            return main;
+        }
+
+        /// <summary>
+        /// Clicks the button of the business-centre module's page that opens the form.
+        /// </summary>
+        public static T OpenByModuleButton<T>(frmMain main, string moduleButton) where T : Form
+        {
+            frmModuleContainer container = main.MdiChildren.OfType<frmModuleContainer>().Single();
+            DevExpress.XtraTab.XtraTabPage page = container.xtraTabControl1.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().Single(p => p.Tag is frmModuleMain);
+            // The module's page is brought to the front, so its buttons can be clicked.
+            container.xtraTabControl1.SelectedTabPage = page;
+            Field<SimpleButton>(page.Tag, moduleButton).PerformClick();
+            return main.MdiChildren.OfType<T>().Single();
+        }
+
+        public static string PdfText(string file)
+        {
+            var start = new System.Diagnostics.ProcessStartInfo("pdftotext", "-enc UTF-8 \"" + file + "\" -")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                StandardOutputEncoding = System.Text.Encoding.UTF8,
+            };
+            using (var process = System.Diagnostics.Process.Start(start))
+            {
+                string text = process.StandardOutput.ReadToEnd();
+                process.WaitForExit();
+                return text;
+            }
+        }
+    }
+}
