@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using DRAROVIO.Business;
 using DRAROVIO.Common;
 using DRAROVIO.Core;
@@ -33,11 +32,6 @@ namespace DRAROVIO.DataDictoryModule
             _BLLInstance = _BLL as bllVat;
 
             base.InitializeForm();
-        }
-
-        protected override void DoBindingSummaryEditor(DataTable summary)
-        {
-            this.DoBindingEditorPanel(pcDetailEditor, summary);
         }
 
         public override void DoAdd(IButtonInfo sender)

@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using DRAROVIO.Business;
 using DRAROVIO.Common;
 using DRAROVIO.Core;
@@ -34,11 +33,6 @@ namespace DRAROVIO.DataDictoryModule
             _BLLInstance = _BLL as bllWoolSpec;
 
             base.InitializeForm();
-        }
-
-        protected override void DoBindingSummaryEditor(DataTable summary)
-        {
-            this.DoBindingEditorPanel(pcDetailEditor, summary);
         }
 
         public override void DoAdd(IButtonInfo sender)
