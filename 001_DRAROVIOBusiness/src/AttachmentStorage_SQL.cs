@@ -1,7 +1,6 @@
 namespace DRAROVIO.Business
 {
     using System.Data;
-    using System.Diagnostics;
     using System.IO;
     using DRAROVIO.Common;
     using DRAROVIO.Core;
@@ -38,14 +37,6 @@ namespace DRAROVIO.Business
             return null;
         }
 
-        /// <summary>
-        /// 加入一行附件（与AttachmentStorage结构相同的DataRow）
-        /// </summary>
-        public void AddFile(object file)
-        {
-            AttachmentStorage.ImportRow((DataRow)file);
-        }
-
         public void AddFile(string fileFullName)
         {
             DataRow row = AttachmentStorage.NewRow();
@@ -79,16 +70,6 @@ namespace DRAROVIO.Business
             return row == null ? null : row[tb_AttachFile.FileBody] as byte[];
         }
 
-        /// <summary>
-        /// 把附件写到临时目录并用系统关联的程序打开
-        /// </summary>
-        public void OpenFile(string fileName)
-        {
-            string file = Path.Combine(Path.GetTempPath(), fileName);
-            SaveAs(file);
-            Process.Start(file);
-        }
-
         public void Save()
         {
             DataSet ds = new DataSet();
@@ -104,17 +85,6 @@ namespace DRAROVIO.Business
         {
             byte[] body = GetFile(Path.GetFileName(fileName));
             if (body != null) File.WriteAllBytes(fileName, body);
-        }
-
-        /// <summary>
-        /// 用一行附件（与AttachmentStorage结构相同的DataRow）替换同名的附件
-        /// </summary>
-        public void UpdateFile(object file)
-        {
-            DataRow source = (DataRow)file;
-            DataRow row = Find(ConvertEx.ToString(source[tb_AttachFile.FileName]));
-            if (row == null) { AddFile(file); return; }
-            row[tb_AttachFile.FileBody] = source[tb_AttachFile.FileBody];
         }
     }
 }

@@ -53,10 +53,8 @@ namespace DRAROVIO.Interfaces
 
     public interface IBridge_EditLogHistory
     {
-        bool SaveFieldDef(DataTable data);
         bool SaveLog(DataSet dsLogData);
         string[] GetTracedFields(string tableName);
-        DataTable GetLogFieldDef(string tableName);
         DataSet SearchLog(string logUser, string tableName, string keyValue, DateTime dateFrom, DateTime dateTo);
     }
 
@@ -77,9 +75,6 @@ namespace DRAROVIO.Interfaces
         DataTable QueryLoginLog(string loginType, string loginUser, string loginIP, string loginMAC, DateTime LoginD1, DateTime LoginD2);
         DataTable QueryOperateLog(string Content, DateTime Date1, DateTime Date2, string OperateType, string User);
         void WriteLog(object content);
-        void ClearLog(DateTime beginDate, DateTime endDate);
-        void ClearAll();
-        void ClearLog(string user, DateTime beginDate, DateTime endDate);
     }
 
     public interface IBridge_MessageCenter
@@ -97,15 +92,8 @@ namespace DRAROVIO.Interfaces
 
     public interface IBridge_Permission
     {
-        void DeleteAllMenu();
-        bool IsUserBelongRole(string user, string roleID);
-        bool IsOwner(string docUser, string leader);
-        DataSet GetOwnersByMenu(string menuID);
-        DataTable GetLookupMenu();
         DataTable GetModuleData();
-        bool IsExistsModule(int moduleID);
         DataTable GetFormTagName();
-        DataTable GetFormTagCustomName();
         bool Init();
         DataSet GetRoleOwners(string roleID);
         DataTable GetRoleAction(string roleID);
@@ -117,7 +105,6 @@ namespace DRAROVIO.Interfaces
         DataTable GetUserActionsList(string account);
         bool IsExistsAction(int actionValue);
         bool IsExistsRole(string roleID);
-        DataTable GetMenuByUser(string account, string dataSetID);
     }
 
     public interface IBridge_CustomModule
@@ -135,21 +122,10 @@ namespace DRAROVIO.Interfaces
 
     public interface IBridge_UserGroup
     {
-        DataTable GetGroupByUser(string account);
-        DataTable Search(string GroupCode, string GroupName, string AttributeCodes, string Owner1, string OwnerTel1);
-        bool DeleteGroupRights(string groupCode);
-        bool DeleteGroupData(string groupCode);
-        DataTable GetGroupUsers(string groupCode);
-        DataTable GetGroupRoles(string groupCode);
-        DataTable GetGroupUsers4Picker(string groupCode);
-        DataTable GetGroupRoles4Picker(string currentGroupCode, string currentUser);
-        DataTable GetGroup4Picker();
-        DataTable GetGroupActions(string groupCode);
     }
 
     public interface IBridge_UserRole
     {
-        DataTable SearchUserRole(string account, string roleID, DateTime expireDateFrom, DateTime expireDateTo);
         bool DeleteUserRole(string account, string roleID);
     }
 
@@ -159,16 +135,13 @@ namespace DRAROVIO.Interfaces
     public interface IAttachmentStorage
     {
         DataTable AttachmentStorage { get; set; }
-        void AddFile(object file);
         void AddFile(string fileFullName);
         void DeleteAll();
         void DeleteFile(string fileName);
         bool Exists(string fileName);
         byte[] GetFile(string fileName);
-        void OpenFile(string fileName);
         void Save();
         void SaveAs(string fileName);
-        void UpdateFile(object file);
     }
 
     /// <summary>
@@ -184,13 +157,6 @@ namespace DRAROVIO.Interfaces
     /// </summary>
     public interface IMyPageDataCache
     {
-        int PageSize { get; set; }
-        int PageCount { get; }
-        int CurrentPage { get; }
-        int CachedPage { get; }
-        DataTable GetPageData(int pageNo);
-        void InitializeSearch(object[] searchConditions);
-        void ClearCache();
     }
 
     /// <summary>
