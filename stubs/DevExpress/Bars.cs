@@ -39,8 +39,6 @@ namespace DevExpress.XtraBars
     public class BarItemAppearance
     {
         public AppearanceObject Normal { get; } = new AppearanceObject();
-        public AppearanceObject Hovered { get; } = new AppearanceObject();
-        public AppearanceObject Pressed { get; } = new AppearanceObject();
         public AppearanceObject Disabled { get; } = new AppearanceObject();
     }
 
@@ -89,7 +87,6 @@ namespace DevExpress.XtraBars
         public string Description { get; set; }
         public BarItemPaintStyle PaintStyle { get; set; }
         public RibbonItemStyles RibbonStyle { get; set; }
-        public BarShortcut ItemShortcut { get; set; }
         public BarItemImageOptions ImageOptions { get { return _imageOptions; } }
         public BarItemAppearance ItemAppearance { get; } = new BarItemAppearance();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -98,11 +95,9 @@ namespace DevExpress.XtraBars
         public bool Enabled { get { return _enabled; } set { _enabled = value; UpdateViews(); } }
         public BarItemVisibility Visibility { get { return _visibility; } set { _visibility = value; UpdateViews(); } }
         public Image Glyph { get { return _glyph; } set { _glyph = value; UpdateViews(); } }
-        public Image LargeGlyph { get { return _largeGlyph; } set { _largeGlyph = value; UpdateViews(); } }
 
         public event ItemClickEventHandler ItemClick;
         public event ItemClickEventHandler ItemPress;
-        public event ItemClickEventHandler ItemDoubleClick;
 
         /// <summary>Acts as a click on the item.</summary>
         public virtual void PerformClick() { OnClick(null); }
@@ -165,10 +160,7 @@ namespace DevExpress.XtraBars
     {
         bool _checked;
         public BarButtonStyle ButtonStyle { get; set; }
-        public object DropDownControl { get; set; }
-        public bool ActAsDropDown { get; set; }
         public int GroupIndex { get; set; }
-        public bool AllowAllUp { get; set; }
         public event ItemClickEventHandler CheckedChanged;
         public virtual bool Down
         {
@@ -221,8 +213,6 @@ namespace DevExpress.XtraBars
         public BarStaticItem() { }
         public bool AutoSize { get; set; } = true;
         public int Width { get; set; }
-        public StringAlignment TextAlignment { get; set; }
-        public bool AllowHtmlText { get; set; }
 
         internal override ToolStripItem CreateView(bool inMenu, BarItemLink link)
         {
@@ -380,7 +370,6 @@ namespace DevExpress.XtraBars
         public bool BeginGroup { get { return _beginGroup; } set { _beginGroup = value; if (Owner != null) Owner.OnChanged(); } }
         public bool Visible { get { return _visible; } set { _visible = value; if (Owner != null) Owner.OnChanged(); } }
         public string Caption { get { return Item.Caption; } }
-        public string UserCaption { get; set; }
         public BarItemPaintStyle UserPaintStyle { get; set; }
         public bool IsLinkInMenu { get; internal set; }
         public object Data { get; set; }
@@ -471,7 +460,6 @@ namespace DevExpress.XtraBars
         public void Remove(BarItem item) { List.Remove(item); }
         public bool Contains(BarItem item) { return List.Contains(item); }
         public int IndexOf(BarItem item) { return List.IndexOf(item); }
-        public BarItem FindById(int id) { foreach (BarItem i in List) if (i.Id == id) return i; return null; }
         protected override void OnInsertComplete(int index, object value) { if (Manager != null) ((BarItem)value).SetManagerSilently(Manager); }
         IEnumerator<BarItem> IEnumerable<BarItem>.GetEnumerator() { foreach (BarItem i in List) yield return i; }
     }
@@ -483,11 +471,6 @@ namespace DevExpress.XtraBars
         public bool AllowQuickCustomization { get; set; } = true;
         public bool DrawDragBorder { get; set; } = true;
         public bool UseWholeRow { get; set; }
-        public bool MultiLine { get; set; }
-        public bool DrawSizeGrip { get; set; }
-        public bool AllowDelete { get; set; }
-        public bool DisableClose { get; set; }
-        public bool DisableCustomization { get; set; }
     }
 
     /// <summary>A tool bar (or the main menu / status bar) of a BarManager.</summary>
@@ -518,7 +501,6 @@ namespace DevExpress.XtraBars
         public int DockRow { get; set; }
         public BarDockStyle DockStyle { get; set; } = BarDockStyle.Top;
         public BarOptions OptionsBar { get; } = new BarOptions();
-        public Point FloatLocation { get; set; }
         public bool Visible
         {
             get { return _visible; }
@@ -530,7 +512,6 @@ namespace DevExpress.XtraBars
         }
         public void BeginUpdate() { }
         public void EndUpdate() { if (Manager != null) Manager.RequestBuild(); }
-        public void ApplyDockRowCol() { }
     }
 
     public class Bars : CollectionBase
@@ -604,8 +585,6 @@ namespace DevExpress.XtraBars
         public bool AllowCustomization { get; set; }
         public bool AllowMoveBarOnToolbar { get; set; }
         public bool AllowQuickCustomization { get; set; }
-        public bool AllowShowToolbarsPopup { get; set; }
-        public bool ShowScreenTipsInToolbars { get; set; }
         public BarAndDockingController Controller { get; set; }
         public DevExpress.XtraBars.Docking.DockManager DockManager { get; set; }
         public RibbonControl Ribbon { get; internal set; }
@@ -774,7 +753,6 @@ namespace DevExpress.XtraBars.Ribbon
         public GalleryItemGroupCollection Groups { get; } = new GalleryItemGroupCollection();
         public int ColumnCount { get; set; }
         public int RowCount { get; set; }
-        public bool ShowItemText { get; set; }
     }
 
     public class GalleryItemClickEventArgs : EventArgs
@@ -813,11 +791,9 @@ namespace DevExpress.XtraBars.Ribbon
         public bool Visible { get { return _visible; } set { _visible = value; Changed(); } }
         public bool ShowCaptionButton { get; set; } = true;
         public bool AllowMinimize { get; set; } = true;
-        public bool AllowTextClipping { get; set; } = true;
         public DefaultBoolean CaptionButtonVisible { get; set; }
         public RibbonPageGroupState State { get; set; }
         public Image Glyph { get; set; }
-        public event EventHandler CaptionButtonClick;
         void Changed() { if (Page != null && Page.Ribbon != null) Page.Ribbon.RequestBuild(); }
     }
 
@@ -915,12 +891,9 @@ namespace DevExpress.XtraBars.Ribbon
         public DefaultBoolean ShowApplicationButton { get; set; }
         public DefaultBoolean ShowDisplayOptionsMenuButton { get; set; }
         public DefaultBoolean ShowExpandCollapseButton { get; set; }
-        public DefaultBoolean ShowItemCaptionsInPageHeader { get; set; }
         public VertAlignment ItemsVertAlign { get; set; }
         public RibbonControlStyle RibbonStyle { get; set; }
         public RibbonQuickAccessToolbarLocation ToolbarLocation { get; set; }
-        public Image ApplicationIcon { get; set; }
-        public string ApplicationCaption { get; set; }
         public event EventHandler SelectedPageChanged;
         public event ItemClickEventHandler ItemClick { add { _manager.ItemClick += value; } remove { _manager.ItemClick -= value; } }
 
@@ -1030,7 +1003,6 @@ namespace DevExpress.XtraBars.Helpers
             galleryItem.Gallery.Groups.Add(group);
         }
         public static void InitSkinGallery(RibbonGalleryBarItem galleryItem) { InitSkinGallery(galleryItem, false); }
-        public static void InitSkinPopupMenu(BarLinkContainerItem item) { }
     }
 }
 
@@ -1047,10 +1019,6 @@ namespace DevExpress.XtraBars.Docking
     public class DockPanelOptions
     {
         public bool ShowCloseButton { get; set; } = true;
-        public bool ShowAutoHideButton { get; set; } = true;
-        public bool ShowMaximizeButton { get; set; } = true;
-        public bool AllowFloating { get; set; } = true;
-        public bool FloatOnDblClick { get; set; } = true;
     }
 
     /// <summary>A panel docked to a side of the form, with a caption bar.</summary>
@@ -1118,7 +1086,6 @@ namespace DevExpress.XtraBars.Docking
         public ContainerControl Form { get; set; }
         public BarManager MenuManager { get; set; }
         public DockPanelCollection RootPanels { get; } = new DockPanelCollection();
-        public DockPanelCollection Panels { get { return RootPanels; } }
         public TopZIndexControlCollection TopZIndexControls { get; } = new TopZIndexControlCollection();
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get { return DevExpress.LookAndFeel.UserLookAndFeel.Default; } }
         public void BeginInit() { }

@@ -89,7 +89,6 @@ namespace DevExpress.XtraEditors
         public bool IsModified { get; set; }
         public virtual string EditorTypeName { get { return _properties.EditorTypeName; } }
         public ErrorIconAlignment ErrorIconAlignment { get; set; } = ErrorIconAlignment.MiddleRight;
-        public DevExpress.XtraEditors.DXErrorProvider.ErrorType ErrorIcon { get; set; }
 
         [Bindable(true)]
         public virtual object EditValue
@@ -161,15 +160,6 @@ namespace DevExpress.XtraEditors
 
         public virtual void SelectAll() { }
         public virtual void Reset() { EditValue = null; }
-        public virtual bool DoValidate()
-        {
-            var e = new CancelEventArgs();
-            OnValidating(e);
-            if (!e.Cancel) OnValidated(EventArgs.Empty);
-            return !e.Cancel;
-        }
-        public virtual void SendKey(object message, KeyEventArgs e) { }
-        public virtual bool IsEditorActive { get { return ContainsFocus; } }
 
         protected override void OnValidating(CancelEventArgs e)
         {
@@ -326,7 +316,6 @@ namespace DevExpress.XtraEditors
         }
 
         public override void SelectAll() { if (TextBox != null) TextBox.SelectAll(); }
-        public void DeselectAll() { if (TextBox != null) TextBox.SelectionLength = 0; }
         public int SelectionStart { get { return TextBox.SelectionStart; } set { TextBox.SelectionStart = value; } }
         public int SelectionLength { get { return TextBox.SelectionLength; } set { TextBox.SelectionLength = value; } }
         public string SelectedText { get { return TextBox.SelectedText; } set { TextBox.SelectedText = value; } }
@@ -529,7 +518,6 @@ namespace DevExpress.XtraEditors
             d.Dispose();
         }
 
-        public void CancelPopup() { ClosePopup(); }
 
         protected override void Dispose(bool disposing)
         {
@@ -948,12 +936,6 @@ namespace DevExpress.XtraEditors
         /// <summary>The data source row of the current value.</summary>
         public object GetSelectedDataRow() { return Properties.GetDataSourceRowByKeyValue(EditValue); }
 
-        /// <summary>A field of the data source row of the current value.</summary>
-        public object GetColumnValue(string fieldName)
-        {
-            object row = GetSelectedDataRow();
-            return row == null ? null : RepositoryItemLookUpEditBase.GetField(row, fieldName);
-        }
 
         public int ItemIndex
         {
@@ -1153,8 +1135,6 @@ namespace DevExpress.XtraEditors
             get { return AutoSize ? LabelAutoSizeMode.Default : LabelAutoSizeMode.None; }
             set { AutoSize = value != LabelAutoSizeMode.None; }
         }
-        public bool AllowHtmlString { get; set; }
-        public bool LineVisible { get; set; }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get { return DevExpress.LookAndFeel.UserLookAndFeel.Default; } }
         public SimpleButtonImageOptions ImageOptions { get; } = new SimpleButtonImageOptions();
     }
@@ -1167,8 +1147,6 @@ namespace DevExpress.XtraEditors
         public Size SvgImageSize { get; set; }
         public ImageList ImageList { get; set; }
         public int ImageIndex { get; set; } = -1;
-        public Padding ImageToTextIndent { get; set; }
-        public HorzAlignment ImageToTextAlignment { get; set; }
     }
 
     public class SimpleButton : Button
@@ -1185,7 +1163,6 @@ namespace DevExpress.XtraEditors
         public bool AllowFocus { get { return TabStop; } set { TabStop = value; } }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get { return DevExpress.LookAndFeel.UserLookAndFeel.Default; } }
         public ImageLocation ImageLocation { get { return _imageOptions.Location; } set { _imageOptions.Location = value; } }
-        public bool AllowHtmlDraw { get; set; }
 
         protected override void OnCreateControl()
         {
@@ -1233,9 +1210,7 @@ namespace DevExpress.XtraEditors
             SetStyle(ControlStyles.ResizeRedraw | ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint, true);
             Padding = new Padding(2, CaptionHeight + 2, 2, 2);
         }
-        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public bool ShowCaption { get; set; } = true;
-        public HorzAlignment CaptionLocation { get; set; }
         [Browsable(true)]
         public override string Text { get { return base.Text; } set { base.Text = value; Invalidate(); } }
         protected override void OnPaint(PaintEventArgs e)
@@ -1270,7 +1245,6 @@ namespace DevExpress.XtraEditors
         public Icon Icon { get { return _icon; } set { _icon = value; if (Owner != null && value != null) Owner.Icon = value; } }
         public Image Image { get; set; }
         public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
-        public bool ShowIcon { get; set; } = true;
     }
 
     /// <summary>Plain WinForms form with the look-and-feel and icon options of the original.</summary>
@@ -1281,7 +1255,6 @@ namespace DevExpress.XtraEditors
         public FormIconOptions IconOptions { get { return _iconOptions; } }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get { return DevExpress.LookAndFeel.UserLookAndFeel.Default; } }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public bool AllowFormSkin { get; set; }
     }
 
     public static class XtraMessageBox
@@ -1304,7 +1277,6 @@ namespace DevExpress.XtraEditors
 
     public class CheckedListBoxControl : BaseListBoxControl
     {
-        public object DataSource2 { get; set; }
     }
 
     public class FormatConditionRuleBase
@@ -1317,7 +1289,6 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get { return _appearance; } }
         public FormatCondition Condition { get; set; }
         public object Value1 { get; set; }
-        public object Value2 { get; set; }
 
         /// <summary>True when a cell value meets the condition.</summary>
         internal bool Matches(object value)
@@ -1479,8 +1450,6 @@ namespace DevExpress.XtraEditors
         public NavigatorCustomButtons CustomButtons { get { return _buttons.CustomButtons; } }
         public INavigatableControl NavigatableControl { get; set; }
         public bool ShowToolTips { get; set; } = true;
-        public string TextStringFormat { get; set; }
-        public object TextLocation { get; set; }
         public event NavigatorButtonClickEventHandler ButtonClick;
 
         protected virtual INavigatableControl Target { get { return NavigatableControl; } }

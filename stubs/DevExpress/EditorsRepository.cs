@@ -44,11 +44,6 @@ namespace DevExpress.XtraEditors.Mask
         public string EditMask { get; set; } = "";
         public MaskType MaskType { get; set; }
         public bool UseMaskAsDisplayFormat { get; set; }
-        public bool IgnoreMaskBlank { get; set; } = true;
-        public bool BeepOnError { get; set; }
-        public bool SaveLiteral { get; set; } = true;
-        public bool ShowPlaceHolders { get; set; } = true;
-        public char PlaceHolder { get; set; } = '_';
         public System.Globalization.CultureInfo Culture { get; set; }
         public bool AutoComplete { get; set; }
 
@@ -87,19 +82,12 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         public DXErrorProvider() { _provider.BlinkStyle = ErrorBlinkStyle.NeverBlink; }
         public DXErrorProvider(IContainer container) : this() { if (container != null) container.Add(this); }
         public ContainerControl ContainerControl { get { return _provider.ContainerControl; } set { _provider.ContainerControl = value; } }
-        public bool HasErrors { get { return _errors.Count > 0; } }
         public void SetError(Control control, string errorText) { SetError(control, errorText, ErrorType.Default); }
         public void SetError(Control control, string errorText, ErrorType errorType)
         {
             if (control == null) return;
             if (string.IsNullOrEmpty(errorText)) _errors.Remove(control); else _errors[control] = errorText;
             _provider.SetError(control, errorText ?? "");
-        }
-        public string GetError(Control control) { string s; return control != null && _errors.TryGetValue(control, out s) ? s : ""; }
-        public void ClearErrors()
-        {
-            foreach (Control c in new List<Control>(_errors.Keys)) _provider.SetError(c, "");
-            _errors.Clear();
         }
         public void SetIconAlignment(Control control, ErrorIconAlignment alignment) { _provider.SetIconAlignment(control, alignment); }
         protected override void Dispose(bool disposing) { if (disposing) _provider.Dispose(); base.Dispose(disposing); }
@@ -285,7 +273,6 @@ namespace DevExpress.XtraEditors.Controls
         public void AddRange(LookUpColumnInfo[] columns) { foreach (LookUpColumnInfo c in columns) List.Add(c); }
         public void Insert(int index, LookUpColumnInfo column) { List.Insert(index, column); }
         public void Remove(LookUpColumnInfo column) { List.Remove(column); }
-        public int VisibleCount { get { int n = 0; foreach (LookUpColumnInfo c in List) if (c.Visible) n++; return n; } }
     }
 
     public class ImageComboBoxItem
@@ -323,9 +310,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool Enabled { get { return _enabled; } set { _enabled = value; OnPropertiesChanged(); } }
         public string NullText { get { return _nullText; } set { _nullText = value ?? ""; OnPropertiesChanged(); } }
         public AppearanceObject Appearance { get { return _appearance; } }
-        public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
         public BorderStyles BorderStyle { get; set; }
         public FormatInfo DisplayFormat { get { return _displayFormat; } }
         public FormatInfo EditFormat { get { return _editFormat; } }
@@ -393,10 +377,8 @@ namespace DevExpress.XtraEditors.Repository
         readonly MaskProperties _mask = new MaskProperties();
         public int MaxLength { get { return _maxLength; } set { _maxLength = value; OnPropertiesChanged(); } }
         public char PasswordChar { get { return _passwordChar; } set { _passwordChar = value; OnPropertiesChanged(); } }
-        public bool UseSystemPasswordChar { get; set; }
         public CharacterCasing CharacterCasing { get { return _casing; } set { _casing = value; OnPropertiesChanged(); } }
         public string NullValuePrompt { get; set; }
-        public bool NullValuePromptShowForEmptyValue { get; set; }
         public MaskProperties Mask { get { return _mask; } }
         public HorzAlignment HorizontalAlignment { get; set; }
         public override string EditorTypeName { get { return "TextEdit"; } }
@@ -421,7 +403,6 @@ namespace DevExpress.XtraEditors.Repository
         public ScrollBars ScrollBars { get; set; } = ScrollBars.Vertical;
         public bool WordWrap { get; set; } = true;
         public bool AcceptsReturn { get; set; } = true;
-        public bool AcceptsTab { get; set; }
         public override string EditorTypeName { get { return "MemoEdit"; } }
         public override BaseEdit CreateEditor() { return new MemoEdit(this); }
     }
@@ -439,7 +420,6 @@ namespace DevExpress.XtraEditors.Repository
         protected virtual void AddDefaultButtons() { _buttons.Add(new EditorButton()); }
         public EditorButtonCollection Buttons { get { return _buttons; } }
         public TextEditStyles TextEditStyle { get { return _style; } set { _style = value; OnPropertiesChanged(); } }
-        public bool ButtonsStyle { get; set; }
         public event ButtonPressedEventHandler ButtonClick;
         public event ButtonPressedEventHandler ButtonPressed;
         public override string EditorTypeName { get { return "ButtonEdit"; } }
@@ -455,10 +435,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         protected override void AddDefaultButtons() { Buttons.Add(new EditorButton(ButtonPredefines.Combo)); }
         public ShowDropDown ShowDropDown { get; set; }
-        public bool PopupSizeable { get; set; }
-        public Size PopupFormSize { get; set; }
-        public Size PopupFormMinSize { get; set; }
-        public bool ImmediatePopup { get; set; }
         public DefaultBoolean AllowDropDownWhenReadOnly { get; set; }
         public event EventHandler Popup;
         public event CloseUpEventHandler CloseUp;
@@ -472,7 +448,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemPopupBaseAutoSearchEdit : RepositoryItemPopupBase
     {
         public int DropDownRows { get; set; } = 7;
-        public bool CaseSensitiveSearch { get; set; }
     }
 
     public class RepositoryItemComboBox : RepositoryItemPopupBaseAutoSearchEdit
@@ -527,12 +502,8 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemTimeEdit CalendarTimeProperties { get { return _calendarTime; } }
         public RepositoryItemTimeEdit VistaTimeProperties { get { return _vistaTime; } }
         public DefaultBoolean AllowNullInput { get; set; }
-        public DefaultBoolean VistaDisplayMode { get; set; }
-        public DefaultBoolean VistaEditTime { get; set; }
-        public DefaultBoolean CalendarTimeEditing { get; set; }
         public DateTime MinValue { get; set; } = DateTime.MinValue;
         public DateTime MaxValue { get; set; } = DateTime.MaxValue;
-        public DateTime NullDate { get; set; } = DateTime.MinValue;
         public override string EditorTypeName { get { return "DateEdit"; } }
         public override BaseEdit CreateEditor() { return new DateEdit(this); }
     }
@@ -543,7 +514,6 @@ namespace DevExpress.XtraEditors.Repository
         public decimal MinValue { get; set; }
         public decimal MaxValue { get; set; }
         public decimal Increment { get; set; } = 1;
-        public bool IsFloatValue { get; set; } = true;
         public override string EditorTypeName { get { return "SpinEdit"; } }
         public override BaseEdit CreateEditor() { return new SpinEdit(this); }
     }
@@ -554,12 +524,8 @@ namespace DevExpress.XtraEditors.Repository
         string _caption = "";
         public string Caption { get { return _caption; } set { _caption = value ?? ""; OnPropertiesChanged(); } }
         public StyleIndeterminate NullStyle { get; set; }
-        public CheckStyles CheckStyle { get; set; }
-        public HorzAlignment GlyphAlignment { get; set; }
         public object ValueChecked { get { return _checked; } set { _checked = value; OnPropertiesChanged(); } }
         public object ValueUnchecked { get { return _unchecked; } set { _unchecked = value; OnPropertiesChanged(); } }
-        public object ValueGrayed { get; set; }
-        public bool AllowGrayed { get; set; }
         public event EventHandler CheckedChanged;
         internal void RaiseCheckedChanged(object sender) { CheckedChanged?.Invoke(sender, EventArgs.Empty); }
         public override string EditorTypeName { get { return "CheckEdit"; } }
@@ -585,7 +551,6 @@ namespace DevExpress.XtraEditors.Repository
         public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
         public bool AllowFocused { get; set; } = true;
         public PictureSizeMode SizeMode { get; set; }
-        public bool ShowMenu { get; set; } = true;
         public override string EditorTypeName { get { return "PictureEdit"; } }
         public override BaseEdit CreateEditor() { return new PictureEdit(this); }
         public override string GetDisplayText(object value) { return ""; }
@@ -643,20 +608,7 @@ namespace DevExpress.XtraEditors.Repository
             return null;
         }
 
-        public object GetDisplayValueByKeyValue(object keyValue)
-        {
-            object row = GetDataSourceRowByKeyValue(keyValue);
-            return row == null ? null : GetField(row, DisplayMember);
-        }
 
-        public object GetKeyValueByDisplayText(string text)
-        {
-            IList list = GetList();
-            if (list == null) return null;
-            foreach (object item in list)
-                if (Convert.ToString(GetField(item, DisplayMember)) == text) return GetField(item, ValueMember);
-            return null;
-        }
 
         public override string GetDisplayText(object value)
         {
@@ -681,8 +633,6 @@ namespace DevExpress.XtraEditors.Repository
         public LookUpColumnInfoCollection Columns { get { return _columns; } }
         public int DropDownItemHeight { get; set; }
         public bool ShowLines { get; set; } = true;
-        public string SortColumnIndex { get; set; }
-        public TextEditStyles SearchMode { get; set; }
         public override string EditorTypeName { get { return "LookUpEdit"; } }
         public override BaseEdit CreateEditor() { return new LookUpEdit(this); }
         internal override List<KeyValuePair<string, string>> GetPopupColumns()
@@ -699,7 +649,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         readonly DevExpress.XtraGrid.Views.Grid.GridView _view = new DevExpress.XtraGrid.Views.Grid.GridView();
         public DevExpress.XtraGrid.Views.Grid.GridView View { get { return _view; } }
-        public DevExpress.XtraGrid.Views.Grid.GridView PopupView { get { return _view; } }
         internal override List<KeyValuePair<string, string>> GetPopupColumns()
         {
             var cols = new List<KeyValuePair<string, string>>();
@@ -791,7 +740,6 @@ namespace DevExpress.XtraEditors.Container
     {
         readonly DevExpress.XtraEditors.Repository.RepositoryItemCollection _repositoryItems = new DevExpress.XtraEditors.Repository.RepositoryItemCollection();
         public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get { return _repositoryItems; } }
-        public DevExpress.XtraEditors.Repository.PersistentRepository ExternalRepository { get; set; }
         public virtual object DataSource { get; set; }
         public virtual void RefreshDataSource() { }
         public object MenuManager { get; set; }

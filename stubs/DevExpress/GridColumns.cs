@@ -29,9 +29,7 @@ namespace DevExpress.XtraGrid
         public SummaryItemType SummaryType { get; set; } = SummaryItemType.None;
         public string FieldName { get { return _fieldName; } set { _fieldName = value ?? ""; } }
         public string DisplayFormat { get { return _displayFormat; } set { _displayFormat = value ?? ""; } }
-        public string Tag2 { get; set; }
         public object Tag { get; set; }
-        public string ShowInGroupColumnFooter { get; set; }
 
         /// <summary>The value last computed from the rows of the view.</summary>
         public object SummaryValue { get; internal set; }
@@ -113,7 +111,6 @@ namespace DevExpress.XtraGrid
         public DevExpress.XtraEditors.FormatConditionRuleBase Rule { get; set; }
         public bool ApplyToRow { get; set; }
         public bool Enabled { get; set; } = true;
-        public bool StopIfTrue { get; set; }
     }
 
     public class GridFormatRuleCollection : CollectionBase
@@ -134,8 +131,6 @@ namespace DevExpress.XtraGrid
     public class GridLevelNode
     {
         readonly GridLevelNodeCollection _nodes = new GridLevelNodeCollection();
-        public string RelationName { get; set; }
-        public BaseView LevelTemplate { get; set; }
         public GridLevelNodeCollection Nodes { get { return _nodes; } }
     }
 
@@ -161,18 +156,13 @@ namespace DevExpress.XtraGrid.Columns
         public DefaultBoolean AllowSort { get; set; }
         public bool ShowCaption { get; set; } = true;
         public bool AllowFocus { get; set; } = true;
-        public bool AllowMove { get; set; } = true;
-        public bool AllowSize { get; set; } = true;
         public bool AllowGroup { get; set; } = true;
-        public bool FixedWidth { get; set; }
-        public bool ShowInCustomizationForm { get; set; } = true;
         public bool TabStop { get; set; } = true;
     }
 
     public class OptionsColumnFilter
     {
         public bool AllowFilter { get; set; } = true;
-        public bool AllowAutoFilter { get; set; } = true;
     }
 
     /// <summary>A grid column: binds FieldName to a cell, shown at VisibleIndex when Visible.</summary>
@@ -198,7 +188,6 @@ namespace DevExpress.XtraGrid.Columns
         public ColumnView View { get { return OwnerView; } }
         public string Name { get { return _name; } set { _name = value ?? ""; } }
         public string Caption { get { return _caption ?? _fieldName; } set { _caption = value; OnChanged(); } }
-        public string CustomizationCaption { get; set; }
         public string FieldName { get { return _fieldName; } set { _fieldName = value ?? ""; OnChanged(); } }
         public bool Visible
         {
@@ -227,9 +216,7 @@ namespace DevExpress.XtraGrid.Columns
         public int Width { get { return _width; } set { _width = Math.Max(value, 1); OnChanged(); } }
         internal void SetWidthSilently(int width) { _width = Math.Max(width, 1); }
         public int MinWidth { get; set; } = 20;
-        public int MaxWidth { get; set; }
         public RepositoryItem ColumnEdit { get { return _columnEdit; } set { _columnEdit = value; OnChanged(); } }
-        public RepositoryItem RealColumnEdit { get { return _columnEdit; } }
         public OptionsColumn OptionsColumn { get { return _options; } }
         public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
@@ -239,12 +226,9 @@ namespace DevExpress.XtraGrid.Columns
         public string ToolTip { get; set; }
         public FixedStyle Fixed { get; set; }
         public UnboundColumnType UnboundType { get; set; }
-        public string UnboundExpression { get; set; }
         public ColumnSortOrder SortOrder { get; set; }
-        public int SortIndex { get; set; } = -1;
         public int GroupIndex { get; set; } = -1;
         public int AbsoluteIndex { get { return OwnerView == null ? -1 : OwnerView.Columns.IndexOf(this); } }
-        public Type ColumnType { get; internal set; }
         public GridColumnSummaryItemCollection Summary { get { return _summary; } }
 
         /// <summary>The column's footer summary (the first of Summary, made on first use).</summary>
@@ -389,11 +373,9 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public int RowHandle { get; internal set; }
         public Point HitPoint { get; internal set; }
         public bool InColumn { get { return HitTest == GridHitTest.Column; } }
-        public bool InColumnPanel { get { return HitTest == GridHitTest.Column || HitTest == GridHitTest.ColumnPanel; } }
         public bool InRow { get { return HitTest == GridHitTest.RowCell || HitTest == GridHitTest.RowIndicator || HitTest == GridHitTest.Row || HitTest == GridHitTest.RowGroupButton; } }
         public bool InRowCell { get { return HitTest == GridHitTest.RowCell; } }
         public bool InFooter { get { return HitTest == GridHitTest.Footer; } }
-        public bool InGroupPanel { get { return HitTest == GridHitTest.GroupPanel; } }
         public bool IsValid { get { return HitTest != GridHitTest.None; } }
     }
 

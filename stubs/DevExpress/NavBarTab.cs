@@ -24,8 +24,6 @@ namespace DevExpress.XtraNavBar
         public bool ShowOverflowButton { get; set; } = true;
         public bool ShowOverflowPanel { get; set; } = true;
         public int ExpandedWidth { get; set; }
-        public bool ShowExpandButton { get; set; } = true;
-        public bool ShowGroupImageInHeader { get; set; }
         public NavPaneState NavPaneState { get; set; }
     }
 
@@ -111,7 +109,6 @@ namespace DevExpress.XtraNavBar
         public NavBarGroup(string caption) : this() { Caption = caption; }
         public NavBarItemLinkCollection ItemLinks { get; private set; }
         public NavBarGroupStyle GroupStyle { get; set; }
-        public int GroupClientHeight { get; set; }
         public bool Expanded { get { return _expanded; } set { _expanded = value; OnChangedInternal(); } }
         public bool Visible { get { return _visible; } set { _visible = value; OnChangedInternal(); } }
         public NavBarGroupControlContainer ControlContainer
@@ -124,7 +121,6 @@ namespace DevExpress.XtraNavBar
                 OnChangedInternal();
             }
         }
-        public NavBarItemLink AddItem() { var item = new NavBarItem(); if (NavBar != null) NavBar.Items.Add(item); return ItemLinks.Add(item); }
         internal void OnChangedInternal() { if (NavBar != null) NavBar.Relayout(); }
     }
 
@@ -159,7 +155,6 @@ namespace DevExpress.XtraNavBar
         public NavBarItemLink Link { get; internal set; }
         public bool InGroup { get; internal set; }
         public bool InGroupCaption { get; internal set; }
-        public bool InLink { get { return Link != null; } }
         public Point HitPoint { get; internal set; }
     }
 
@@ -209,10 +204,7 @@ namespace DevExpress.XtraNavBar
         public ImageList SmallImages { get; set; }
         public LinkSelectionModeType LinkSelectionMode { get; set; }
         public NavBarViewKind PaintStyleKind { get; set; }
-        public string PaintStyleName { get; set; }
         public bool StoreDefaultPaintStyleName { get; set; }
-        public bool AllowSelectedLink { get; set; }
-        public NavBarItemLink SelectedLink { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get { return DevExpress.LookAndFeel.UserLookAndFeel.Default; } }
         public event NavBarLinkEventHandler LinkClicked;
@@ -346,9 +338,6 @@ namespace DevExpress.XtraTab
     {
         public AppearanceObject PageClient { get; } = new AppearanceObject();
         public AppearanceObject Header { get; } = new AppearanceObject();
-        public AppearanceObject HeaderActive { get; } = new AppearanceObject();
-        public AppearanceObject HeaderDisabled { get; } = new AppearanceObject();
-        public AppearanceObject HeaderHotTracked { get; } = new AppearanceObject();
     }
 
     /// <summary>A page of an XtraTabControl.</summary>
@@ -362,9 +351,7 @@ namespace DevExpress.XtraTab
         public bool PageVisible { get { return _visible; } set { _visible = value; if (Owner != null) Owner.Relayout(); } }
         public Image Image { get; set; }
         public int ImageIndex { get; set; } = -1;
-        public string Tooltip { get; set; }
         public DefaultBoolean ShowCloseButton { get; set; }
-        public XtraTabControl TabControl { get { return Owner; } }
         [Browsable(true)]
         public override string Text { get { return base.Text; } set { base.Text = value; if (Owner != null) Owner.Relayout(); } }
     }
@@ -489,7 +476,6 @@ namespace DevExpress.XtraTab
         }
 
         public XtraTabPageCollection TabPages { get { return _pages; } }
-        public PageAppearance AppearancePage { get; } = new PageAppearance();
         public ClosePageButtonShowMode ClosePageButtonShowMode { get { return _strip.CloseButtons ? ClosePageButtonShowMode.InAllTabPageHeaders : ClosePageButtonShowMode.Default; } set { _strip.CloseButtons = value != ClosePageButtonShowMode.Default; _strip.Measure(); } }
         public TabHeaderLocation HeaderLocation { get { return _location; } set { _location = value; _strip.Dock = value == TabHeaderLocation.Bottom ? DockStyle.Bottom : DockStyle.Top; } }
         public DefaultBoolean ShowTabHeader { get { return _showHeader; } set { _showHeader = value; _strip.Visible = value != DefaultBoolean.False; } }
@@ -723,10 +709,8 @@ namespace DevExpress.XtraLayout
     {
         public string Text { get; set; }
         public string Name { get; set; }
-        public bool TextVisible { get; set; } = true;
         public Size Size { get; set; }
         public Point Location { get; set; }
-        public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
     }
 
     public class LayoutControlItem : BaseLayoutItem
@@ -739,8 +723,6 @@ namespace DevExpress.XtraLayout
     public class LayoutControlGroup : BaseLayoutItem
     {
         public List<BaseLayoutItem> Items { get; } = new List<BaseLayoutItem>();
-        public bool GroupBordersVisible { get; set; } = true;
-        public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
         public void AddRange(BaseLayoutItem[] items) { Items.AddRange(items); }
     }
 

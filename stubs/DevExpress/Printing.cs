@@ -154,7 +154,6 @@ namespace DevExpress.XtraPrinting
             return a;
         }
 
-        public void CreateDocument() { }
 
         public void ShowPreview()
         {
@@ -162,8 +161,6 @@ namespace DevExpress.XtraPrinting
             PrintHelper.Tell(LastOutputPath);
         }
 
-        public void ShowPreviewDialog() { ShowPreview(); }
         public void Print() { ShowPreview(); }
-        public void PrintDlg() { ShowPreview(); }
     }
 }

@@ -82,7 +82,6 @@ namespace DevExpress.XtraTreeList.Nodes
         public TreeListNode ParentNode { get; internal set; }
         public TreeListNodes Nodes { get; private set; }
         public int Id { get; private set; }
-        public int Level { get { int l = 0; for (var p = ParentNode; p != null; p = p.ParentNode) l++; return l; } }
         public bool HasChildren { get { return Nodes.Count > 0; } }
         public bool Checked
         {
@@ -96,7 +95,6 @@ namespace DevExpress.XtraTreeList.Nodes
         public bool Focused { get { return TreeList.FocusedNode == this; } }
         public int StateImageIndex { get { return View.StateImageIndex; } set { View.StateImageIndex = value; } }
         public int ImageIndex { get { return View.ImageIndex; } set { View.ImageIndex = value; } }
-        public int SelectImageIndex { get { return View.SelectedImageIndex; } set { View.SelectedImageIndex = value; } }
         public object Tag { get; set; }
         public TreeListNode FirstNode { get { return Nodes.FirstNode; } }
         public TreeListNode LastNode { get { return Nodes.LastNode; } }
@@ -138,13 +136,7 @@ namespace DevExpress.XtraTreeList
         internal event EventHandler Changed;
         bool _checkBoxes;
         public bool ShowSummaryFooter { get; set; }
-        public bool ShowColumns { get; set; } = true;
         public bool ShowIndicator { get; set; } = true;
-        public bool ShowHorzLines { get; set; } = true;
-        public bool ShowVertLines { get; set; } = true;
-        public bool ShowRoot { get; set; } = true;
-        public bool ShowButtons { get; set; } = true;
-        public bool ShowFocusedFrame { get; set; } = true;
         public bool AutoWidth { get; set; } = true;
         public bool EnableAppearanceEvenRow { get; set; }
         public bool EnableAppearanceOddRow { get; set; }
@@ -156,9 +148,6 @@ namespace DevExpress.XtraTreeList
         public bool Editable { get; set; } = true;
         public bool ReadOnly { get; set; }
         public bool AllowRecursiveNodeChecking { get; set; }
-        public bool EnableFiltering { get; set; }
-        public bool PopulateServiceColumns { get; set; }
-        public bool AllowIndeterminateCheckState { get; set; }
         public bool AutoPopulateColumns { get; set; } = true;
     }
 
@@ -256,26 +245,19 @@ namespace DevExpress.XtraTreeList
         public string KeyFieldName { get; set; } = "";
         public string ParentFieldName { get; set; } = "";
         public object RootValue { get; set; } = 0;
-        public string PreviewFieldName { get; set; }
-        public string ImageIndexFieldName { get; set; }
         public TreeListColumnCollection Columns { get { return _columns; } }
         public TreeListOptionsView OptionsView { get { return _optionsView; } }
         public TreeListOptionsBehavior OptionsBehavior { get; } = new TreeListOptionsBehavior();
         public TreeListOptionsSelection OptionsSelection { get; } = new TreeListOptionsSelection();
         public TreeListAppearanceCollection Appearance { get; } = new TreeListAppearanceCollection();
         public TreeListNodes Nodes { get { return _nodes; } }
-        public int AllNodesCount { get { return _all.Count; } }
         public ImageList StateImageList { get { return _tree.StateImageList; } set { _tree.StateImageList = value; } }
-        public object SelectImageList { get { return _tree.ImageList; } set { _tree.ImageList = value as ImageList; } }
-        public int TreeLevelWidth { get; set; }
         public TreeListColumn FocusedColumn { get; set; }
 
         public event FocusedNodeChangedEventHandler FocusedNodeChanged;
         public event CheckNodeEventHandler BeforeCheckNode;
         public event NodeEventHandler AfterCheckNode;
-        public event NodeEventHandler AfterExpand;
         internal event NodeEventHandler NodeClicked;
-        public event NodeEventHandler AfterCollapse;
 
         public override object DataSource
         {
@@ -286,8 +268,6 @@ namespace DevExpress.XtraTreeList
         public override void RefreshDataSource() { Rebuild(); }
         public void BeginUpdate() { _updates++; _tree.BeginUpdate(); }
         public void EndUpdate() { if (_updates > 0) _updates--; _tree.EndUpdate(); }
-        public void BeginUnboundLoad() { BeginUpdate(); }
-        public void EndUnboundLoad() { EndUpdate(); }
         public void PopulateColumns()
         {
             if (_list == null) return;
@@ -392,7 +372,6 @@ namespace DevExpress.XtraTreeList
             return _list[node.Id];
         }
 
-        public TreeListNode FindNodeByID(int id) { foreach (var n in _all) if (n.Id == id) return n; return null; }
         public TreeListNode FindNodeByKeyID(object key) { foreach (var n in _all) if (SameKey(GetNodeValue(n, KeyFieldName), key)) return n; return null; }
         public TreeListNode FindNodeByFieldValue(string field, object value) { foreach (var n in _all) if (SameKey(GetNodeValue(n, field), value)) return n; return null; }
 
@@ -425,7 +404,6 @@ namespace DevExpress.XtraTreeList
             var v = VisibleNodes();
             return index >= 0 && index < v.Count ? v[index] : null;
         }
-        public int GetVisibleIndexByNode(TreeListNode node) { return VisibleNodes().IndexOf(node); }
 
         public void MoveFirst() { var v = VisibleNodes(); if (v.Count > 0) SetFocusedNode(v[0]); }
         public void MoveLast() { var v = VisibleNodes(); if (v.Count > 0) SetFocusedNode(v[v.Count - 1]); }
@@ -446,9 +424,6 @@ namespace DevExpress.XtraTreeList
         public void ExpandAll() { _tree.ExpandAll(); }
         public void CollapseAll() { _tree.CollapseAll(); }
         public void BestFitColumns() { }
-        public void CheckAll() { foreach (var n in _all) n.Checked = true; }
-        public void UncheckAll() { foreach (var n in _all) n.Checked = false; }
-        public List<TreeListNode> GetAllCheckedNodes() { var l = new List<TreeListNode>(); foreach (var n in _all) if (n.Checked) l.Add(n); return l; }
         public void PostEditor() { }
         public void CloseEditor() { }
 

@@ -50,7 +50,6 @@ namespace DevExpress.Utils
         public bool UseForeColor { get; set; }
         public bool UseFont { get; set; }
         public bool UseBorderColor { get; set; }
-        public bool UseImage { get; set; }
     }
 
     public class TextOptions
@@ -240,8 +239,6 @@ namespace DevExpress.LookAndFeel
         public static UserLookAndFeel Default { get { return _default; } }
         public string SkinName { get; set; }
         public LookAndFeelStyle Style { get; set; }
-        public bool UseDefaultLookAndFeel { get; set; } = true;
-        public bool UseWindowsXPTheme { get; set; }
         public void SetSkinStyle(string skinName) { SkinName = skinName; }
     }
 
@@ -286,7 +283,5 @@ namespace DevExpress.Skins
         SkinManager() { _skins.Add(new SkinContainer("DevExpress Style")); }
         public static SkinManager Default { get { return _default; } }
         public SkinContainerCollection Skins { get { return _skins; } }
-        public static void EnableFormSkins() { }
-        public static void EnableMdiFormSkins() { }
     }
 }
