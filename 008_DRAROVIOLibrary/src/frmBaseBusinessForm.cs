@@ -138,13 +138,7 @@ namespace DRAROVIO.Library
             }
             if (!Msg.AskQuestion("确定要删除单据[" + docNo + "]吗?")) return;
             if (_BLL.Delete(docNo))
-            {
-                int rowHandle = _SummaryView.FocusedRowHandle;
-                DataRow row = _SummaryView.GetDataRow(rowHandle);
-                _SummaryView.RemoveRow(rowHandle);
-                if (row != null && row.RowState != DataRowState.Detached) row.Table.AcceptChanges();
-                this.ShowSummaryPage(true);
-            }
+                this.RemoveFocusedSummaryRow();
             else
                 Msg.Warning("删除失败！");
         }

@@ -79,13 +79,7 @@ namespace DRAROVIO.Library
             string keyValue = string.Empty;
             if (!this.DoBeforeDelete(ref keyValue)) return;
             if (_BLL.Delete(keyValue))
-            {
-                int rowHandle = _SummaryView.FocusedRowHandle;
-                DataRow row = _SummaryView.GetDataRow(rowHandle);
-                _SummaryView.RemoveRow(rowHandle);
-                if (row != null && row.RowState != DataRowState.Detached) row.Table.AcceptChanges();
-                this.ShowSummaryPage(true);
-            }
+                this.RemoveFocusedSummaryRow();
             else
                 Msg.Warning("删除失败！");
         }

@@ -367,6 +367,18 @@ namespace DRAROVIO.Library
         }
 
         /// <summary>
+        /// 删除成功后从数据列表移去当前记录，回到数据列表页
+        /// </summary>
+        protected void RemoveFocusedSummaryRow()
+        {
+            int rowHandle = _SummaryView.FocusedRowHandle;
+            DataRow row = _SummaryView.GetDataRow(rowHandle);
+            _SummaryView.RemoveRow(rowHandle);
+            if (row != null && row.RowState != DataRowState.Detached) row.Table.AcceptChanges();
+            this.ShowSummaryPage(true);
+        }
+
+        /// <summary>
         /// 数据列表的主键字段，子类按业务对象给出
         /// </summary>
         protected virtual string SummaryKeyFieldName
