@@ -29,13 +29,6 @@ namespace DevExpress.XtraBars
     }
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
-    public class BarShortcut
-    {
-        public BarShortcut() { }
-        public BarShortcut(Keys key) { Key = key; }
-        public Keys Key { get; private set; }
-    }
-
     public class BarItemAppearance
     {
         public AppearanceObject Normal { get; } = new AppearanceObject();
@@ -45,14 +38,11 @@ namespace DevExpress.XtraBars
     public class BarItemImageOptions
     {
         internal event EventHandler Changed;
-        Image _image, _largeImage;
-        int _imageIndex = -1, _largeImageIndex = -1;
+        Image _image;
+        int _imageIndex = -1;
         public Image Image { get { return _image; } set { _image = value; Changed?.Invoke(this, EventArgs.Empty); } }
-        public Image LargeImage { get { return _largeImage; } set { _largeImage = value; Changed?.Invoke(this, EventArgs.Empty); } }
         public int ImageIndex { get { return _imageIndex; } set { _imageIndex = value; Changed?.Invoke(this, EventArgs.Empty); } }
-        public int LargeImageIndex { get { return _largeImageIndex; } set { _largeImageIndex = value; Changed?.Invoke(this, EventArgs.Empty); } }
         public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
-        public Size SvgImageSize { get; set; }
     }
 
     /// <summary>A command shown by its links; a click raises ItemClick.</summary>
@@ -97,7 +87,6 @@ namespace DevExpress.XtraBars
         public Image Glyph { get { return _glyph; } set { _glyph = value; UpdateViews(); } }
 
         public event ItemClickEventHandler ItemClick;
-        public event ItemClickEventHandler ItemPress;
 
         /// <summary>Acts as a click on the item.</summary>
         public virtual void PerformClick() { OnClick(null); }
@@ -107,7 +96,6 @@ namespace DevExpress.XtraBars
         {
             if (!_enabled) return;
             var e = new ItemClickEventArgs(this, link);
-            ItemPress?.Invoke(this, e);
             ItemClick?.Invoke(this, e);
             if (_manager != null) _manager.RaiseItemClick(e);
         }
@@ -160,7 +148,6 @@ namespace DevExpress.XtraBars
     {
         bool _checked;
         public BarButtonStyle ButtonStyle { get; set; }
-        public int GroupIndex { get; set; }
         public event ItemClickEventHandler CheckedChanged;
         public virtual bool Down
         {
@@ -195,7 +182,6 @@ namespace DevExpress.XtraBars
         public BarCheckItem(BarManager manager) { Manager = manager; }
         public BarCheckItem(BarManager manager, bool isChecked) { Manager = manager; Checked = isChecked; }
         public bool Checked { get { return Down; } set { Down = value; } }
-        public CheckBoxVisibility CheckBoxVisibility { get; set; }
 
         /// <summary>A click turns the check over first, then raises ItemClick.</summary>
         internal override void OnClick(BarItemLink link)
@@ -206,7 +192,6 @@ namespace DevExpress.XtraBars
         }
     }
 
-    public enum CheckBoxVisibility { None, BeforeText, AfterText }
 
     public class BarStaticItem : BarItem
     {
@@ -237,7 +222,6 @@ namespace DevExpress.XtraBars
         public LinksInfo LinksPersistInfo { get { return _persist; } }
         public event EventHandler Popup;
         public event EventHandler CloseUp;
-        public event EventHandler GetItemData;
 
         internal override ToolStripItem CreateView(bool inMenu, BarItemLink link)
         {
@@ -245,7 +229,6 @@ namespace DevExpress.XtraBars
             v.DropDownItems.Add(new ToolStripMenuItem("..."));
             v.DropDownOpening += (s, e) =>
             {
-                GetItemData?.Invoke(this, EventArgs.Empty);
                 FillDropDown(v);
                 Popup?.Invoke(this, EventArgs.Empty);
                 OnClick(link);
@@ -347,19 +330,6 @@ namespace DevExpress.XtraBars
         }
     }
 
-    public class BarEditItem : BarItem
-    {
-        public DevExpress.XtraEditors.Repository.RepositoryItem Edit { get; set; }
-        public object EditValue { get; set; }
-        public int Width { get; set; }
-        public event EventHandler EditValueChanged;
-        internal override ToolStripItem CreateView(bool inMenu, BarItemLink link)
-        {
-            var t = new ToolStripTextBox { Text = Convert.ToString(EditValue) };
-            t.TextChanged += (s, e) => { EditValue = t.Text; EditValueChanged?.Invoke(this, EventArgs.Empty); };
-            return t;
-        }
-    }
 
     public class BarItemLink
     {
@@ -608,7 +578,6 @@ namespace DevExpress.XtraBars
         public void EndInit() { _init = false; RequestBuild(); }
         public void BeginUpdate() { _init = true; }
         public void EndUpdate() { _init = false; RequestBuild(); }
-        public void ForceInitialize() { Build(); }
 
         internal void RequestBuild()
         {
@@ -677,7 +646,6 @@ namespace DevExpress.XtraBars
         public BarManager Manager { get { return _manager; } set { _manager = value; } }
         public RibbonControl Ribbon { get { return _manager == null ? null : _manager.Ribbon; } set { if (value != null) _manager = value.Manager; } }
         public bool Visible { get { return _strip != null && _strip.Visible; } }
-        public event CancelEventHandler BeforePopup;
         public event EventHandler Popup;
         public event EventHandler CloseUp;
         public void BeginInit() { }
@@ -686,9 +654,6 @@ namespace DevExpress.XtraBars
         /// <summary>Shows the menu at a screen point.</summary>
         public void ShowPopup(Point screenPoint)
         {
-            var e = new CancelEventArgs();
-            BeforePopup?.Invoke(this, e);
-            if (e.Cancel) return;
             HidePopup();
             _strip = new ContextMenuStrip();
             BarItemLinkCollection.Fill(_strip.Items, _links, true);
@@ -894,7 +859,6 @@ namespace DevExpress.XtraBars.Ribbon
         public VertAlignment ItemsVertAlign { get; set; }
         public RibbonControlStyle RibbonStyle { get; set; }
         public RibbonQuickAccessToolbarLocation ToolbarLocation { get; set; }
-        public event EventHandler SelectedPageChanged;
         public event ItemClickEventHandler ItemClick { add { _manager.ItemClick += value; } remove { _manager.ItemClick -= value; } }
 
         public ShowPageHeadersMode ShowPageHeadersMode
@@ -911,7 +875,6 @@ namespace DevExpress.XtraBars.Ribbon
                 if (_selected == value) return;
                 _selected = value;
                 RequestBuild();
-                SelectedPageChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 
@@ -926,7 +889,6 @@ namespace DevExpress.XtraBars.Ribbon
 
         public void BeginInit() { _init = true; }
         public void EndInit() { _init = false; RequestBuild(); }
-        public void ForceInitialize() { Build(); }
 
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Build(); }
 
@@ -981,11 +943,6 @@ namespace DevExpress.XtraBars.Ribbon
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection(null);
     }
 
-    public class RibbonForm : DevExpress.XtraEditors.XtraForm
-    {
-        public RibbonControl Ribbon { get; set; }
-        public RibbonStatusBar StatusBar { get; set; }
-    }
 }
 
 namespace DevExpress.XtraBars.Helpers

@@ -32,12 +32,6 @@ namespace DevExpress.XtraEditors
         public string ToolTip { get; set; }
     }
 
-    public class BaseStyleControl : BaseControl
-    {
-        readonly AppearanceObject _appearance = new AppearanceObject();
-        public AppearanceObject Appearance { get { return _appearance; } }
-        public BorderStyles BorderStyle { get; set; }
-    }
 
     /// <summary>
     /// Base editor: holds EditValue, raises EditValueChanged (through its Properties, which may be
@@ -87,7 +81,6 @@ namespace DevExpress.XtraEditors
         public RepositoryItem Properties { get { return _properties; } }
         public object MenuManager { get; set; }
         public bool IsModified { get; set; }
-        public virtual string EditorTypeName { get { return _properties.EditorTypeName; } }
         public ErrorIconAlignment ErrorIconAlignment { get; set; } = ErrorIconAlignment.MiddleRight;
 
         [Bindable(true)]
@@ -317,10 +310,7 @@ namespace DevExpress.XtraEditors
 
         public override void SelectAll() { if (TextBox != null) TextBox.SelectAll(); }
         public int SelectionStart { get { return TextBox.SelectionStart; } set { TextBox.SelectionStart = value; } }
-        public int SelectionLength { get { return TextBox.SelectionLength; } set { TextBox.SelectionLength = value; } }
-        public string SelectedText { get { return TextBox.SelectedText; } set { TextBox.SelectedText = value; } }
         public void Select(int start, int length) { TextBox.Select(start, length); }
-        public void ScrollToCaret() { TextBox.ScrollToCaret(); }
     }
 
     public class MemoEdit : TextEdit
@@ -634,14 +624,6 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class ImageComboBoxEdit : ComboBoxEdit
-    {
-        public ImageComboBoxEdit() : base(null) { }
-        public ImageComboBoxEdit(RepositoryItem item) : base(item) { }
-        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemImageComboBox(); }
-        public new RepositoryItemImageComboBox Properties { get { return (RepositoryItemImageComboBox)base.Properties; } }
-    }
-
     /// <summary>Date editor: typed text is read as a date, the popup is a calendar.</summary>
     public class DateEdit : PopupBaseEdit
     {
@@ -650,7 +632,6 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemDateEdit(); }
         public new RepositoryItemDateEdit Properties { get { return (RepositoryItemDateEdit)base.Properties; } }
 
-        public event EventHandler DateTimeChanged;
 
         public DateTime DateTime
         {
@@ -666,12 +647,6 @@ namespace DevExpress.XtraEditors
         }
 
         public DateTime DateTimeOffset { get { return DateTime; } }
-
-        protected override void OnEditValueChanged()
-        {
-            base.OnEditValueChanged();
-            DateTimeChanged?.Invoke(this, EventArgs.Empty);
-        }
 
         protected override object ParseText(string text)
         {
@@ -706,19 +681,6 @@ namespace DevExpress.XtraEditors
             };
             cal.KeyDown += (s, e) => { if (e.KeyCode == Keys.Escape) ClosePopup(null, false); };
             return cal;
-        }
-    }
-
-    public class TimeEdit : ButtonEdit
-    {
-        public TimeEdit() : base(null) { }
-        public TimeEdit(RepositoryItem item) : base(item) { }
-        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemTimeEdit(); }
-        public new RepositoryItemTimeEdit Properties { get { return (RepositoryItemTimeEdit)base.Properties; } }
-        public DateTime Time
-        {
-            get { return EditValue is DateTime ? (DateTime)EditValue : DateTime.MinValue; }
-            set { EditValue = value; }
         }
     }
 
@@ -1144,7 +1106,6 @@ namespace DevExpress.XtraEditors
         public Image Image { get; set; }
         public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
         public ImageLocation Location { get; set; }
-        public Size SvgImageSize { get; set; }
         public ImageList ImageList { get; set; }
         public int ImageIndex { get; set; } = -1;
     }
@@ -1160,7 +1121,6 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get { return _appearance; } }
         public SimpleButtonImageOptions ImageOptions { get { return _imageOptions; } }
         public BorderStyles ButtonStyle { get; set; }
-        public bool AllowFocus { get { return TabStop; } set { TabStop = value; } }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get { return DevExpress.LookAndFeel.UserLookAndFeel.Default; } }
         public ImageLocation ImageLocation { get { return _imageOptions.Location; } set { _imageOptions.Location = value; } }
 
@@ -1257,18 +1217,6 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
-    public static class XtraMessageBox
-    {
-        public static DialogResult Show(string text) { return MessageBox.Show(text); }
-        public static DialogResult Show(string text, string caption) { return MessageBox.Show(text, caption); }
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) { return MessageBox.Show(text, caption, buttons); }
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(text, caption, buttons, icon); }
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) { return MessageBox.Show(text, caption, buttons, icon, defaultButton); }
-        public static DialogResult Show(IWin32Window owner, string text) { return MessageBox.Show(owner, text); }
-        public static DialogResult Show(IWin32Window owner, string text, string caption) { return MessageBox.Show(owner, text, caption); }
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons) { return MessageBox.Show(owner, text, caption, buttons); }
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(owner, text, caption, buttons, icon); }
-    }
 
     public class BaseListBoxControl : CheckedListBox
     {

@@ -45,7 +45,6 @@ namespace DevExpress.XtraEditors.Mask
         public MaskType MaskType { get; set; }
         public bool UseMaskAsDisplayFormat { get; set; }
         public System.Globalization.CultureInfo Culture { get; set; }
-        public bool AutoComplete { get; set; }
 
         /// <summary>True when the text passes the mask (numeric masks want a number, regex masks a full match).</summary>
         public bool IsValid(string text)
@@ -102,9 +101,7 @@ namespace DevExpress.XtraEditors.Controls
     public enum ShowDropDown { SingleClick, DoubleClick, Never }
     public enum StyleIndeterminate { Unchecked, Inactive, Grayed }
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
-    public enum CheckStyles { Standard, Radio, Style1, Style2, UserDefined }
     public enum PictureSizeMode { Clip, Stretch, Zoom, StretchHorizontal, StretchVertical, Squeeze }
-    public enum BestFitMode { None, BestFit, BestFitResizePopup }
 
     public class ButtonPressedEventArgs : EventArgs
     {
@@ -120,13 +117,6 @@ namespace DevExpress.XtraEditors.Controls
         public object NewValue { get; set; }
     }
     public delegate void ChangingEventHandler(object sender, ChangingEventArgs e);
-
-    public class ConvertEditValueEventArgs : EventArgs
-    {
-        public ConvertEditValueEventArgs(object value) { Value = value; }
-        public object Value { get; set; }
-        public bool Handled { get; set; }
-    }
 
     public class CloseUpEventArgs : EventArgs
     {
@@ -315,8 +305,6 @@ namespace DevExpress.XtraEditors.Repository
         public FormatInfo EditFormat { get { return _editFormat; } }
         public object Tag { get; set; }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get { return DevExpress.LookAndFeel.UserLookAndFeel.Default; } }
-        public virtual string EditorTypeName { get { return "BaseEdit"; } }
-        public bool IsLoading { get { return _init > 0; } }
 
         public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
@@ -381,7 +369,6 @@ namespace DevExpress.XtraEditors.Repository
         public string NullValuePrompt { get; set; }
         public MaskProperties Mask { get { return _mask; } }
         public HorzAlignment HorizontalAlignment { get; set; }
-        public override string EditorTypeName { get { return "TextEdit"; } }
         public override BaseEdit CreateEditor() { return new TextEdit(this); }
 
         public override string GetDisplayText(object value)
@@ -403,7 +390,6 @@ namespace DevExpress.XtraEditors.Repository
         public ScrollBars ScrollBars { get; set; } = ScrollBars.Vertical;
         public bool WordWrap { get; set; } = true;
         public bool AcceptsReturn { get; set; } = true;
-        public override string EditorTypeName { get { return "MemoEdit"; } }
         public override BaseEdit CreateEditor() { return new MemoEdit(this); }
     }
 
@@ -422,7 +408,6 @@ namespace DevExpress.XtraEditors.Repository
         public TextEditStyles TextEditStyle { get { return _style; } set { _style = value; OnPropertiesChanged(); } }
         public event ButtonPressedEventHandler ButtonClick;
         public event ButtonPressedEventHandler ButtonPressed;
-        public override string EditorTypeName { get { return "ButtonEdit"; } }
         public override BaseEdit CreateEditor() { return new ButtonEdit(this); }
         internal void RaiseButtonClick(object sender, ButtonPressedEventArgs e)
         {
@@ -456,7 +441,6 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemComboBox() { _items.Changed += (s, e) => OnPropertiesChanged(); }
         public ComboBoxItemCollection Items { get { return _items; } }
         public bool Sorted { get; set; }
-        public bool AutoComplete { get; set; } = true;
         public event EventHandler SelectedIndexChanged;
         public event EventHandler SelectedValueChanged;
         internal void RaiseSelectedIndexChanged(object sender)
@@ -464,23 +448,9 @@ namespace DevExpress.XtraEditors.Repository
             SelectedIndexChanged?.Invoke(sender, EventArgs.Empty);
             SelectedValueChanged?.Invoke(sender, EventArgs.Empty);
         }
-        public override string EditorTypeName { get { return "ComboBoxEdit"; } }
         public override BaseEdit CreateEditor() { return new ComboBoxEdit(this); }
     }
 
-    public class RepositoryItemImageComboBox : RepositoryItemComboBox
-    {
-        public ImageList SmallImages { get; set; }
-        public override string GetDisplayText(object value)
-        {
-            foreach (object o in Items)
-            {
-                var item = o as ImageComboBoxItem;
-                if (item != null && Equals(item.Value, value)) return item.Description;
-            }
-            return base.GetDisplayText(value);
-        }
-    }
 
     public class RepositoryItemTimeEdit : RepositoryItemButtonEdit
     {
@@ -504,7 +474,6 @@ namespace DevExpress.XtraEditors.Repository
         public DefaultBoolean AllowNullInput { get; set; }
         public DateTime MinValue { get; set; } = DateTime.MinValue;
         public DateTime MaxValue { get; set; } = DateTime.MaxValue;
-        public override string EditorTypeName { get { return "DateEdit"; } }
         public override BaseEdit CreateEditor() { return new DateEdit(this); }
     }
 
@@ -514,7 +483,6 @@ namespace DevExpress.XtraEditors.Repository
         public decimal MinValue { get; set; }
         public decimal MaxValue { get; set; }
         public decimal Increment { get; set; } = 1;
-        public override string EditorTypeName { get { return "SpinEdit"; } }
         public override BaseEdit CreateEditor() { return new SpinEdit(this); }
     }
 
@@ -528,7 +496,6 @@ namespace DevExpress.XtraEditors.Repository
         public object ValueUnchecked { get { return _unchecked; } set { _unchecked = value; OnPropertiesChanged(); } }
         public event EventHandler CheckedChanged;
         internal void RaiseCheckedChanged(object sender) { CheckedChanged?.Invoke(sender, EventArgs.Empty); }
-        public override string EditorTypeName { get { return "CheckEdit"; } }
         public override BaseEdit CreateEditor() { return new CheckEdit(this); }
 
         /// <summary>True when the value equals ValueChecked (compared as text, so 1, "1" and true match their kind).</summary>
@@ -551,7 +518,6 @@ namespace DevExpress.XtraEditors.Repository
         public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
         public bool AllowFocused { get; set; } = true;
         public PictureSizeMode SizeMode { get; set; }
-        public override string EditorTypeName { get { return "PictureEdit"; } }
         public override BaseEdit CreateEditor() { return new PictureEdit(this); }
         public override string GetDisplayText(object value) { return ""; }
     }
@@ -565,7 +531,6 @@ namespace DevExpress.XtraEditors.Repository
         public string DisplayMember { get { return _displayMember; } set { _displayMember = value ?? ""; OnPropertiesChanged(); } }
         public string ValueMember { get { return _valueMember; } set { _valueMember = value ?? ""; OnPropertiesChanged(); } }
         public int PopupWidth { get; set; }
-        public BestFitMode BestFitMode { get; set; }
         public bool ShowHeader { get; set; } = true;
         public bool ShowFooter { get; set; } = true;
 
@@ -633,7 +598,6 @@ namespace DevExpress.XtraEditors.Repository
         public LookUpColumnInfoCollection Columns { get { return _columns; } }
         public int DropDownItemHeight { get; set; }
         public bool ShowLines { get; set; } = true;
-        public override string EditorTypeName { get { return "LookUpEdit"; } }
         public override BaseEdit CreateEditor() { return new LookUpEdit(this); }
         internal override List<KeyValuePair<string, string>> GetPopupColumns()
         {
@@ -661,13 +625,11 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemGridLookUpEdit : RepositoryItemGridLookUpEditBase
     {
-        public override string EditorTypeName { get { return "GridLookUpEdit"; } }
         public override BaseEdit CreateEditor() { return new GridLookUpEdit(this); }
     }
 
     public class RepositoryItemSearchLookUpEdit : RepositoryItemGridLookUpEditBase
     {
-        public override string EditorTypeName { get { return "SearchLookUpEdit"; } }
         public override BaseEdit CreateEditor() { return new SearchLookUpEdit(this); }
     }
 
@@ -681,7 +643,6 @@ namespace DevExpress.XtraEditors.Repository
             get { return base.DataSource ?? _treeList.DataSource; }
             set { base.DataSource = value; }
         }
-        public override string EditorTypeName { get { return "TreeListLookUpEdit"; } }
         public override BaseEdit CreateEditor() { return new TreeListLookUpEdit(this); }
         internal override List<KeyValuePair<string, string>> GetPopupColumns()
         {
@@ -724,13 +685,6 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    public class PersistentRepository : Component
-    {
-        readonly RepositoryItemCollection _items = new RepositoryItemCollection();
-        public PersistentRepository() { }
-        public PersistentRepository(IContainer container) { if (container != null) container.Add(this); }
-        public RepositoryItemCollection Items { get { return _items; } }
-    }
 }
 
 namespace DevExpress.XtraEditors.Container

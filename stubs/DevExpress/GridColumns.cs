@@ -89,19 +89,6 @@ namespace DevExpress.XtraGrid
         public GridColumnSummaryItem(SummaryItemType type, string fieldName, string displayFormat, object tag) : base(type, fieldName, displayFormat) { Tag = tag; }
     }
 
-    public class GridGroupSummaryItem : GridSummaryItem
-    {
-        public GridGroupSummaryItem() { }
-        public GridGroupSummaryItem(SummaryItemType type, string fieldName, GridColumn showInColumn, string displayFormat) : base(type, fieldName, displayFormat) { ShowInGroupColumn = showInColumn; }
-        public GridColumn ShowInGroupColumn { get; set; }
-    }
-
-    public class GridGroupSummaryItemCollection : CollectionBase
-    {
-        public GridGroupSummaryItem this[int index] { get { return (GridGroupSummaryItem)List[index]; } }
-        public void Add(GridGroupSummaryItem item) { List.Add(item); }
-        public void AddRange(GridSummaryItem[] items) { foreach (GridSummaryItem i in items) List.Add(i); }
-    }
 
     public class GridFormatRule
     {
@@ -155,15 +142,9 @@ namespace DevExpress.XtraGrid.Columns
         public DefaultBoolean Printable { get; set; }
         public DefaultBoolean AllowSort { get; set; }
         public bool ShowCaption { get; set; } = true;
-        public bool AllowFocus { get; set; } = true;
-        public bool AllowGroup { get; set; } = true;
         public bool TabStop { get; set; } = true;
     }
 
-    public class OptionsColumnFilter
-    {
-        public bool AllowFilter { get; set; } = true;
-    }
 
     /// <summary>A grid column: binds FieldName to a cell, shown at VisibleIndex when Visible.</summary>
     public class GridColumn : Component
@@ -218,7 +199,6 @@ namespace DevExpress.XtraGrid.Columns
         public int MinWidth { get; set; } = 20;
         public RepositoryItem ColumnEdit { get { return _columnEdit; } set { _columnEdit = value; OnChanged(); } }
         public OptionsColumn OptionsColumn { get { return _options; } }
-        public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
         public FormatInfo DisplayFormat { get { return _displayFormat; } }
@@ -227,7 +207,6 @@ namespace DevExpress.XtraGrid.Columns
         public FixedStyle Fixed { get; set; }
         public UnboundColumnType UnboundType { get; set; }
         public ColumnSortOrder SortOrder { get; set; }
-        public int GroupIndex { get; set; } = -1;
         public int AbsoluteIndex { get { return OwnerView == null ? -1 : OwnerView.Columns.IndexOf(this); } }
         public GridColumnSummaryItemCollection Summary { get { return _summary; } }
 
@@ -241,7 +220,6 @@ namespace DevExpress.XtraGrid.Columns
             }
         }
 
-        public void BestFit() { }
         public override string ToString() { return Caption; }
     }
 
@@ -374,7 +352,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public Point HitPoint { get; internal set; }
         public bool InColumn { get { return HitTest == GridHitTest.Column; } }
         public bool InRow { get { return HitTest == GridHitTest.RowCell || HitTest == GridHitTest.RowIndicator || HitTest == GridHitTest.Row || HitTest == GridHitTest.RowGroupButton; } }
-        public bool InRowCell { get { return HitTest == GridHitTest.RowCell; } }
         public bool InFooter { get { return HitTest == GridHitTest.Footer; } }
         public bool IsValid { get { return HitTest != GridHitTest.None; } }
     }

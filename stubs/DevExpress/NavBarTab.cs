@@ -24,10 +24,8 @@ namespace DevExpress.XtraNavBar
         public bool ShowOverflowButton { get; set; } = true;
         public bool ShowOverflowPanel { get; set; } = true;
         public int ExpandedWidth { get; set; }
-        public NavPaneState NavPaneState { get; set; }
     }
 
-    public enum NavPaneState { Expanded, Collapsed }
 
     public class NavElement : Component
     {
@@ -38,9 +36,7 @@ namespace DevExpress.XtraNavBar
         public object Tag { get; set; }
         public string Hint { get; set; }
         public int SmallImageIndex { get; set; } = -1;
-        public int LargeImageIndex { get; set; } = -1;
         public Image SmallImage { get; set; }
-        public Image LargeImage { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         protected void OnChanged() { Changed?.Invoke(this, EventArgs.Empty); }
     }
@@ -54,11 +50,9 @@ namespace DevExpress.XtraNavBar
         public bool Visible { get { return _visible; } set { _visible = value; OnChanged(); } }
         public NavBarItemLinkCollection Links { get; } = new NavBarItemLinkCollection(null);
         public event NavBarLinkEventHandler LinkClicked;
-        public event NavBarLinkEventHandler LinkPressed;
         internal void RaiseClicked(NavBarItemLink link)
         {
             var e = new NavBarLinkEventArgs(link);
-            LinkPressed?.Invoke(this, e);
             LinkClicked?.Invoke(this, e);
         }
     }
@@ -208,8 +202,6 @@ namespace DevExpress.XtraNavBar
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get { return DevExpress.LookAndFeel.UserLookAndFeel.Default; } }
         public event NavBarLinkEventHandler LinkClicked;
-        public event NavBarLinkEventHandler LinkPressed;
-        public event NavBarGroupEventHandler ActiveGroupChanged;
         public event NavBarGroupEventHandler GroupExpanded;
 
         public NavBarGroup ActiveGroup
@@ -221,7 +213,6 @@ namespace DevExpress.XtraNavBar
                 _active = value;
                 if (value != null) value.Expanded = true;
                 Relayout();
-                ActiveGroupChanged?.Invoke(this, new NavBarGroupEventArgs(value));
                 if (value != null) GroupExpanded?.Invoke(this, new NavBarGroupEventArgs(value));
             }
         }
@@ -229,7 +220,6 @@ namespace DevExpress.XtraNavBar
         internal void RaiseLinkClicked(NavBarItemLink link)
         {
             var e = new NavBarLinkEventArgs(link);
-            LinkPressed?.Invoke(this, e);
             LinkClicked?.Invoke(this, e);
         }
 
@@ -332,7 +322,6 @@ namespace DevExpress.XtraTab
 {
     public enum ClosePageButtonShowMode { Default, InActiveTabPageHeader, InAllTabPageHeaders, InAllTabPagesAndTabControlHeader, InTabControlHeader, InActiveTabPageAndTabControlHeader, InActiveTabPageHeaderAndOnMouseHover }
     public enum TabHeaderLocation { Top, Bottom, Left, Right }
-    public enum TabPageChangedMarker { }
 
     public class PageAppearance
     {
@@ -375,21 +364,6 @@ namespace DevExpress.XtraTab
         protected override void OnClearComplete() { _owner.OnPageRemoved(null); }
         IEnumerator<XtraTabPage> IEnumerable<XtraTabPage>.GetEnumerator() { foreach (XtraTabPage p in List) yield return p; }
     }
-
-    public class TabPageChangedEventArgs : EventArgs
-    {
-        public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page) { PrevPage = prevPage; Page = page; }
-        public XtraTabPage PrevPage { get; private set; }
-        public XtraTabPage Page { get; private set; }
-    }
-    public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
-
-    public class TabPageChangingEventArgs : TabPageChangedEventArgs
-    {
-        public TabPageChangingEventArgs(XtraTabPage prevPage, XtraTabPage page) : base(prevPage, page) { }
-        public bool Cancel { get; set; }
-    }
-    public delegate void TabPageChangingEventHandler(object sender, TabPageChangingEventArgs e);
 
     /// <summary>Draws page headers in a strip and shows the selected page under it.</summary>
     internal class TabHeaderStrip : Control
@@ -481,8 +455,6 @@ namespace DevExpress.XtraTab
         public DefaultBoolean ShowTabHeader { get { return _showHeader; } set { _showHeader = value; _strip.Visible = value != DefaultBoolean.False; } }
         public object Images { get; set; }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get { return DevExpress.LookAndFeel.UserLookAndFeel.Default; } }
-        public event TabPageChangedEventHandler SelectedPageChanged;
-        public event TabPageChangingEventHandler SelectedPageChanging;
         public event EventHandler CloseButtonClick;
 
         public XtraTabPage SelectedTabPage
@@ -491,13 +463,8 @@ namespace DevExpress.XtraTab
             set
             {
                 if (value == _selected || (value != null && !_pages.Contains(value))) return;
-                var prev = _selected;
-                var changing = new TabPageChangingEventArgs(prev, value);
-                SelectedPageChanging?.Invoke(this, changing);
-                if (changing.Cancel) return;
                 _selected = value;
                 Relayout();
-                SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(prev, value));
             }
         }
 
@@ -596,13 +563,6 @@ namespace DevExpress.XtraTabbedMdi
         IEnumerator<XtraMdiTabPage> IEnumerable<XtraMdiTabPage>.GetEnumerator() { foreach (XtraMdiTabPage p in List) yield return p; }
     }
 
-    public class MdiTabPageEventArgs : EventArgs
-    {
-        public MdiTabPageEventArgs(XtraMdiTabPage page) { Page = page; }
-        public XtraMdiTabPage Page { get; private set; }
-    }
-    public delegate void MdiTabPageEventHandler(object sender, MdiTabPageEventArgs e);
-
     /// <summary>Shows the MDI children of a form as tab pages: a header strip above the MDI area, the selected child maximised.</summary>
     public class XtraTabbedMdiManager : Component, ISupportInitialize
     {
@@ -637,9 +597,6 @@ namespace DevExpress.XtraTabbedMdi
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get { return DevExpress.LookAndFeel.UserLookAndFeel.Default; } }
         public event MouseEventHandler MouseUp;
         public event MouseEventHandler MouseDown;
-        public event EventHandler SelectedPageChanged;
-        public event MdiTabPageEventHandler PageAdded;
-        public event MdiTabPageEventHandler PageRemoved;
 
         public Form MdiParent
         {
@@ -681,18 +638,15 @@ namespace DevExpress.XtraTabbedMdi
                 _pages.Add(page);
                 child.FormClosed += (s, a) => RemovePage(page);
                 child.TextChanged += (s, a) => _strip.Measure();
-                PageAdded?.Invoke(this, new MdiTabPageEventArgs(page));
             }
             if (child != null && child.WindowState != FormWindowState.Maximized) child.WindowState = FormWindowState.Maximized;
             _strip.Measure();
-            SelectedPageChanged?.Invoke(this, EventArgs.Empty);
         }
 
         void RemovePage(XtraMdiTabPage page)
         {
             _pages.Remove(page);
             _strip.Measure();
-            PageRemoved?.Invoke(this, new MdiTabPageEventArgs(page));
         }
 
         /// <summary>Which page header is at a point of the header strip.</summary>
@@ -705,36 +659,7 @@ namespace DevExpress.XtraTabbedMdi
 
 namespace DevExpress.XtraLayout
 {
-    public class BaseLayoutItem : Component
-    {
-        public string Text { get; set; }
-        public string Name { get; set; }
-        public Size Size { get; set; }
-        public Point Location { get; set; }
-    }
-
-    public class LayoutControlItem : BaseLayoutItem
-    {
-        public Control Control { get; set; }
-    }
-
-    public class EmptySpaceItem : BaseLayoutItem { }
-
-    public class LayoutControlGroup : BaseLayoutItem
-    {
-        public List<BaseLayoutItem> Items { get; } = new List<BaseLayoutItem>();
-        public void AddRange(BaseLayoutItem[] items) { Items.AddRange(items); }
-    }
-
-    /// <summary>Layout control: holds its controls where the designer placed them.</summary>
-    public class LayoutControl : Panel, ISupportInitialize
-    {
-        public LayoutControlGroup Root { get; set; } = new LayoutControlGroup();
-        public void BeginInit() { }
-        public void EndInit() { }
-        public void BeginUpdate() { }
-        public void EndUpdate() { }
-    }
+    public class LayoutMarker { }
 }
 
 namespace DevExpress.XtraLayout.Customization
@@ -744,9 +669,5 @@ namespace DevExpress.XtraLayout.Customization
 
 namespace DevExpress.XtraDataLayout
 {
-    public class DataLayoutControl : DevExpress.XtraLayout.LayoutControl
-    {
-        public object DataSource { get; set; }
-        public string DataMember { get; set; }
-    }
+    public class DataLayoutMarker { }
 }

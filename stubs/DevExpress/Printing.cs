@@ -134,7 +134,6 @@ namespace DevExpress.XtraPrinting
         public object Component { get; set; }
         public object PageHeaderFooter { get { return _headerFooter; } set { } }
         public bool Landscape { get; set; }
-        public System.Drawing.Printing.PaperKind PaperKind { get; set; }
         public string LastOutputPath { get; private set; }
 
         string Render()

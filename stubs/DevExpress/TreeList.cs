@@ -61,8 +61,6 @@ namespace DevExpress.XtraTreeList.Nodes
         public TreeList TreeList { get; private set; }
         public TreeListNode ParentNode { get; private set; }
         public TreeListNode this[int index] { get { return (TreeListNode)List[index]; } }
-        public TreeListNode FirstNode { get { return List.Count > 0 ? this[0] : null; } }
-        public TreeListNode LastNode { get { return List.Count > 0 ? this[List.Count - 1] : null; } }
         internal void Add(TreeListNode node) { List.Add(node); }
         internal void Remove(TreeListNode node) { List.Remove(node); }
         public int IndexOf(TreeListNode node) { return List.IndexOf(node); }
@@ -96,8 +94,6 @@ namespace DevExpress.XtraTreeList.Nodes
         public int StateImageIndex { get { return View.StateImageIndex; } set { View.StateImageIndex = value; } }
         public int ImageIndex { get { return View.ImageIndex; } set { View.ImageIndex = value; } }
         public object Tag { get; set; }
-        public TreeListNode FirstNode { get { return Nodes.FirstNode; } }
-        public TreeListNode LastNode { get { return Nodes.LastNode; } }
         public TreeListNode NextNode
         {
             get
@@ -137,9 +133,6 @@ namespace DevExpress.XtraTreeList
         bool _checkBoxes;
         public bool ShowSummaryFooter { get; set; }
         public bool ShowIndicator { get; set; } = true;
-        public bool AutoWidth { get; set; } = true;
-        public bool EnableAppearanceEvenRow { get; set; }
-        public bool EnableAppearanceOddRow { get; set; }
         public bool ShowCheckBoxes { get { return _checkBoxes; } set { _checkBoxes = value; Changed?.Invoke(this, EventArgs.Empty); } }
     }
 
@@ -148,28 +141,20 @@ namespace DevExpress.XtraTreeList
         public bool Editable { get; set; } = true;
         public bool ReadOnly { get; set; }
         public bool AllowRecursiveNodeChecking { get; set; }
-        public bool AutoPopulateColumns { get; set; } = true;
     }
 
     public class TreeListOptionsSelection
     {
         public bool EnableAppearanceFocusedCell { get; set; } = true;
         public bool EnableAppearanceFocusedRow { get; set; } = true;
-        public bool InvertSelection { get; set; }
         public bool MultiSelect { get; set; }
     }
 
     public class TreeListAppearanceCollection
     {
         public AppearanceObject FocusedNode { get; } = new AppearanceObject();
-        public AppearanceObject FocusedRow { get; } = new AppearanceObject();
-        public AppearanceObject SelectedRow { get; } = new AppearanceObject();
         public AppearanceObject HideSelectionRow { get; } = new AppearanceObject();
         public AppearanceObject Row { get; } = new AppearanceObject();
-        public AppearanceObject FocusedCell { get; } = new AppearanceObject();
-        public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
-        public AppearanceObject EvenRow { get; } = new AppearanceObject();
-        public AppearanceObject OddRow { get; } = new AppearanceObject();
     }
 
     public class NodeEventArgs : EventArgs
@@ -178,13 +163,6 @@ namespace DevExpress.XtraTreeList
         public TreeListNode Node { get; private set; }
     }
     public delegate void NodeEventHandler(object sender, NodeEventArgs e);
-
-    public class FocusedNodeChangedEventArgs : NodeEventArgs
-    {
-        public FocusedNodeChangedEventArgs(TreeListNode oldNode, TreeListNode node) : base(node) { OldNode = oldNode; }
-        public TreeListNode OldNode { get; private set; }
-    }
-    public delegate void FocusedNodeChangedEventHandler(object sender, FocusedNodeChangedEventArgs e);
 
     public class CheckNodeEventArgs : NodeEventArgs
     {
@@ -200,7 +178,6 @@ namespace DevExpress.XtraTreeList
         public TreeListNode Node { get; internal set; }
         public TreeListColumn Column { get; internal set; }
         public bool InRow { get { return Node != null; } }
-        public bool InRowCell { get { return Node != null; } }
     }
 
     /// <summary>Tree over a self-referencing list, shown in a TreeView.</summary>
@@ -254,9 +231,7 @@ namespace DevExpress.XtraTreeList
         public ImageList StateImageList { get { return _tree.StateImageList; } set { _tree.StateImageList = value; } }
         public TreeListColumn FocusedColumn { get; set; }
 
-        public event FocusedNodeChangedEventHandler FocusedNodeChanged;
         public event CheckNodeEventHandler BeforeCheckNode;
-        public event NodeEventHandler AfterCheckNode;
         internal event NodeEventHandler NodeClicked;
 
         public override object DataSource
@@ -389,7 +364,6 @@ namespace DevExpress.XtraTreeList
             if (node == _focused) return;
             var old = _focused;
             _focused = node;
-            FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(old, node));
         }
 
         List<TreeListNode> VisibleNodes()
@@ -454,7 +428,6 @@ namespace DevExpress.XtraTreeList
                 try { SetChildren(e.Node, e.Node.Checked); }
                 finally { SettingCheck = false; }
             }
-            AfterCheckNode?.Invoke(this, new NodeEventArgs(node));
         }
 
         static void SetChildren(TreeNode n, bool value)

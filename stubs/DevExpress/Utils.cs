@@ -16,13 +16,7 @@ namespace DevExpress.Data
 
 namespace DevExpress.Data.Filtering
 {
-    /// <summary>Filter text of a view (kept as a DataView RowFilter expression).</summary>
-    public class CriteriaOperator
-    {
-        public string Text { get; set; }
-        public static CriteriaOperator Parse(string text) { return new CriteriaOperator { Text = text }; }
-        public override string ToString() { return Text; }
-    }
+    public class FilteringMarker { }
 }
 
 namespace DevExpress.Data.Helpers
@@ -91,14 +85,6 @@ namespace DevExpress.Utils
         public Keys Key { get; private set; }
     }
 
-    public class ImageCollection : Component
-    {
-        readonly List<Image> _images = new List<Image>();
-        public ImageCollection() { }
-        public ImageCollection(IContainer container) { if (container != null) container.Add(this); }
-        public List<Image> Images { get { return _images; } }
-        public Size ImageSize { get; set; }
-    }
 }
 
 namespace DevExpress.Utils.Svg
