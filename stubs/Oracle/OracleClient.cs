@@ -16,11 +16,8 @@ namespace Oracle.ManagedDataAccess.Client
     public enum OracleDbType
     {
         Varchar2,
-        Int32,
-        Decimal,
         Date,
-        TimeStamp,
-        Blob
+        TimeStamp
     }
 
     public delegate void OracleRowUpdatingEventHandler(object sender, OracleRowUpdatingEventArgs e);
@@ -175,12 +172,6 @@ namespace Oracle.ManagedDataAccess.Client
         private OracleDbType _OracleDbType = OracleDbType.Varchar2;
 
         public OracleParameter() { Direction = ParameterDirection.Input; SourceVersion = DataRowVersion.Current; }
-
-        public OracleParameter(string name, object value) : this()
-        {
-            ParameterName = name;
-            Value = value;
-        }
 
         public override DbType DbType
         {
@@ -428,7 +419,5 @@ namespace Oracle.ManagedDataAccess.Types
     /// <summary>Oracle DATE value; only its type is used by the program.</summary>
     public struct OracleDate
     {
-        public OracleDate(DateTime value) { Value = value; }
-        public DateTime Value { get; private set; }
     }
 }
