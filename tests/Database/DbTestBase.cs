@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.Common;
 using DRAROVIO.DB;
+using DRAROVIO.Tests.Core;
 
 namespace DRAROVIO.Tests.Database
 {
@@ -22,10 +23,8 @@ namespace DRAROVIO.Tests.Database
             DbTransaction _Tran;
             public Conn(string dbName)
             {
-                string host = Environment.GetEnvironmentVariable("DRAROVIO_DB_HOST") ?? "127.0.0.1";
-                int port = int.Parse(Environment.GetEnvironmentVariable("DRAROVIO_DB_PORT") ?? "3306");
                 Db = DatabaseFactory.CreateDatabase(DatabaseType.MySQL, "");
-                Db.ConnectionString = Db.BuildConnectionString(host, port, dbName, "drarovio", "drarovio");
+                Db.ConnectionString = Db.BuildConnectionString(TestDb.Host, TestDb.Port, dbName, TestDb.User, TestDb.Password);
             }
             public DbTransaction BeginTransaction() { return _Tran = Db.TransBegin(); }
             public void Dispose() { if (_Tran != null && _Tran.Connection != null) _Tran.Connection.Close(); }
