@@ -7,7 +7,6 @@ using DRAROVIO.Common;
 using DRAROVIO.Core;
 using DRAROVIO.Library;
 using DRAROVIO.Library.CommonClass;
-using DRAROVIO.Models;
 
 namespace DRAROVIO.SystemModule
 {
@@ -59,12 +58,8 @@ namespace DRAROVIO.SystemModule
         {
             _BLL = new bllCompanyInfo();
             _Data = _BLL.GetSummaryData(true);
-            DataBinder.BindingTextEdit(txtCompanyCode, _Data, sys_CompanyInfo.CompanyCode);
-            DataBinder.BindingTextEdit(txtNativeName, _Data, sys_CompanyInfo.NativeName);
-            DataBinder.BindingTextEdit(txtEnglishName, _Data, sys_CompanyInfo.EnglishName);
-            DataBinder.BindingTextEdit(txtAddress, _Data, sys_CompanyInfo.Address);
-            DataBinder.BindingTextEdit(txtTel, _Data, sys_CompanyInfo.Tel);
-            DataBinder.BindingTextEdit(txtFax, _Data, sys_CompanyInfo.Fax);
+            // 编辑控件按名称（txt+字段名）绑定
+            CommonTools.DoBindingEditorPanel(pnlEditor, _Data);
             // 公司编号是记录的主键，保存过就不能再改
             txtCompanyCode.Properties.ReadOnly = _Data.Rows[0].RowState != DataRowState.Added;
             pnlEditor.Enabled = ButtonAuthorized(frmBaseDataForm.ACTION_EDIT);
