@@ -220,8 +220,6 @@ namespace DevExpress.XtraBars
         }
         public BarItemLinkCollection ItemLinks { get { return _links; } }
         public LinksInfo LinksPersistInfo { get { return _persist; } }
-        public event EventHandler Popup;
-        public event EventHandler CloseUp;
 
         internal override ToolStripItem CreateView(bool inMenu, BarItemLink link)
         {
@@ -230,10 +228,8 @@ namespace DevExpress.XtraBars
             v.DropDownOpening += (s, e) =>
             {
                 FillDropDown(v);
-                Popup?.Invoke(this, EventArgs.Empty);
                 OnClick(link);
             };
-            v.DropDownClosed += (s, e) => CloseUp?.Invoke(this, EventArgs.Empty);
             Track(v);
             return v;
         }
@@ -260,20 +256,10 @@ namespace DevExpress.XtraBars
 
     public class BarListItem : BarItem
     {
-        public int ItemIndex { get; set; } = -1;
         public StringCollection Strings { get; } = new StringCollection();
-        public event ListItemClickEventHandler ListItemClick;
-        internal void RaiseListItemClick(int index) { ItemIndex = index; ListItemClick?.Invoke(this, new ListItemClickEventArgs(index)); }
     }
 
     public class StringCollection : System.Collections.Specialized.StringCollection { }
-
-    public class ListItemClickEventArgs : EventArgs
-    {
-        public ListItemClickEventArgs(int index) { Index = index; }
-        public int Index { get; private set; }
-    }
-    public delegate void ListItemClickEventHandler(object sender, ListItemClickEventArgs e);
 
     /// <summary>Lists the MDI children of the manager's form; choosing one activates it.</summary>
     public class BarMdiChildrenListItem : BarListItem
@@ -646,8 +632,6 @@ namespace DevExpress.XtraBars
         public BarManager Manager { get { return _manager; } set { _manager = value; } }
         public RibbonControl Ribbon { get { return _manager == null ? null : _manager.Ribbon; } set { if (value != null) _manager = value.Manager; } }
         public bool Visible { get { return _strip != null && _strip.Visible; } }
-        public event EventHandler Popup;
-        public event EventHandler CloseUp;
         public void BeginInit() { }
         public void EndInit() { }
 
@@ -657,8 +641,6 @@ namespace DevExpress.XtraBars
             HidePopup();
             _strip = new ContextMenuStrip();
             BarItemLinkCollection.Fill(_strip.Items, _links, true);
-            _strip.Closed += (s, a) => CloseUp?.Invoke(this, EventArgs.Empty);
-            Popup?.Invoke(this, EventArgs.Empty);
             _strip.Show(screenPoint);
         }
         public void ShowPopup(BarManager manager, Point screenPoint) { if (manager != null) _manager = manager; ShowPopup(screenPoint); }

@@ -389,7 +389,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         public ScrollBars ScrollBars { get; set; } = ScrollBars.Vertical;
         public bool WordWrap { get; set; } = true;
-        public bool AcceptsReturn { get; set; } = true;
         public override BaseEdit CreateEditor() { return new MemoEdit(this); }
     }
 

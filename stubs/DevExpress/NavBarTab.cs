@@ -159,13 +159,6 @@ namespace DevExpress.XtraNavBar
     }
     public delegate void NavBarLinkEventHandler(object sender, NavBarLinkEventArgs e);
 
-    public class NavBarGroupEventArgs : EventArgs
-    {
-        public NavBarGroupEventArgs(NavBarGroup group) { Group = group; }
-        public NavBarGroup Group { get; private set; }
-    }
-    public delegate void NavBarGroupEventHandler(object sender, NavBarGroupEventArgs e);
-
     /// <summary>
     /// Nav bar: every group has a caption bar; the active group's control container, or its item
     /// links, fill the space under its caption.
@@ -202,7 +195,6 @@ namespace DevExpress.XtraNavBar
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get { return DevExpress.LookAndFeel.UserLookAndFeel.Default; } }
         public event NavBarLinkEventHandler LinkClicked;
-        public event NavBarGroupEventHandler GroupExpanded;
 
         public NavBarGroup ActiveGroup
         {
@@ -213,7 +205,6 @@ namespace DevExpress.XtraNavBar
                 _active = value;
                 if (value != null) value.Expanded = true;
                 Relayout();
-                if (value != null) GroupExpanded?.Invoke(this, new NavBarGroupEventArgs(value));
             }
         }
 
@@ -581,7 +572,6 @@ namespace DevExpress.XtraTabbedMdi
             _strip.Select = p => SelectedPage = (XtraMdiTabPage)p;
             _strip.Close = p => ((XtraMdiTabPage)p).MdiChild.Close();
             _strip.MouseUp += (s, e) => MouseUp?.Invoke(this, e);
-            _strip.MouseDown += (s, e) => MouseDown?.Invoke(this, e);
         }
 
         IEnumerable<KeyValuePair<object, string>> Headers()
@@ -596,7 +586,6 @@ namespace DevExpress.XtraTabbedMdi
         public object Images { get; set; }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get { return DevExpress.LookAndFeel.UserLookAndFeel.Default; } }
         public event MouseEventHandler MouseUp;
-        public event MouseEventHandler MouseDown;
 
         public Form MdiParent
         {

@@ -164,15 +164,6 @@ namespace DevExpress.XtraTreeList
     }
     public delegate void NodeEventHandler(object sender, NodeEventArgs e);
 
-    public class CheckNodeEventArgs : NodeEventArgs
-    {
-        public CheckNodeEventArgs(TreeListNode node, CheckState prevState, CheckState state) : base(node) { PrevState = prevState; State = state; }
-        public CheckState PrevState { get; private set; }
-        public CheckState State { get; set; }
-        public bool CanCheck { get; set; } = true;
-    }
-    public delegate void CheckNodeEventHandler(object sender, CheckNodeEventArgs e);
-
     public class TreeListHitInfo
     {
         public TreeListNode Node { get; internal set; }
@@ -200,7 +191,6 @@ namespace DevExpress.XtraTreeList
             _tree = new TreeView { Dock = DockStyle.Fill, HideSelection = false, BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
             _tree.AfterSelect += (s, e) => SetFocusedNodeCore(e.Node == null ? null : (TreeListNode)e.Node.Tag);
             _tree.AfterCheck += Tree_AfterCheck;
-            _tree.BeforeCheck += Tree_BeforeCheck;
             _tree.DoubleClick += (s, e) => OnDoubleClick(e);
             _tree.NodeMouseClick += (s, e) => { if (e.Button == MouseButtons.Left && e.Node != null) NodeClicked?.Invoke(this, new NodeEventArgs((TreeListNode)e.Node.Tag)); };
             _tree.Click += (s, e) => OnClick(e);
@@ -231,7 +221,6 @@ namespace DevExpress.XtraTreeList
         public ImageList StateImageList { get { return _tree.StateImageList; } set { _tree.StateImageList = value; } }
         public TreeListColumn FocusedColumn { get; set; }
 
-        public event CheckNodeEventHandler BeforeCheckNode;
         internal event NodeEventHandler NodeClicked;
 
         public override object DataSource
@@ -406,16 +395,6 @@ namespace DevExpress.XtraTreeList
             Point p = _tree.PointToClient(PointToScreen(pt));
             TreeNode n = _tree.GetNodeAt(p);
             return new TreeListHitInfo { Node = n == null ? null : (TreeListNode)n.Tag };
-        }
-
-        void Tree_BeforeCheck(object sender, TreeViewCancelEventArgs e)
-        {
-            if (SettingCheck || BeforeCheckNode == null) return;
-            var node = (TreeListNode)e.Node.Tag;
-            var prev = e.Node.Checked ? CheckState.Checked : CheckState.Unchecked;
-            var args = new CheckNodeEventArgs(node, prev, prev == CheckState.Checked ? CheckState.Unchecked : CheckState.Checked);
-            BeforeCheckNode(this, args);
-            if (!args.CanCheck) e.Cancel = true;
         }
 
         void Tree_AfterCheck(object sender, TreeViewEventArgs e)
