@@ -23,6 +23,7 @@ using DRAROVIO.Models;
 using DRAROVIO.ReportFastReport;
 using DRAROVIO.Tests.Business;
 using Xunit;
+using static DRAROVIO.Tests.FormDriver;
 
 namespace DRAROVIO.Tests.BusinessCenterQueries
 {
@@ -42,18 +43,6 @@ namespace DRAROVIO.Tests.BusinessCenterQueries
         const string Customer = "C970", OtherCustomer = "C971", NoCustomer = "C979";
         static readonly string Spec = "Q" + DateTime.Now.ToString("HHmmssfff");
 
-        static T Field<T>(object owner, string name)
-        {
-            for (Type t = owner.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo fi = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-                if (fi != null) return (T)fi.GetValue(owner);
-            }
-            throw new MissingFieldException(owner.GetType().Name, name);
-        }
-
-        static void Set(Form form, string editor, object value) { Field<BaseEdit>(form, editor).EditValue = value; }
-
         /// <summary>Clicks the form's query button; the rows its grid then shows.</summary>
         static DataTable Query(Form form, string grid = "gcSummary")
         {
@@ -65,11 +54,6 @@ namespace DRAROVIO.Tests.BusinessCenterQueries
             return rows;
         }
 
-        class NoSplash : IMsg
-        {
-            public void UpdateMessage(string msg) { }
-        }
-
         /// <summary>
         /// Logs in as the program does (the main window is kept for the tests after) and opens the
         /// form with the button of the business-centre module's page; works it, then empties its
@@ -78,15 +62,7 @@ namespace DRAROVIO.Tests.BusinessCenterQueries
         /// </summary>
         static void Check<TForm>(string moduleButton, Action<TForm> work) where TForm : Form
         {
-            frmMain main = MdiTools.MainForm as frmMain;
-            if (main == null || main.IsDisposed)
-            {
-                Session.LoadSystemDatabase();
-                SystemSecurity.SystemAuthentication.Current = new LoginSystemAuth();
-                Assert.True(frmLogin.DoLogin("admin", "admin", Session.DataSet, new NoSplash()));
-                main = (frmMain)MdiTools.MainForm;
-                main.Show();
-            }
+            frmMain main = Login();
             frmModuleContainer container = main.MdiChildren.OfType<frmModuleContainer>().Single();
             DevExpress.XtraTab.XtraTabPage page = container.xtraTabControl1.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().Single(p => p.Tag is frmModuleMain);
             container.xtraTabControl1.SelectedTabPage = page;
