@@ -46,9 +46,7 @@ namespace DRAROVIO.Core
     public interface IToolbarRegister
     {
         void RegisteButton(IList buttons);
-        IButtonInfo CreateSeperator();
         IButtonInfo CreateButton(string name, string caption, ToolBarGroup group, Bitmap image, Size size, bool beginGroup, bool isLargeButton, OnButtonClick clickEvent);
-        IButtonInfo CreateListButton(string name, string caption, ToolBarGroup group, Bitmap image, Size size, bool beginGroup, bool isLargeButton, OnButtonClick clickEvent, List<IButtonInfo> subItems);
     }
 
     /// <summary>
@@ -126,15 +124,12 @@ namespace DRAROVIO.Core
         DataRow GetDataRow(int rowHandle);
         void RefreshDataSource();
         void BindingDoubleClick(EventHandler eventHandler);
-        void SetFocus();
         void MoveFirst();
-        void MovePrior();
         void MoveNext();
         void MoveLast();
         bool IsValidRowHandle(int rowHandle);
         void RefreshRow(int rowHandle);
         void RemoveRow(int rowHandle);
-        void ExportData(string format, string file);
     }
 
     /// <summary>
@@ -158,15 +153,6 @@ namespace DRAROVIO.Core
         public void SetActionName(int actionValue, string actionName)
         {
             _ActionNames[actionValue] = actionName;
-        }
-
-        /// <summary>
-        /// 权限位的名称，没有设置时返回null
-        /// </summary>
-        public string GetActionName(int actionValue)
-        {
-            string name;
-            return _ActionNames.TryGetValue(actionValue, out name) ? name : null;
         }
     }
 
