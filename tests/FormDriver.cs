@@ -89,6 +89,22 @@ namespace DRAROVIO.Tests
             return main.MdiChildren.OfType<T>().Single();
         }
 
+        /// <summary>
+        /// The report form's 打印 button: the layout is printed (to its PDF) and the
+        /// form closed. Under the test runner Application.StartupPath is the runner's folder; the
+        /// layouts stand beside the test assembly as they stand beside the program.
+        /// </summary>
+        public static Action<Form> PrintReport(string layout)
+        {
+            return f =>
+            {
+                f.GetType().GetField("fileName", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .SetValue(f, System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports", layout + ".frx"));
+                ((Button)f.Controls.Find("btnPrint", true)[0]).PerformClick();
+                f.Close();
+            };
+        }
+
         public static string PdfText(string file)
         {
             var start = new System.Diagnostics.ProcessStartInfo("pdftotext", "-enc UTF-8 \"" + file + "\" -")

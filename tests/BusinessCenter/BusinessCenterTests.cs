@@ -203,22 +203,6 @@ namespace DRAROVIO.Tests.BusinessCenter
             File.Delete(Path.Combine(Path.GetTempPath(), "FastReport.StandIn", report + ".pdf"));
         }
 
-        /// <summary>
-        /// The report form's 打印 button: the report is printed (to its PDF) and the form closed.
-        /// Under the test runner Application.StartupPath is the runner's folder; the layouts stand
-        /// beside the test assembly as they stand beside the program.
-        /// </summary>
-        private static Action<Form> PrintReport(string layout)
-        {
-            return f =>
-            {
-                f.GetType().GetField("fileName", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .SetValue(f, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports", layout + ".frx"));
-                ((SimpleButton)f.Controls.Find("btnPrint", true)[0]).PerformClick();
-                f.Close();
-            };
-        }
-
         private static string Editor(Form form, string editor)
         {
             return ConvertEx.ToString(Field<BaseEdit>(form, editor).EditValue);

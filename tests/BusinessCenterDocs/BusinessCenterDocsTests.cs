@@ -148,21 +148,6 @@ namespace DRAROVIO.Tests.BusinessCenterDocs
             form.Close();
         }
 
-        /// <summary>
-        /// Prints from a report form. Under the test runner Application.StartupPath is the runner's
-        /// folder; the layouts stand beside the test assembly as they stand beside the program.
-        /// </summary>
-        private static Action<Form> PrintReport(string layout)
-        {
-            return f =>
-            {
-                f.GetType().GetField("fileName", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .SetValue(f, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports", layout));
-                ((Button)f.Controls.Find("btnPrint", true)[0]).PerformClick();
-                f.Close();
-            };
-        }
-
         [Fact]
         public void StockInIsAddedSavedFoundApprovedAndPrintedWithItsBarcodes()
         {
@@ -181,9 +166,9 @@ namespace DRAROVIO.Tests.BusinessCenterDocs
                 string dir = Path.Combine(Path.GetTempPath(), "FastReport.StandIn");
                 File.Delete(Path.Combine(dir, "rptPO.pdf"));
                 File.Delete(Path.Combine(dir, "rptBarcode.pdf"));
-                Assert.Single(Click(form, "btnPrint", PrintReport("rptPO.frx")));
+                Assert.Single(Click(form, "btnPrint", PrintReport("rptPO")));
                 Assert.Contains(docNo, PdfText(Path.Combine(dir, "rptPO.pdf")));
-                Assert.Single(Click(form, "btnBarcode", PrintReport("rptBarcode.frx")));
+                Assert.Single(Click(form, "btnBarcode", PrintReport("rptBarcode")));
                 string labels = PdfText(Path.Combine(dir, "rptBarcode.pdf"));
                 Assert.Contains("W14-1", labels);
                 Assert.Contains("W14-2", labels);
