@@ -90,7 +90,6 @@ namespace DevExpress.XtraEditors
             set { SetEditValue(value, false); }
         }
 
-        public object OldEditValue { get; private set; }
 
         /// <summary>Sets the value; fromUser means the hosted control already shows it.</summary>
         internal void SetEditValue(object value, bool fromUser)
@@ -100,16 +99,9 @@ namespace DevExpress.XtraEditors
                 if (!fromUser) UpdateDisplay();
                 return;
             }
-            var changing = new ChangingEventArgs(_editValue, value);
-            if (!_properties.RaiseEditValueChanging(this, changing))
-            {
-                UpdateDisplay();
-                return;
-            }
-            OldEditValue = _editValue;
-            _editValue = changing.NewValue;
+            _editValue = value;
             IsModified = true;
-            if (!fromUser || !ReferenceEquals(changing.NewValue, value)) UpdateDisplay();
+            if (!fromUser) UpdateDisplay();
             OnEditValueChanged();
         }
 
@@ -126,11 +118,6 @@ namespace DevExpress.XtraEditors
         {
             add { _properties.EditValueChanged += value; }
             remove { _properties.EditValueChanged -= value; }
-        }
-        public event ChangingEventHandler EditValueChanging
-        {
-            add { _properties.EditValueChanging += value; }
-            remove { _properties.EditValueChanging -= value; }
         }
 
         /// <summary>Shows EditValue in the hosted control.</summary>
@@ -359,11 +346,6 @@ namespace DevExpress.XtraEditors
             add { Properties.ButtonClick += value; }
             remove { Properties.ButtonClick -= value; }
         }
-        public event ButtonPressedEventHandler ButtonPressed
-        {
-            add { Properties.ButtonPressed += value; }
-            remove { Properties.ButtonPressed -= value; }
-        }
 
         protected override void ApplyProperties()
         {
@@ -436,10 +418,6 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemPopupBase(); }
         public new RepositoryItemPopupBase Properties { get { return (RepositoryItemPopupBase)base.Properties; } }
 
-        public event EventHandler Popup { add { Properties.Popup += value; } remove { Properties.Popup -= value; } }
-        public event CloseUpEventHandler CloseUp { add { Properties.CloseUp += value; } remove { Properties.CloseUp -= value; } }
-        public event CancelEventHandler QueryPopUp { add { Properties.QueryPopUp += value; } remove { Properties.QueryPopUp -= value; } }
-
         public bool IsPopupOpen { get { return _dropDown != null && _dropDown.Visible; } }
 
         protected override void OnClickButton(EditorButton button)
@@ -473,7 +451,7 @@ namespace DevExpress.XtraEditors
         public virtual void ShowPopup()
         {
             if (Properties.ReadOnly && Properties.AllowDropDownWhenReadOnly != DefaultBoolean.True) return;
-            if (!Enabled || !Properties.RaiseQueryPopUp(this)) return;
+            if (!Enabled) return;
             Control content = CreatePopupControl();
             if (content == null) return;
             ClosePopup();
@@ -481,7 +459,6 @@ namespace DevExpress.XtraEditors
             _dropDown = new ToolStripDropDown { Padding = Padding.Empty, AutoClose = true };
             _dropDown.Items.Add(host);
             _dropDown.Closed += (s, e) => { if (!IsDisposed && TextBox != null && TextBox.CanFocus) TextBox.Focus(); };
-            Properties.RaisePopup(this);
             _dropDown.Show(this, new Point(0, Height));
             ((content.Tag as Control) ?? content).Focus();
         }
@@ -489,10 +466,8 @@ namespace DevExpress.XtraEditors
         /// <summary>Closes the popup, taking value as the new EditValue when accept is true.</summary>
         protected void ClosePopup(object value, bool accept)
         {
-            var e = new CloseUpEventArgs(value, accept);
-            Properties.RaiseCloseUp(this, e);
             ClosePopup();
-            if (e.AcceptValue) SetEditValue(e.Value, false);
+            if (accept) SetEditValue(value, false);
         }
 
         public virtual void ClosePopup()
@@ -529,11 +504,6 @@ namespace DevExpress.XtraEditors
         {
             add { Properties.SelectedIndexChanged += value; }
             remove { Properties.SelectedIndexChanged -= value; }
-        }
-        public event EventHandler SelectedValueChanged
-        {
-            add { Properties.SelectedValueChanged += value; }
-            remove { Properties.SelectedValueChanged -= value; }
         }
 
         int IndexOfValue(object value)

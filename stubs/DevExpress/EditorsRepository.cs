@@ -110,22 +110,6 @@ namespace DevExpress.XtraEditors.Controls
     }
     public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);
 
-    public class ChangingEventArgs : CancelEventArgs
-    {
-        public ChangingEventArgs(object oldValue, object newValue) { OldValue = oldValue; NewValue = newValue; }
-        public object OldValue { get; private set; }
-        public object NewValue { get; set; }
-    }
-    public delegate void ChangingEventHandler(object sender, ChangingEventArgs e);
-
-    public class CloseUpEventArgs : EventArgs
-    {
-        public CloseUpEventArgs(object value, bool accept) { Value = value; AcceptValue = accept; }
-        public object Value { get; set; }
-        public bool AcceptValue { get; set; }
-    }
-    public delegate void CloseUpEventHandler(object sender, CloseUpEventArgs e);
-
     public class EditorButtonImageOptions
     {
         public Image Image { get; set; }
@@ -307,7 +291,6 @@ namespace DevExpress.XtraEditors.Repository
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get { return DevExpress.LookAndFeel.UserLookAndFeel.Default; } }
 
         public event EventHandler EditValueChanged;
-        public event ChangingEventHandler EditValueChanging;
         public event EventHandler Click;
         public event EventHandler DoubleClick;
         public event KeyEventHandler KeyDown;
@@ -347,7 +330,6 @@ namespace DevExpress.XtraEditors.Repository
         }
 
         internal void RaiseEditValueChanged(object sender, EventArgs e) { EditValueChanged?.Invoke(sender, e); }
-        internal bool RaiseEditValueChanging(object sender, ChangingEventArgs e) { EditValueChanging?.Invoke(sender, e); return !e.Cancel; }
         internal void RaiseClick(object sender, EventArgs e) { Click?.Invoke(sender, e); }
         internal void RaiseDoubleClick(object sender, EventArgs e) { DoubleClick?.Invoke(sender, e); }
         internal void RaiseKeyDown(object sender, KeyEventArgs e) { KeyDown?.Invoke(sender, e); }
@@ -406,11 +388,9 @@ namespace DevExpress.XtraEditors.Repository
         public EditorButtonCollection Buttons { get { return _buttons; } }
         public TextEditStyles TextEditStyle { get { return _style; } set { _style = value; OnPropertiesChanged(); } }
         public event ButtonPressedEventHandler ButtonClick;
-        public event ButtonPressedEventHandler ButtonPressed;
         public override BaseEdit CreateEditor() { return new ButtonEdit(this); }
         internal void RaiseButtonClick(object sender, ButtonPressedEventArgs e)
         {
-            ButtonPressed?.Invoke(sender, e);
             ButtonClick?.Invoke(sender, e);
         }
     }
@@ -420,13 +400,6 @@ namespace DevExpress.XtraEditors.Repository
         protected override void AddDefaultButtons() { Buttons.Add(new EditorButton(ButtonPredefines.Combo)); }
         public ShowDropDown ShowDropDown { get; set; }
         public DefaultBoolean AllowDropDownWhenReadOnly { get; set; }
-        public event EventHandler Popup;
-        public event CloseUpEventHandler CloseUp;
-        public event EventHandler Closed;
-        public event CancelEventHandler QueryPopUp;
-        internal void RaisePopup(object sender) { Popup?.Invoke(sender, EventArgs.Empty); }
-        internal bool RaiseQueryPopUp(object sender) { var e = new CancelEventArgs(); QueryPopUp?.Invoke(sender, e); return !e.Cancel; }
-        internal void RaiseCloseUp(object sender, CloseUpEventArgs e) { CloseUp?.Invoke(sender, e); Closed?.Invoke(sender, EventArgs.Empty); }
     }
 
     public class RepositoryItemPopupBaseAutoSearchEdit : RepositoryItemPopupBase
@@ -441,11 +414,9 @@ namespace DevExpress.XtraEditors.Repository
         public ComboBoxItemCollection Items { get { return _items; } }
         public bool Sorted { get; set; }
         public event EventHandler SelectedIndexChanged;
-        public event EventHandler SelectedValueChanged;
         internal void RaiseSelectedIndexChanged(object sender)
         {
             SelectedIndexChanged?.Invoke(sender, EventArgs.Empty);
-            SelectedValueChanged?.Invoke(sender, EventArgs.Empty);
         }
         public override BaseEdit CreateEditor() { return new ComboBoxEdit(this); }
     }
