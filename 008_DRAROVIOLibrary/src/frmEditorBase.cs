@@ -102,6 +102,7 @@ namespace DRAROVIO.Library
             this.btnCancel.TabIndex = 2;
             this.btnCancel.Text = "取消(&C)";
 
+            this.ClientSize = new Size(626, 450);
             this.Controls.Add(this.panelControl1);
             this.Controls.Add(this.btnOk);
             this.Controls.Add(this.btnCancel);

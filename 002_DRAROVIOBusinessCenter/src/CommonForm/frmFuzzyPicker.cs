@@ -26,7 +26,6 @@ namespace DRAROVIO.BusinessCenter.CommonForm
         {
             _Search = search;
             this.Text = caption;
-            this.ClientSize = new Size(626, 450);
 
             LabelControl lblContent = new LabelControl { Text = "查找内容：", Location = new Point(10, 12) };
             txtContent = new TextEdit { Name = "txtContent", Location = new Point(80, 8), Size = new Size(300, 20) };

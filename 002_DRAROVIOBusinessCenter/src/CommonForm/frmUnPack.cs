@@ -25,7 +25,6 @@ namespace DRAROVIO.BusinessCenter.CommonForm
         {
             _SourceRow = sourceRow;
             this.Text = "拆包";
-            this.ClientSize = new Size(626, 450);
 
             LabelControl lblSource = new LabelControl { Location = new Point(10, 12) };
             lblSource.Text = "规格：" + ConvertEx.ToString(sourceRow[tb_customer_order_detail.f_WoolSpec]) + "  重量：" + ConvertEx.ToString(sourceRow[tb_customer_order_detail.f_wt]) + "  拆分数：";
