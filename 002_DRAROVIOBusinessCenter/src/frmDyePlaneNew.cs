@@ -533,6 +533,10 @@ namespace DRAROVIO.BusinessCenter
                 gvDetail.SetRowCellValue(args.RowHandle, args.gridColumn, value);
                 gvDetail.GetDataRow(args.RowHandle)[args.gridColumn.FieldName + "_Status"] = result.Rows[0][tb_DyePlaneNewDetail.Status];
                 gvDetail.RefreshRowCell(args.RowHandle, args.gridColumn);
+                // 合计重量/完成重量 follow the slots' weights and states.
+                _BLLInstance.SyncPlance_summary(ConvertEx.ToString(row[tb_DyePlaneNewDetail.PlaneID]));
+                this.DoViewContent(null);
+                this.UpdateSummaryRow(_BLL.DataBindRow);
             }
 
         }
@@ -755,6 +759,7 @@ namespace DRAROVIO.BusinessCenter
                     // This step runs only after a successful save, because it needs the saved
                     // DocNo.
                     this._BLLInstance.RefreshColorDetail(saveResult.DocNo);
+                    this._BLLInstance.SyncPlance_summary(saveResult.DocNo);
 
                     // Each successful save is followed by an approval call on the bound row.
                     this.DoApproval(_BLL.DataBindRow);//审批
@@ -912,6 +917,7 @@ namespace DRAROVIO.BusinessCenter
             _BLLInstance.Approval(row);
             _SummaryView.RefreshRow(_SummaryView.FocusedRowHandle);
             this.DoViewContent(null);
+            this.UpdateSummaryRow(_BLL.DataBindRow);
 
         }
 
@@ -1717,7 +1723,7 @@ namespace DRAROVIO.BusinessCenter
             this.tableLayoutPanel2.ColumnCount = 2;
             this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 180F));
-            this.tableLayoutPanel2.Controls.Add(this.gridControl2, 0, 0);
+            this.tableLayoutPanel2.Controls.Add(this.gridControl2, 1, 0);
             this.tableLayoutPanel2.Controls.Add(this.gcDetail, 0, 0);
             this.tableLayoutPanel2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel2.Location = new System.Drawing.Point(2, 2);

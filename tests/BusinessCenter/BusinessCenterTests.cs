@@ -378,7 +378,7 @@ namespace DRAROVIO.Tests.BusinessCenter
                 Assert.Empty(Click(form, "btnAdd"));
                 Assert.Contains("警告:班次不能为空!", Click(form, "btnSave"));
                 Set(form, "txtWorkType", "白班");
-                // Slot 1 of vat 1#: the spec picked in the slot dialog; slot 2 typed.
+                // Slot 1 of vat 1#: the spec picked in the slot dialog; slot 1 of vat 2# typed.
                 RowMenu(form, "gvDetail", 0, "Vat_1#", "排缸", f =>
                 {
                     var d = (frmDialogPlaneAdd)f;
@@ -393,7 +393,7 @@ namespace DRAROVIO.Tests.BusinessCenter
                     Field<SimpleButton>(f, "btnOk").PerformClick();
                 }, Pick());
                 // More than the vat holds is refused by the slot dialog.
-                Assert.Contains("警告:重量不能超过缸的容量(100公斤)！", RowMenu(form, "gvDetail", 1, "Vat_1#", "排缸", f =>
+                Assert.Contains("警告:重量不能超过缸的容量(100公斤)！", RowMenu(form, "gvDetail", 0, "Vat_2#", "排缸", f =>
                 {
                     var d = (frmDialogPlaneAdd)f;
                     d.txtCustomerCode.EditValue = Customer;
@@ -405,19 +405,23 @@ namespace DRAROVIO.Tests.BusinessCenter
                     Field<SimpleButton>(f, "btnOk").PerformClick();
                 }));
                 DataTable slots = Field<bllBaseBusiness>(form, "_BLL").CurrentBusiness.Tables["tb_DyePlaneNewDetail"];
-                Assert.Equal(2, slots.Rows.Count);
+                Assert.Equal(new[] { "1#", "2#" }, slots.Rows.Cast<DataRow>().Select(r => ConvertEx.ToString(r["VatID"])).OrderBy(v => v));
 
-                // Saved, numbered and approved at once.
+                // Saved, numbered, totalled from the slots and approved at once; 反审核 works at once.
                 Assert.Contains("提示:保存成功!", Click(form, "btnSave"));
                 planId = Editor(form, "txtPlaneID");
                 Assert.StartsWith("PL", planId);
+                Assert.Equal(140m, ConvertEx.ToDecimal(Editor(form, "txtTotalWT")));
+                Assert.Contains("提示:反审成功！", Click(form, "btnUnApproval", Yes, Ok));
                 DataRow found = Find(form, "PlaneID", planId, "txt_PlaneID", planId);
-                Assert.Equal("Y", ConvertEx.ToString(found["FlagApp"]));
+                Assert.NotEqual("Y", ConvertEx.ToString(found["FlagApp"]));
+                Assert.Equal(140m, ConvertEx.ToDecimal(found["TotalWT"]));
                 Assert.Empty(Click(form, "btnView"));
                 Assert.StartsWith("合同编号：HT913-1", ConvertEx.ToString(Field<GridView>(form, "gvDetail").GetRowCellValue(0, "Vat_1#")));
 
-                Click(form, "btnUnApproval", Yes, Ok);
-                Assert.NotEqual("Y", ConvertEx.ToString(Find(form, "PlaneID", planId, "txt_PlaneID", planId)["FlagApp"]));
+                // A slot done counts in 完成重量.
+                RowMenu(form, "gvDetail", 0, "Vat_2#", "完成", Yes);
+                Assert.Equal(60m, ConvertEx.ToDecimal(Editor(form, "txtOkWT")));
 
                 DeletePdf("rptDyePlanList");
                 Assert.Single(Click(form, "btnPrint", PrintReport("rptDyePlanList")));
