@@ -48,6 +48,14 @@ namespace DRAROVIO.Business
         }
 
         /// <summary>
+        /// 当前数据集中一个表的下拉选择数据（该表数据层的GetLookupData）
+        /// </summary>
+        public static DataTable GetLookupData(string tableName)
+        {
+            return BridgeFactory.CreateDataDictBridge(tableName, Loginer.CurrentUser.DBID).GetLookupData();
+        }
+
+        /// <summary>
         /// 取一个表的结构（没有记录）
         /// </summary>
         public static DataTable GetEmptyTable(string DBID, string tableName)

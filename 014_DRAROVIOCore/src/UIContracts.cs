@@ -157,6 +157,27 @@ namespace DRAROVIO.Core
     }
 
     /// <summary>
+    /// 菜单的权限值（MenuItemTag的权限位组合），与各模块主窗体菜单的权限相同
+    /// </summary>
+    public static class AuthorityCategory
+    {
+        /// <summary>
+        /// 不指定权限：模块的主菜单
+        /// </summary>
+        public const int NONE = 0;
+
+        /// <summary>
+        /// 基础资料窗体的权限：新增、删除、修改、查询、打印、导出(1+2+4+8+32+64)
+        /// </summary>
+        public const int MASTER_ACTION = 111;
+
+        /// <summary>
+        /// 业务单据窗体的权限：基础资料的权限加审核(16)和附件(4096)
+        /// </summary>
+        public const int BUSINESS_ACTION_VALUE = 4223;
+    }
+
+    /// <summary>
     /// 数据缓存的管理：各缓存登记清除的方法，ClearCache（登出、刷新缓存）时一起清除
     /// </summary>
     public class DataCacheMgr

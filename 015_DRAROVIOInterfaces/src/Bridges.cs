@@ -29,6 +29,19 @@ namespace DRAROVIO.Interfaces
     }
 
     /// <summary>
+    /// 业务单据的基本桥接：各单据的桥接接口（IBridge_单据）在此之上加自己的查询
+    /// </summary>
+    public interface IBridgeBase_Business
+    {
+        DataSet GetDataByKey(string keyValue);
+        bool Delete(string keyValue);
+        bool CheckNoExists(string keyValue);
+        SaveResult Update(DataSet saveData);
+        void ApprovalBusiness(QueryApproval P);
+        DataSet QueryReportData(QueryBusinessBase P);
+    }
+
+    /// <summary>
     /// 用户登录、登出
     /// </summary>
     public interface IBridge_User

@@ -79,6 +79,12 @@ namespace CodeGenExample
         public string NamespaceBLL { get; set; }
         public List<SearchFunctionItem> SearchItems = new List<SearchFunctionItem>();
 
+        /// <summary>
+        /// How the dal's save commands are made: from the ORM class's field names
+        /// (GenerateTableFields, the default) or its properties (GenerateObjectClass).
+        /// </summary>
+        public ORMModuleType ORMType { get; set; }
+
         public string DAL_Name { get { return _Options.PrefixDAL + ConcretelyName; } }
         public string BLL_Name { get { return _Options.PrefixBLL + ConcretelyName; } }
 
@@ -107,6 +113,7 @@ namespace CodeGenExample
                 DAL_Name = DAL_Name,
                 ORM_Name = TableName,
                 DAL_Namespace = NamespaceDAL,
+                ORM_Type = ORMType,
                 UsingNamespace = Usings("System.Text", "System.Data.Common", "DRAROVIO.Core.CodeGenerator", "DRAROVIO.DB", "DRAROVIO.DataAccess", NamespaceORM),
                 SearchFunctionItems = SearchItems
             };

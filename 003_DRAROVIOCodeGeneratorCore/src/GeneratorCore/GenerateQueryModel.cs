@@ -28,8 +28,8 @@ namespace DRAROVIO.CodeGeneratorCore.GeneratorCore
             foreach (SearchFunctionItem item in param.SearchFunctionItems)
             {
                 // The DateTime test comes before the numeric test, so a type matching both becomes
-                // DateTime. Numeric fields become int here, while GenerateModelInstance fills them
-                // with ConvertEx.ToDecimal.
+                // DateTime. Numeric fields become int, as GenerateModelInstance fills them
+                // (ConvertEx.ToInt) and the DAL sends them (DbType.Int32).
                 if (GeneratorTools.IsDateTimeType(item.FieldType))
                     sb.AppendLine("        public DateTime " + item.FieldName + " {get;set;}");
                 else if (GeneratorTools.IsNumericType(item.FieldType))
@@ -70,7 +70,7 @@ namespace DRAROVIO.CodeGeneratorCore.GeneratorCore
                     if (useDefaultParam)
                         colValue = "0";
                     else
-                        colValue = "ConvertEx.ToDecimal(txt_" + item.FieldName + ".EditValue)";
+                        colValue = "ConvertEx.ToInt(txt_" + item.FieldName + ".EditValue)";
                 }
                 else
                 {

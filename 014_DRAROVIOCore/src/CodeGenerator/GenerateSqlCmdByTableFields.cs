@@ -23,6 +23,14 @@ namespace DRAROVIO.Core.CodeGenerator
         private readonly List<KeyValuePair<string, ORM_FieldAttribute>> _Fields = new List<KeyValuePair<string, ORM_FieldAttribute>>();
 
         public GenerateSqlCmdByTableFields(Type ORM, DataTable table, ICommandFactory factory)
+            : this(ORM, table, factory, BindingFlags.Static | BindingFlags.Instance)
+        {
+        }
+
+        /// <summary>
+        /// members：读取哪些带ORM_FieldAttribute的成员，Static为静态字段（值是字段名），Instance为属性（属性名是字段名）
+        /// </summary>
+        protected GenerateSqlCmdByTableFields(Type ORM, DataTable table, ICommandFactory factory, BindingFlags members)
         {
             _Factory = factory;
             _Table = table;
@@ -34,7 +42,7 @@ namespace DRAROVIO.Core.CodeGenerator
             object[] c = ORM.GetCustomAttributes(typeof(ORM_ConcurrentAttribute), false);
             if (c.Length > 0) _TimestampName = ((ORM_ConcurrentAttribute)c[0]).FieldName;
 
-            foreach (MemberInfo m in ORM.GetMembers(BindingFlags.Public | BindingFlags.Static | BindingFlags.Instance))
+            foreach (MemberInfo m in ORM.GetMembers(BindingFlags.Public | members))
             {
                 object[] a = m.GetCustomAttributes(typeof(ORM_FieldAttribute), false);
                 if (a.Length == 0) continue;
