@@ -105,9 +105,10 @@ namespace DRAROVIO.Tests
             };
         }
 
+        /// <summary>The PDF's text, a printed line a line (pages parted by form feeds).</summary>
         public static string PdfText(string file)
         {
-            var start = new System.Diagnostics.ProcessStartInfo("pdftotext", "-enc UTF-8 \"" + file + "\" -")
+            var start = new System.Diagnostics.ProcessStartInfo("pdftotext", "-layout -enc UTF-8 \"" + file + "\" -")
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,

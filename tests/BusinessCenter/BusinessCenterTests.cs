@@ -5,6 +5,7 @@ using System.Data.Common;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
@@ -68,6 +69,10 @@ namespace DRAROVIO.Tests.BusinessCenter
             Exec("REPLACE INTO dt_Drivers (DriverNo, DriverName, CardNo, Phone) VALUES (@p0, @p1, @p2, @p3)", "DR913", "王师傅", "京A913", "13900000913");
             Exec("REPLACE INTO dt_Dye (DocNo, DyeName) VALUES (@p0, @p1)", "DY913A", "酸性红913");
             Exec("REPLACE INTO dt_Dye (DocNo, DyeName) VALUES (@p0, @p1)", "DY913B", "酸性蓝913");
+            // The customer's recipe R913: 1.5 kg of a dye per 100 kg of wool.
+            Exec("REPLACE INTO tb_CustomerColor (GUID, ColorID, ColorName, CustomerCode) VALUES (@p0, @p1, @p2, @p3)", "CC913", "R913", "大红", Customer);
+            Exec("DELETE FROM tb_CustomerColorDetail WHERE GUID = @p0", "CC913");
+            Exec("INSERT INTO tb_CustomerColorDetail (GUID, Queue, ColorID, DyeName, WT) VALUES (@p0, @p1, @p2, @p3, @p4)", "CC913", 1m, "R913", "酸性红913", 1.5m);
             // Lines a stopped run left on the stock are given back.
             Exec("DELETE FROM tb_SODetail WHERE BatchNo = @p0", "B913");
             Exec("REPLACE INTO tb_PlaneSI (DocNo, DocDate, FlagApp) VALUES (@p0, NOW(), @p1)", "QR913", "Y");
@@ -385,13 +390,14 @@ namespace DRAROVIO.Tests.BusinessCenter
                     d.txtCustomerCode.EditValue = Customer;
                     d.txtCustomerName.EditValue = "十三号客户";
                     d.txtColorID.EditValue = "R913";
-                    d.txtColorName.EditValue = "大红";
+                    d.txtColorID.PerformClick(d.txtColorID.Properties.Buttons[0]);
+                    Assert.Equal("大红", ConvertEx.ToString(d.txtColorName.EditValue));
                     d.txtWT.EditValue = 80m;
                     d.txtContactNo.EditValue = "HT913-1";
                     d.txtWoolSpec.PerformClick(d.txtWoolSpec.Properties.Buttons[0]);
                     Assert.Equal(Spec, ConvertEx.ToString(d.txtWoolSpec.EditValue));
                     Field<SimpleButton>(f, "btnOk").PerformClick();
-                }, Pick());
+                }, Pick(), Pick());
                 // More than the vat holds is refused by the slot dialog.
                 Assert.Contains("警告:重量不能超过缸的容量(100公斤)！", RowMenu(form, "gvDetail", 0, "Vat_2#", "排缸", f =>
                 {
@@ -426,6 +432,16 @@ namespace DRAROVIO.Tests.BusinessCenter
                 DeletePdf("rptDyePlanList");
                 Assert.Single(Click(form, "btnPrint", PrintReport("rptDyePlanList")));
                 Assert.Contains(planId, PdfText("rptDyePlanList"));
+
+                // Slot 1's colour card, by its print dialog (the setting that shows it is turned on
+                // for the run): the recipe's dye at 1.5 kg per 100 kg makes 1.2 kg for the slot's 80 kg.
+                var settings = Field<Dictionary<string, string>>(SystemSettings.Current, "_Values");
+                string shown = SystemSettings.Current.GetValue("PlaneShowDesign");
+                settings["PlaneShowDesign"] = "Y";
+                DeletePdf("rptColor");
+                try { Assert.Single(RowMenu(form, "gvDetail", 0, "Vat_1#", "打印", PrintReport("rptColor"))); }
+                finally { settings["PlaneShowDesign"] = shown; }
+                Assert.Matches("酸性红913 +1\\.2000\\s", PdfText("rptColor"));
             }
             finally
             {
@@ -542,6 +558,9 @@ namespace DRAROVIO.Tests.BusinessCenter
                     Press(labels, "btnPrint", f => { preview = string.Join("\n", f.Controls.Cast<Control>().Select(c => c.Text)); f.Close(); });
                     Assert.Contains(orderCode, preview);
                     Assert.Contains(Spec, preview);
+                    // Each label's 件数 is its line's pieces (下单个数), not the whole order's.
+                    Assert.Equal(saved.AsEnumerable().Select(r => ConvertEx.ToString(r["f_qty"])).OrderBy(q => q),
+                        Regex.Matches(preview, "件数：  (\\S*)").Cast<Match>().Select(m => m.Groups[1].Value).OrderBy(q => q));
                 }
                 finally { labels.Close(); }
 

@@ -4,6 +4,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
@@ -156,8 +157,8 @@ namespace DRAROVIO.Tests.BusinessCenterDocs
             try
             {
                 docNo = AddSaveFindApprove(form, new object[] { "txtCustomerCode", "C914" },
-                    new object[] { "WoolSpec", "W14-1", "WT", 10m, "Price", 2m },
-                    new object[] { "WoolSpec", "W14-2", "WT", 5m, "Price", 4m });
+                    new object[] { "WoolSpec", "W14-1", "WT", 10m, "Price", 2m, "PackQty", 3m },
+                    new object[] { "WoolSpec", "W14-2", "WT", 5m, "Price", 4m, "PackQty", 7m });
                 // The header totals come from the lines.
                 DataRow head = Field<bllBaseBusiness>(form, "_BLL").DataBindRow;
                 Assert.Equal(15m, ConvertEx.ToDecimal(head["TotalWT"]));
@@ -167,11 +168,20 @@ namespace DRAROVIO.Tests.BusinessCenterDocs
                 File.Delete(Path.Combine(dir, "rptPO.pdf"));
                 File.Delete(Path.Combine(dir, "rptBarcode.pdf"));
                 Assert.Single(Click(form, "btnPrint", PrintReport("rptPO")));
-                Assert.Contains(docNo, PdfText(Path.Combine(dir, "rptPO.pdf")));
+                string note = PdfText(Path.Combine(dir, "rptPO.pdf"));
+                Assert.Contains(docNo, note);
                 Assert.Single(Click(form, "btnBarcode", PrintReport("rptBarcode")));
                 string labels = PdfText(Path.Combine(dir, "rptBarcode.pdf"));
-                Assert.Contains("W14-1", labels);
-                Assert.Contains("W14-2", labels);
+                // Each label carries its line's own code; the note and the labels print under 件数
+                // what the form shows there (PackQty).
+                foreach (DataRow line in Field<bllBaseBusiness>(form, "_BLL").CurrentBusiness.Tables["tb_PODetail"].Rows)
+                {
+                    string pieces = Regex.Escape(ConvertEx.ToString(line["PackQty"]));
+                    Assert.Matches(new Regex("^" + line["WoolSpec"] + " .* " + pieces + " +" + ConvertEx.ToDecimal(line["WT"]).ToString("N2") + " ", RegexOptions.Multiline), note);
+                    string label = Assert.Single(labels.Split('\f'), l => l.Contains(docNo + ConvertEx.ToString(line["isid"]).PadLeft(6, '0')));
+                    Assert.Contains(ConvertEx.ToString(line["WoolSpec"]), label);
+                    Assert.Matches("件数： +" + pieces + "\\s", label);
+                }
             }
             finally { Close(form, docNo); }
         }

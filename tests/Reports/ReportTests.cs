@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DRAROVIO.Business;
 using DRAROVIO.Interfaces;
@@ -83,6 +84,8 @@ namespace DRAROVIO.Tests.Reports
             line[tb_SODetail.BatchNo] = "BATCH-RPT-1";
             line[tb_SODetail.WoolSpec] = "2/48NM";
             line[tb_SODetail.WT] = 12.5m;
+            line[tb_SODetail.Qty] = 9m;
+            line[tb_SODetail.Number] = "6";
             detail.Rows.Add(line);
             SaveResult result = bll.Update(bll.CreateSaveData(bll.CurrentBusiness));
             Assert.True(result.Success);
@@ -110,7 +113,8 @@ namespace DRAROVIO.Tests.Reports
             Assert.Contains(result.DocNo, text);
             Assert.Contains("CAR-88", text);
             Assert.Contains("BATCH-RPT-1", text);
-            Assert.Contains("12.50", text);
+            // 件数 is what the delivery form shows under it (Number), before the weight.
+            Assert.Matches(new Regex("BATCH-RPT-1 .* 6 +12\\.50 "), text);
         }
     }
 }
