@@ -146,14 +146,15 @@ END$$
 -- dates, with the running balance.
 CREATE PROCEDURE usp_GetCustomerRIList(IN CustomerCode VARCHAR(20), IN Wool VARCHAR(20), IN FromDocDate DATETIME, IN EndDocDate DATETIME)
 BEGIN
+  SELECT X.* FROM (
   SELECT R.DocType, R.DocNo, R.DocDate, R.Period, R.CustomerCode, C.CustomerName, R.WoolSpec, R.InWT, R.OutWT,
          SUM(R.WT) OVER (PARTITION BY R.CustomerCode, R.WoolSpec ORDER BY R.DocDate, R.DocNo
                          ROWS BETWEEN UNBOUNDED PRECEDING AND CURRENT ROW) AS BalanceWT
     FROM vw_CustomerRI R LEFT JOIN dt_Customer C ON C.CustomerCode = R.CustomerCode
    WHERE (IFNULL(CustomerCode, '') = '' OR R.CustomerCode = CustomerCode)
-     AND (IFNULL(Wool, '') = '' OR R.WoolSpec = Wool)
-     AND ufn_AfterFrom(R.DocDate, FromDocDate) AND ufn_BeforeEnd(R.DocDate, EndDocDate)
-   ORDER BY R.CustomerCode, R.WoolSpec, R.DocDate, R.DocNo;
+     AND (IFNULL(Wool, '') = '' OR R.WoolSpec = Wool) AND ufn_BeforeEnd(R.DocDate, EndDocDate)) X
+   WHERE ufn_AfterFrom(X.DocDate, FromDocDate)
+   ORDER BY X.CustomerCode, X.WoolSpec, X.DocDate, X.DocNo;
 END$$
 
 -- dalWoolSpec.GetWoolSpecQty: the customer's stock (Qty) of spec Spec (and ProductCode when
@@ -699,7 +700,8 @@ BEGIN
 END$$
 
 -- dalFinance.GetFinanceReport: the customer's statement between the dates: its specs (WoolSpec),
--- the receipts' prices (Price), the receipt lines (Finance) and the stock-in lines (PO).
+-- the receipts' prices (Price), the receipt lines (Finance) and the stock-in weight (PO) per day and
+-- spec; dates are days, so bllFinance matches a receipt's day with the stock-in of that day.
 CREATE PROCEDURE usp_Finance_Report(IN CustomerCode VARCHAR(20), IN DateStart DATETIME, IN DateEnd DATETIME)
 BEGIN
   SELECT DISTINCT X.WoolSpec AS SpecName FROM (
@@ -708,17 +710,17 @@ BEGIN
     SELECT D.WoolSpec, M.DocDate FROM tb_PO M JOIN tb_PODetail D ON D.DocNo = M.DocNo WHERE M.CustomerCode = CustomerCode) X
    WHERE IFNULL(X.WoolSpec, '') <> '' AND ufn_AfterFrom(X.DocDate, DateStart) AND ufn_BeforeEnd(X.DocDate, DateEnd)
    ORDER BY SpecName;
-  SELECT M.DocDate, M.DocNo, M.Price FROM tb_Finance M
+  SELECT DATE(M.DocDate) AS DocDate, M.DocNo, M.Price FROM tb_Finance M
    WHERE M.CustomerCode = CustomerCode AND ufn_AfterFrom(M.DocDate, DateStart) AND ufn_BeforeEnd(M.DocDate, DateEnd)
    ORDER BY M.DocDate, M.DocNo;
-  SELECT M.DocDate, M.DocNo, D.Price, D.WoolSpec, D.WT AS SOWT, D.Amount
+  SELECT DATE(M.DocDate) AS DocDate, M.DocNo, D.Price, D.WoolSpec, D.WT AS SOWT, D.Amount
     FROM tb_Finance M JOIN tb_FinanceDetail D ON D.DocNo = M.DocNo
    WHERE M.CustomerCode = CustomerCode AND ufn_AfterFrom(M.DocDate, DateStart) AND ufn_BeforeEnd(M.DocDate, DateEnd)
    ORDER BY M.DocDate, M.DocNo, D.isid;
-  SELECT M.DocDate, D.WoolSpec, D.WT
+  SELECT DATE(M.DocDate) AS DocDate, D.WoolSpec, SUM(D.WT) AS WT
     FROM tb_PO M JOIN tb_PODetail D ON D.DocNo = M.DocNo
    WHERE M.CustomerCode = CustomerCode AND ufn_AfterFrom(M.DocDate, DateStart) AND ufn_BeforeEnd(M.DocDate, DateEnd)
-   ORDER BY M.DocDate, M.DocNo, D.isid;
+   GROUP BY DATE(M.DocDate), D.WoolSpec ORDER BY DocDate, D.WoolSpec;
 END$$
 
 -- ---------------------------------------------------------------- colour recipes (dalCustomerColor).

@@ -94,9 +94,14 @@ namespace DRAROVIO.Tests.BusinessCenterQueries
             t.Rows.Add(row);
         }
 
-        static string SaveStockIn(bllPO po, bool approve)
+        static string SaveStockIn(bllPO po, bool approve, DateTime? docDate = null)
         {
-            string docNo = Save(po, b => { b.DataBindRow[tb_PO.CustomerCode] = Customer; Line(b, tb_PODetail.__TableName, tb_PODetail.WoolSpec, Spec, tb_PODetail.WT, 40m); });
+            string docNo = Save(po, b =>
+            {
+                b.DataBindRow[tb_PO.CustomerCode] = Customer;
+                if (docDate != null) b.DataBindRow[tb_PO.DocDate] = docDate;
+                Line(b, tb_PODetail.__TableName, tb_PODetail.WoolSpec, Spec, tb_PODetail.WT, 40m);
+            });
             if (approve) po.Approval(po.GetDataByKey(docNo, false).Tables[tb_PO.__TableName].Rows[0]);
             return docNo;
         }
@@ -117,6 +122,9 @@ namespace DRAROVIO.Tests.BusinessCenterQueries
         public void FinanceReportShowsTheCustomersReceiptUnderItsSpecColumn()
         {
             Session.Start();
+            // Two stock-ins of the spec at the day's start, before the receipt of the day.
+            var po = new bllPO();
+            string[] stockIns = { SaveStockIn(po, false, DateTime.Today), SaveStockIn(po, false, DateTime.Today) };
             var finance = new bllFinance();
             string docNo = Save(finance, b =>
             {
@@ -133,13 +141,19 @@ namespace DRAROVIO.Tests.BusinessCenterQueries
                     Assert.Equal(6m, ConvertEx.ToDecimal(row["Amount"]));
                     GridColumn shipped = Field<GridView>(form, "gvSummary").Columns.Cast<GridColumn>().Single(c => c.Caption == Spec + " 出库");
                     Assert.Equal(2m, ConvertEx.ToDecimal(row[shipped.FieldName]));
+                    GridColumn received = Field<GridView>(form, "gvSummary").Columns.Cast<GridColumn>().Single(c => c.Caption == Spec + " 入库");
+                    Assert.Equal(80m, ConvertEx.ToDecimal(row[received.FieldName]));
 
                     Set(form, "txtCustomerCode", NoCustomer);
                     Assert.Empty(Query(form).Rows);
                     Assert.DoesNotContain(Field<GridView>(form, "gvSummary").Columns.Cast<GridColumn>(), c => c.Caption == Spec + " 出库");
                 });
             }
-            finally { finance.Delete(docNo); }
+            finally
+            {
+                finance.Delete(docNo);
+                foreach (string stockIn in stockIns) po.Delete(stockIn);
+            }
         }
 
         [Fact]
@@ -192,6 +206,8 @@ namespace DRAROVIO.Tests.BusinessCenterQueries
         {
             Session.Start();
             var po = new bllPO();
+            // The balance at today's stock-in counts yesterday's, which is before the From date.
+            string earlier = SaveStockIn(po, true, DateTime.Today.AddDays(-1));
             string docNo = SaveStockIn(po, true);
             try
             {
@@ -199,15 +215,20 @@ namespace DRAROVIO.Tests.BusinessCenterQueries
                 {
                     Set(form, "txtCustomerCode", Customer);
                     Set(form, "txtWoolSpec", Spec);
+                    Field<DateEdit>(form, "txtFromDate").DateTime = DateTime.Today;
                     DataRow row = Assert.Single(Query(form).Rows.Cast<DataRow>());
                     Assert.Equal(docNo, row["DocNo"]);
-                    Assert.Equal(40m, ConvertEx.ToDecimal(row["BalanceWT"]));
+                    Assert.Equal(80m, ConvertEx.ToDecimal(row["BalanceWT"]));
 
                     Set(form, "txtWoolSpec", Spec + "X");
                     Assert.Empty(Query(form).Rows);
                 });
             }
-            finally { po.Delete(docNo); }
+            finally
+            {
+                po.Delete(docNo);
+                po.Delete(earlier);
+            }
         }
 
         [Fact]
