@@ -383,7 +383,7 @@ namespace DRAROVIO.Tests.BusinessCenter
                 Assert.Empty(Click(form, "btnAdd"));
                 Assert.Contains("警告:班次不能为空!", Click(form, "btnSave"));
                 Set(form, "txtWorkType", "白班");
-                // Slot 1 of vat 1#: the spec picked in the slot dialog; slot 1 of vat 2# typed.
+                // Slot 1 of vat 1#: the recipe and the spec picked in the slot dialog; slot 1 of vat 2# typed.
                 RowMenu(form, "gvDetail", 0, "Vat_1#", "排缸", f =>
                 {
                     var d = (frmDialogPlaneAdd)f;
