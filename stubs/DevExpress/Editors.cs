@@ -312,6 +312,13 @@ namespace DevExpress.XtraEditors
             TextBox.Multiline = true;
             TextBox.AcceptsReturn = true;
         }
+        // Mono sets a multi-line box back to its first height when its handle is made, after the
+        // docking: laid out again once shown, it fills the editor.
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            if (Visible) PerformLayout();
+            base.OnVisibleChanged(e);
+        }
         protected override void ApplyProperties()
         {
             base.ApplyProperties();

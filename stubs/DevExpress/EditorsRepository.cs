@@ -389,6 +389,15 @@ namespace DevExpress.XtraEditors.Repository
         public TextEditStyles TextEditStyle { get { return _style; } set { _style = value; OnPropertiesChanged(); } }
         public event ButtonPressedEventHandler ButtonClick;
         public override BaseEdit CreateEditor() { return new ButtonEdit(this); }
+
+        /// <summary>With its text hidden, a cell shows the faces of its buttons.</summary>
+        public override string GetDisplayText(object value)
+        {
+            if (_style != TextEditStyles.HideTextEditor) return base.GetDisplayText(value);
+            var faces = new List<string>();
+            foreach (EditorButton b in _buttons) if (b.Visible) faces.Add(b.FaceText);
+            return string.Join(" ", faces);
+        }
         internal void RaiseButtonClick(object sender, ButtonPressedEventArgs e)
         {
             ButtonClick?.Invoke(sender, e);
