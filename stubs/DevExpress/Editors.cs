@@ -633,10 +633,20 @@ namespace DevExpress.XtraEditors
             return EditValue;
         }
 
+        /// <summary>
+        /// Typed text is taken once it is a whole date as the editor shows it (a prefix such as
+        /// 2026-1 of 2026-12-14 is not), or, as any date, when the editor is left.
+        /// </summary>
         protected override void OnUserText(string text)
         {
             DateTime d;
-            if (string.IsNullOrWhiteSpace(text) || DateTime.TryParse(text, out d)) base.OnUserText(text);
+            if (string.IsNullOrWhiteSpace(text) || (DateTime.TryParse(text, out d) && FormatText(d, true) == text)) base.OnUserText(text);
+        }
+
+        protected override void OnInnerLeave()
+        {
+            if (TextBox.Text != FormatText(EditValue, true)) base.OnUserText(TextBox.Text);
+            base.OnInnerLeave();
         }
 
         protected override string FormatText(object value, bool editing)
