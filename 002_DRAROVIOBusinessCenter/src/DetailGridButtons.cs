@@ -11,6 +11,10 @@ namespace DRAROVIO.BusinessCenter
     {
         public static void Add(GridControl grid, NavigatorButtonClickEventHandler buttonClick, params string[] hints)
         {
+            // 只显示这些按钮：各窗体的处理对每个按钮都置Handled，导航条自带的按钮不起作用
+            NavigatorButtons b = grid.EmbeddedNavigator.Buttons;
+            foreach (NavigatorButton button in new[] { b.First, b.PrevPage, b.Prev, b.Next, b.NextPage, b.Last, b.Append, b.Remove, b.Edit, b.EndEdit, b.CancelEdit })
+                button.Visible = false;
             for (int i = 0; i < hints.Length; i++)
                 grid.EmbeddedNavigator.Buttons.CustomButtons.Add(new NavigatorCustomButton(i, hints[i]));
             grid.UseEmbeddedNavigator = true;
