@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using DRAROVIO.Common;
 using DRAROVIO.Core;
 using DRAROVIO.DB;
@@ -25,12 +26,16 @@ namespace DRAROVIO.DataAccess
 
         /// <summary>
         /// 按账号和密码（保存的形式，即KeyProvider.Default.Encrypt的结果）取用户资料，并记录登录日志。
-        /// 账号或密码不对时返回空表。
+        /// 账号或密码不对时返回空表；用户不能登录所选帐套（loginUser.DBID）时记录登录失败并抛出异常。
         /// </summary>
         public DataTable Login(LoginUser loginUser)
         {
             DataTable user = GetUser(loginUser.Account, loginUser.Password);
-            WriteLoginLog(loginUser, "I", user.Rows.Count > 0 ? "登录成功" : "登录失败");
+            bool dataSet = user.Rows.Count > 0 && ConvertEx.ToString(user.Rows[0][tb_MyUser.DataSets]).Split(new char[] { ',', ';' }, StringSplitOptions.RemoveEmptyEntries)
+                .Any(p => string.Equals(p.Trim(), loginUser.DBID, StringComparison.OrdinalIgnoreCase));
+            WriteLoginLog(loginUser, "I", dataSet ? "登录成功" : "登录失败");
+            if (user.Rows.Count > 0 && !dataSet)
+                throw new CustomException("用户没有登录帐套[" + loginUser.DBID + "]的权限！");
             return user;
         }
 

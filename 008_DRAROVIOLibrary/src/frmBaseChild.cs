@@ -130,26 +130,34 @@ namespace DRAROVIO.Library
         {
             base.OnActivated(e);
             if (this.MdiParent != null) RegisterButtons();
-            SetShortCutButton(true);
+            SetMainFormButtons(this.MdiParent, this);
         }
 
         /// <summary>
-        /// 主窗体的“设为常用”按钮：从菜单打开的子窗体激活时可用，关闭时不可用
+        /// 主窗体的“设为常用”（从菜单打开的窗体）和“系统帮助”按钮：子窗体激活时可用，
+        /// 当前窗体关闭或前面是没有子窗体功能的窗体（child为null）时不可用
         /// </summary>
-        private void SetShortCutButton(bool enabled)
+        internal static void SetMainFormButtons(Form mdiParent, frmBaseChild child)
         {
-            Entry.frmMain main = this.MdiParent as Entry.frmMain;
-            DevExpress.XtraBars.BarItem button = main == null ? null : main.GetToolBarButton("ribbon_btnShortCut") as DevExpress.XtraBars.BarItem;
-            if (button != null) button.Enabled = enabled && !string.IsNullOrEmpty(this.MenuName);
+            Entry.frmMain main = mdiParent as Entry.frmMain;
+            if (main == null) return;
+            DevExpress.XtraBars.BarItem shortCut = main.GetToolBarButton("ribbon_btnShortCut") as DevExpress.XtraBars.BarItem;
+            if (shortCut != null) shortCut.Enabled = child != null && !string.IsNullOrEmpty(child.MenuName);
+            DevExpress.XtraBars.BarItem help = main.GetToolBarButton("ribbon_btnＨelp") as DevExpress.XtraBars.BarItem;
+            if (help != null) help.Enabled = child != null;
         }
 
         /// <summary>
-        /// 窗体关闭后它的按钮从主窗体的工具栏撤下（下一个激活的窗体登记自己的按钮）
+        /// 当前窗体关闭后它的按钮从主窗体的工具栏撤下（下一个激活的窗体登记自己的按钮）；
+        /// 关闭的不是当前窗体时工具栏不变
         /// </summary>
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
-            if (this.MdiParent != null) this.ToolbarRegister.RegisteButton(new ArrayList());
-            SetShortCutButton(false);
+            if (this.MdiParent != null && this.MdiParent.ActiveMdiChild == this)
+            {
+                this.ToolbarRegister.RegisteButton(new ArrayList());
+                SetMainFormButtons(this.MdiParent, null);
+            }
             base.OnFormClosed(e);
         }
 

@@ -69,6 +69,16 @@ namespace DRAROVIO.Library
             Entry.frmMain mdi = this.MdiParent as Entry.frmMain;
             if (mdi != null && mdi.MdiToolbar != null)
                 mdi.MdiToolbar.RegisteButton(new ArrayList());
+            frmBaseChild.SetMainFormButtons(mdi, null);
+        }
+
+        /// <summary>
+        /// 模块容器到前面时，工具栏上不再留有其他窗体的按钮
+        /// </summary>
+        protected override void OnActivated(System.EventArgs e)
+        {
+            base.OnActivated(e);
+            InitButtons();
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -12,8 +13,15 @@ using DRAROVIO.Library;
 using DRAROVIO.Library.CommonClass;
 using DRAROVIO.Library.Entry;
 using DRAROVIO.Tests.Business;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraEditors;
+using DevExpress.XtraNavBar;
 using DevExpress.XtraTab;
+using DRAROVIO.Business;
+using DRAROVIO.BusinessCenter;
 using Xunit;
+using static DRAROVIO.Tests.FormDriver;
 
 namespace DRAROVIO.Tests.Library
 {
@@ -35,9 +43,10 @@ namespace DRAROVIO.Tests.Library
             Session.LoadSystemDatabase();
             SystemSecurity.SystemAuthentication.Current = new LoginSystemAuth();
 
-            // A data set the account may not use is refused after the password check.
+            // A data set the account may not use is refused after the password check, and logged so.
             Exception ex = Assert.Throws<CustomException>(() => frmLogin.DoLogin("admin", "admin", "NoSuchSet", new NoSplash()));
             Assert.Contains("NoSuchSet", ex.Message);
+            Assert.NotEqual("NoSuchSet", Loginer.CurrentUser == null ? null : Loginer.CurrentUser.DBID);
 
             NoSplash splash = new NoSplash();
             Assert.True(frmLogin.DoLogin("admin", "admin", Session.DataSet, splash));
@@ -45,6 +54,8 @@ namespace DRAROVIO.Tests.Library
             try
             {
                 Assert.Equal(Session.DataSet, Loginer.CurrentUser.DBID);
+                var logins = new bllLog().QueryLoginLog("I", "admin", "", "", DateTime.MinValue, DateTime.MinValue).Rows.Cast<DataRow>().OrderBy(r => ConvertEx.ToInt(r["isid"])).Reverse();
+                Assert.Equal(new[] { "登录成功", "登录失败" }, logins.Take(2).Select(r => r["LoginResult"]));
                 Assert.Contains("加载完毕.", splash.Messages);
                 Assert.True(SystemSecurity.SystemAuthentication.Authorized("menuItemUserMgr"));
 
@@ -75,6 +86,72 @@ namespace DRAROVIO.Tests.Library
                 MdiTools.MainForm = null;
                 main.Dispose();
             }
+        }
+
+        /// <summary>The captions of the buttons the forms put on the main window's ribbon.</summary>
+        private static List<string> Ribbon(frmMain main)
+        {
+            return Field<RibbonPage>(main, "ribbon_PageToolBar").Groups.Cast<RibbonPageGroup>().Where(g => ConvertEx.ToString(g.Tag) == DevRibbonRegister.GROUP_TAG)
+                .SelectMany(g => g.ItemLinks.Cast<BarItemLink>()).Select(l => l.Caption).ToList();
+        }
+
+        [Fact]
+        public void TheMainWindowShowsTheButtonsOfTheFormInFrontAndTheModuleShownFirstIsActive()
+        {
+            frmMain main = FormDriver.Login();
+            frmModuleContainer container = main.MdiChildren.OfType<frmModuleContainer>().Single();
+
+            // The navigator's style is changed before any module's group was clicked.
+            NavBarControl nav = Field<NavBarControl>(main, "navBarControl1");
+            string shown = nav.ActiveGroup.Caption;
+            Field<ToolStripMenuItem>(main, "menuNavStyleList").PerformClick();
+            Assert.Equal(shown, nav.ActiveGroup.Caption);
+            Assert.Null(nav.ActiveGroup.ControlContainer);
+            Field<ToolStripMenuItem>(main, "menuNavStyleTree").PerformClick();
+            Assert.NotNull(nav.ActiveGroup.ControlContainer);
+
+            BarItem help = Field<BarItem>(main, "ribbon_btnＨelp"), shortCut = Field<BarItem>(main, "ribbon_btnShortCut");
+            frmSO so = OpenByModuleButton<frmSO>(main, "btnSO");
+            Assert.Contains("新增", Ribbon(main));
+            Assert.True(shortCut.Enabled);
+            Assert.Equal(new[] { "找不到帮助文件：《开发框架使用入门指南》.pdf" }, Do(() => help.PerformClick()));
+            // A query form without buttons, then the module pages, in front.
+            OpenByModuleButton<frmCustomerRI>(main, "btnCustomerRI");
+            Assert.Empty(Ribbon(main));
+            so.Activate();
+            Assert.Contains("新增", Ribbon(main));
+            container.Activate();
+            Assert.Empty(Ribbon(main));
+            Assert.False(help.Enabled || shortCut.Enabled);
+
+            // 除此之外全部关闭 keeps the form in front with its buttons; closing it takes them off.
+            so.Activate();
+            Field<ToolStripMenuItem>(main, "menuCloseAll").PerformClick();
+            Assert.Empty(main.MdiChildren.OfType<frmCustomerRI>());
+            Assert.Contains("新增", Ribbon(main));
+            Assert.True(help.Enabled && shortCut.Enabled);
+            Field<ToolStripMenuItem>(main, "menuCloseThis").PerformClick();
+            Assert.True(so.IsDisposed);
+            Assert.Empty(Ribbon(main));
+            Assert.False(help.Enabled || shortCut.Enabled);
+
+            // 关于程序 shows the version the module pages show.
+            XtraTabPage page = container.xtraTabControl1.TabPages.Cast<XtraTabPage>().First(p => p.Tag != null);
+            string version = Field<LabelControl>(page.Tag, "lbVersion").Text.Replace("Version ", "");
+            Assert.NotEqual("0.0.0.0", version);
+            string about = null;
+            var reader = new Timer { Interval = 50 };
+            reader.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.OfType<frmAbout>().FirstOrDefault(f => f.Visible);
+                if (box == null) return;
+                about = box.Controls.OfType<LabelControl>().Single().Text;
+                box.Close();
+            };
+            reader.Start();
+            try { Field<BarItem>(main, "ribbon_btnAbout").PerformClick(); }
+            finally { reader.Dispose(); }
+            Assert.Contains("版本：" + version, about);
         }
     }
 }

@@ -9,4 +9,3 @@ using DRAROVIO.Core;
 [assembly: AssemblyDescription("业务中心")]
 [assembly: AssemblyProduct("DRAROVIO.BusinessCenter")]
 [assembly: ComVisible(false)]
-[assembly: AssemblyVersion("1.0.0.0")]

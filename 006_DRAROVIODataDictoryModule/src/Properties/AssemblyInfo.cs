@@ -9,4 +9,3 @@ using DRAROVIO.Core;
 [assembly: AssemblyDescription("基础资料")]
 [assembly: AssemblyProduct("DRAROVIO.DataDictoryModule")]
 [assembly: ComVisible(false)]
-[assembly: AssemblyVersion("1.0.0.0")]

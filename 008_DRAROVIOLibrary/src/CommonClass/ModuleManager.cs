@@ -308,6 +308,12 @@ namespace DRAROVIO.Library.CommonClass
             navBarControl.BeginUpdate();
             _CurrentNavigator.CreateNavigator(mainMenu, navBarControl);
             navBarControl.EndUpdate();
+            // 没有点击过模块的分组时，最先显示的模块就是当前模块
+            if (ActiveModuleName == null && navBarControl.ActiveGroup != null && navBarControl.ActiveGroup.Tag is ToolStripItem)
+            {
+                ActiveModuleName = navBarControl.ActiveGroup.Caption;
+                ActiveModuleMainMenu = ((ToolStripItem)navBarControl.ActiveGroup.Tag).Name;
+            }
 
             //注册功能菜单按钮的Click事件
             _NavBarControl.MouseClick -= OnNavBar_MouseClick;

@@ -186,12 +186,9 @@ namespace DRAROVIO.Library.Entry
             user.IP = GetIP();
             user.MAC = GetMAC();
 
+            //密码和帐套的权限都对时才登录成功（dalUser.Login记录登录日志）
             if (!SystemSecurity.SystemAuthentication.Current.Login(user))
                 return false;
-
-            string[] dataSets = Loginer.CurrentUser.DatasetIDs.Split(new char[] { ',', ';' }, StringSplitOptions.RemoveEmptyEntries);
-            if (!dataSets.Any(p => string.Equals(p.Trim(), dataSetID, StringComparison.OrdinalIgnoreCase)))
-                throw new CustomException("用户没有登录帐套[" + dataSetID + "]的权限！");
 
             splash.UpdateMessage("正在连接帐套数据库...");
             DatabaseProvider.LoadDatabase(dataSetID);

@@ -9,4 +9,3 @@ using DRAROVIO.Core;
 [assembly: AssemblyDescription("系统管理")]
 [assembly: AssemblyProduct("DRAROVIO.SystemModule")]
 [assembly: ComVisible(false)]
-[assembly: AssemblyVersion("1.0.0.0")]
