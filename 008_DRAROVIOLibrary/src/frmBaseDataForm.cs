@@ -27,7 +27,6 @@ namespace DRAROVIO.Library
         public const int ACTION_SEARCH = 8;
         public const int ACTION_APPROVAL = 16;
         public const int ACTION_PRINT = 32;
-        public const int ACTION_EXPORT = 64;
         public const int ACTION_ATTACHMENT = 4096;
 
         #endregion

@@ -88,11 +88,6 @@ namespace DevExpress.XtraPrinting
             if (!quiet) Tell(path);
             return path;
         }
-
-        internal static void ExportText(GridControl grid, string path)
-        {
-            File.WriteAllText(path, GridText(grid, null, true), Encoding.UTF8);
-        }
     }
 
     public class PageHeaderArea

@@ -93,18 +93,5 @@ namespace DRAROVIO.Library.CommonClass
         {
             _GridView.DeleteRow(rowHandle);
         }
-
-        /// <summary>
-        /// 导出数据，format为xls、xlsx或txt
-        /// </summary>
-        public void ExportData(string format, string file)
-        {
-            switch ((format ?? "").ToLower())
-            {
-                case "xlsx": _GridView.ExportToXlsx(file); break;
-                case "txt": _GridView.ExportToText(file); break;
-                default: _GridView.ExportToXls(file); break;
-            }
-        }
     }
 }
