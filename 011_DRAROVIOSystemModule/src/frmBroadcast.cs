@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using DevExpress.XtraEditors;
 using DRAROVIO.Business;
 using DRAROVIO.Common;
 using DRAROVIO.Core;
@@ -12,7 +11,7 @@ namespace DRAROVIO.SystemModule
     /// <summary>
     /// 发送消息：系统广播（sys_Message，主窗体状态栏显示最新一条）或发给一个用户的消息（sys_MSG_Queue）
     /// </summary>
-    public class frmBroadcast : frmBaseChild
+    public partial class frmBroadcast : frmBaseChild
     {
         /// <summary>
         /// 状态栏显示的广播类型（dalMessageCenter.GetBroadcastMessage）
@@ -25,38 +24,10 @@ namespace DRAROVIO.SystemModule
         public const int TO_ACCOUNT = 1;
 
         private bllMessageCenter _BLL;
-        private MemoEdit txtMessage;
-        private TextEdit txtAccount;
-        private DataGridView gvBroadcast;
 
         public frmBroadcast()
         {
-            txtMessage = new MemoEdit();
-            txtMessage.Name = "txtMessage";
-            txtMessage.Dock = DockStyle.Top;
-            txtMessage.Height = 80;
-            txtAccount = new TextEdit();
-            txtAccount.Name = "txtAccount";
-            txtAccount.Width = 200;
-            FlowLayoutPanel pnlAccount = new FlowLayoutPanel();
-            pnlAccount.Dock = DockStyle.Top;
-            pnlAccount.Height = 30;
-            pnlAccount.Controls.Add(new Label { Text = "接收用户（发送消息时）：", AutoSize = true });
-            pnlAccount.Controls.Add(txtAccount);
-            gvBroadcast = new DataGridView();
-            gvBroadcast.Name = "gvBroadcast";
-            gvBroadcast.Dock = DockStyle.Fill;
-            gvBroadcast.ReadOnly = true;
-            gvBroadcast.AllowUserToAddRows = false;
-            gvBroadcast.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            gvBroadcast.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-            this.Controls.Add(gvBroadcast);
-            this.Controls.Add(pnlAccount);
-            this.Controls.Add(txtMessage);
-            this.ClientSize = new System.Drawing.Size(700, 400);
-            this.Name = "frmBroadcast";
-            this.Text = "发送消息";
-            this.Load += new EventHandler(frmBroadcast_Load);
+            InitializeComponent();
         }
 
         private void frmBroadcast_Load(object sender, EventArgs e)
@@ -68,7 +39,7 @@ namespace DRAROVIO.SystemModule
 
         private void LoadBroadcast()
         {
-            gvBroadcast.DataSource = _BLL.GetBroadcast();
+            gcBroadcast.DataSource = _BLL.GetBroadcast();
         }
 
         public override void InitButtons()
@@ -113,8 +84,8 @@ namespace DRAROVIO.SystemModule
 
         public void DoDelete(IButtonInfo sender)
         {
-            if (gvBroadcast.CurrentRow == null) return;
-            DataRow row = (gvBroadcast.CurrentRow.DataBoundItem as DataRowView).Row;
+            DataRow row = gvBroadcast.GetFocusedDataRow();
+            if (row == null) return;
             if (!Msg.AskQuestion("确定要删除当前广播吗?")) return;
             _BLL.DeleteBroadcast(ConvertEx.ToInt(row["isid"]));
             LoadBroadcast();

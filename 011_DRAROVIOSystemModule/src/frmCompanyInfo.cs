@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using DevExpress.XtraEditors;
 using DRAROVIO.Business;
 using DRAROVIO.Common;
 using DRAROVIO.Core;
@@ -13,45 +12,14 @@ namespace DRAROVIO.SystemModule
     /// <summary>
     /// 公司资料（sys_CompanyInfo，只有一条记录）
     /// </summary>
-    public class frmCompanyInfo : frmBaseChild
+    public partial class frmCompanyInfo : frmBaseChild
     {
         private bllCompanyInfo _BLL;
         private DataTable _Data;
-        private TableLayoutPanel pnlEditor;
-        private TextEdit txtCompanyCode;
-        private TextEdit txtNativeName;
-        private TextEdit txtEnglishName;
-        private TextEdit txtAddress;
-        private TextEdit txtTel;
-        private TextEdit txtFax;
 
         public frmCompanyInfo()
         {
-            pnlEditor = new TableLayoutPanel();
-            pnlEditor.Dock = DockStyle.Top;
-            pnlEditor.AutoSize = true;
-            pnlEditor.ColumnCount = 2;
-            txtCompanyCode = AddEditor("公司编号：", "txtCompanyCode");
-            txtNativeName = AddEditor("公司名称：", "txtNativeName");
-            txtEnglishName = AddEditor("英文名称：", "txtEnglishName");
-            txtAddress = AddEditor("地址：", "txtAddress");
-            txtTel = AddEditor("电话：", "txtTel");
-            txtFax = AddEditor("传真：", "txtFax");
-            this.Controls.Add(pnlEditor);
-            this.ClientSize = new System.Drawing.Size(600, 300);
-            this.Name = "frmCompanyInfo";
-            this.Text = "公司资料";
-            this.Load += new EventHandler(frmCompanyInfo_Load);
-        }
-
-        private TextEdit AddEditor(string caption, string name)
-        {
-            TextEdit edit = new TextEdit();
-            edit.Name = name;
-            edit.Width = 400;
-            pnlEditor.Controls.Add(new Label { Text = caption, AutoSize = true, Anchor = AnchorStyles.Right });
-            pnlEditor.Controls.Add(edit);
-            return edit;
+            InitializeComponent();
         }
 
         private void frmCompanyInfo_Load(object sender, EventArgs e)

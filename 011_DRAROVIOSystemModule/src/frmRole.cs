@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using DevExpress.XtraEditors;
 using DRAROVIO.Business;
 using DRAROVIO.Business.BLL_Permission;
 using DRAROVIO.Common;
@@ -14,44 +13,15 @@ namespace DRAROVIO.SystemModule
     /// <summary>
     /// 分配权限：角色（tb_MyRole）和角色在各菜单上的权限（tb_MyRoleActions），权限树由RoleActionsView管理
     /// </summary>
-    public class frmRole : frmBaseChild
+    public partial class frmRole : frmBaseChild
     {
         private bllPermission _BLL;
         private RoleActionsView _View;
         private DataTable _Roles;
-        private ListBox lbRoles;
-        private TreeView tvActions;
-        private TextEdit txtRoleID;
-        private TextEdit txtRoleName;
 
         public frmRole()
         {
-            lbRoles = new ListBox();
-            lbRoles.Name = "lbRoles";
-            lbRoles.Dock = DockStyle.Left;
-            lbRoles.Width = 200;
-            tvActions = new TreeView();
-            tvActions.Name = "tvActions";
-            tvActions.Dock = DockStyle.Fill;
-            tvActions.CheckBoxes = true;
-            txtRoleID = new TextEdit();
-            txtRoleID.Name = "txtRoleID";
-            txtRoleName = new TextEdit();
-            txtRoleName.Name = "txtRoleName";
-            FlowLayoutPanel pnlRole = new FlowLayoutPanel();
-            pnlRole.Dock = DockStyle.Top;
-            pnlRole.Height = 30;
-            pnlRole.Controls.Add(new Label { Text = "角色编号：", AutoSize = true });
-            pnlRole.Controls.Add(txtRoleID);
-            pnlRole.Controls.Add(new Label { Text = "角色名称：", AutoSize = true });
-            pnlRole.Controls.Add(txtRoleName);
-            this.Controls.Add(tvActions);
-            this.Controls.Add(lbRoles);
-            this.Controls.Add(pnlRole);
-            this.ClientSize = new System.Drawing.Size(800, 500);
-            this.Name = "frmRole";
-            this.Text = "分配权限";
-            this.Load += new EventHandler(frmRole_Load);
+            InitializeComponent();
         }
 
         private void frmRole_Load(object sender, EventArgs e)
@@ -65,11 +35,7 @@ namespace DRAROVIO.SystemModule
             _View.InitTree("");
 
             _Roles = _BLL.GetRoleData();
-            lbRoles.DisplayMember = tb_MyRole.RoleName;
-            lbRoles.ValueMember = tb_MyRole.RoleID;
-            lbRoles.DataSource = _Roles;
-            lbRoles.SelectedIndexChanged += new EventHandler(lbRoles_SelectedIndexChanged);
-            ShowRole();
+            gcRoles.DataSource = _Roles;
             tvActions.Enabled = ButtonAuthorized(frmBaseDataForm.ACTION_EDIT);
             InitButtons();
         }
@@ -83,7 +49,7 @@ namespace DRAROVIO.SystemModule
                 AddButton("btnSave", "保存", true, new OnButtonClick(DoSave));
         }
 
-        private void lbRoles_SelectedIndexChanged(object sender, EventArgs e)
+        private void gvRoles_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
         {
             ShowRole();
         }
@@ -93,7 +59,7 @@ namespace DRAROVIO.SystemModule
         /// </summary>
         private void ShowRole()
         {
-            DataRowView role = lbRoles.SelectedItem as DataRowView;
+            DataRow role = gvRoles.GetFocusedDataRow();
             if (role == null) return;
             txtRoleID.EditValue = role[tb_MyRole.RoleID];
             txtRoleName.EditValue = role[tb_MyRole.RoleName];
@@ -126,7 +92,7 @@ namespace DRAROVIO.SystemModule
             row[tb_MyRole.CreationDate] = DateTime.Now;
             row[tb_MyRole.CreatedBy] = Loginer.CurrentUser.Account;
             _Roles.Rows.Add(row);
-            lbRoles.SelectedIndex = _Roles.Rows.Count - 1;
+            gvRoles.FocusedRowHandle = gvRoles.RowCount - 1;
         }
 
         /// <summary>
@@ -155,12 +121,12 @@ namespace DRAROVIO.SystemModule
         /// </summary>
         public void DoDelete(IButtonInfo sender)
         {
-            DataRowView role = lbRoles.SelectedItem as DataRowView;
+            DataRow role = gvRoles.GetFocusedDataRow();
             if (role == null) return;
             if (!Msg.AskQuestion("确定要删除当前角色吗?")) return;
-            if (role.Row.RowState != DataRowState.Added)
+            if (role.RowState != DataRowState.Added)
                 BridgeFactory.CreateDataDictBridge(typeof(tb_MyRole)).Delete(ConvertEx.ToString(role[tb_MyRole.RoleID]));
-            role.Row.Delete();
+            role.Delete();
             _Roles.AcceptChanges();
             ShowRole();
         }

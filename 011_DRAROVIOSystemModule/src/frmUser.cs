@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using DevExpress.XtraEditors;
 using DRAROVIO.Business;
 using DRAROVIO.Business.BLL_Permission;
 using DRAROVIO.Common;
@@ -9,6 +8,7 @@ using DRAROVIO.Core;
 using DRAROVIO.Core.Common;
 using DRAROVIO.Interfaces;
 using DRAROVIO.Library;
+using DRAROVIO.Library.CommonClass;
 using DRAROVIO.Library.PermissionForms;
 using DRAROVIO.Models;
 
@@ -17,75 +17,16 @@ namespace DRAROVIO.SystemModule
     /// <summary>
     /// 用户管理：系统用户（tb_MyUser）和用户在当前帐套中的角色（tb_MyUserRoles，有过期日期）
     /// </summary>
-    public class frmUser : frmBaseChild
+    public partial class frmUser : frmBaseChild
     {
         private bllUser _BLL;
         private DataTable _Users;
         private DataTable _Roles;
         private UserRoleDataSource _UserRoles;
-        private ListBox lbUsers;
-        private ListBox lbUserRoles;
-        private ComboBox cbRoles;
-        private TextEdit txtAccount;
-        private TextEdit txtUserName;
-        private TextEdit txtPassword;
-        private SimpleButton btnAddRole;
-        private SimpleButton btnRemoveRole;
 
         public frmUser()
         {
-            lbUsers = new ListBox();
-            lbUsers.Name = "lbUsers";
-            lbUsers.Dock = DockStyle.Left;
-            lbUsers.Width = 200;
-            txtAccount = new TextEdit();
-            txtAccount.Name = "txtAccount";
-            txtUserName = new TextEdit();
-            txtUserName.Name = "txtUserName";
-            txtPassword = new TextEdit();
-            txtPassword.Name = "txtPassword";
-            txtPassword.Properties.PasswordChar = '*';
-            cbRoles = new ComboBox();
-            cbRoles.Name = "cbRoles";
-            cbRoles.DropDownStyle = ComboBoxStyle.DropDownList;
-            cbRoles.Width = 160;
-            btnAddRole = new SimpleButton();
-            btnAddRole.Name = "btnAddRole";
-            btnAddRole.Text = "添加角色";
-            btnAddRole.Click += new EventHandler(btnAddRole_Click);
-            btnRemoveRole = new SimpleButton();
-            btnRemoveRole.Name = "btnRemoveRole";
-            btnRemoveRole.Text = "移除角色";
-            btnRemoveRole.Click += new EventHandler(btnRemoveRole_Click);
-            lbUserRoles = new ListBox();
-            lbUserRoles.Name = "lbUserRoles";
-            lbUserRoles.Dock = DockStyle.Fill;
-            lbUserRoles.DisplayMember = "Name";
-
-            FlowLayoutPanel pnlUser = new FlowLayoutPanel();
-            pnlUser.Dock = DockStyle.Top;
-            pnlUser.Height = 60;
-            pnlUser.Controls.Add(new Label { Text = "帐号：", AutoSize = true });
-            pnlUser.Controls.Add(txtAccount);
-            pnlUser.Controls.Add(new Label { Text = "姓名：", AutoSize = true });
-            pnlUser.Controls.Add(txtUserName);
-            pnlUser.Controls.Add(new Label { Text = "密码（不修改时留空）：", AutoSize = true });
-            pnlUser.Controls.Add(txtPassword);
-            FlowLayoutPanel pnlRole = new FlowLayoutPanel();
-            pnlRole.Dock = DockStyle.Top;
-            pnlRole.Height = 30;
-            pnlRole.Controls.Add(new Label { Text = "角色：", AutoSize = true });
-            pnlRole.Controls.Add(cbRoles);
-            pnlRole.Controls.Add(btnAddRole);
-            pnlRole.Controls.Add(btnRemoveRole);
-            this.Controls.Add(lbUserRoles);
-            this.Controls.Add(pnlRole);
-            this.Controls.Add(pnlUser);
-            this.Controls.Add(lbUsers);
-            this.ClientSize = new System.Drawing.Size(800, 500);
-            this.Name = "frmUser";
-            this.Text = "用户管理";
-            this.Load += new EventHandler(frmUser_Load);
+            InitializeComponent();
         }
 
         private void frmUser_Load(object sender, EventArgs e)
@@ -93,14 +34,9 @@ namespace DRAROVIO.SystemModule
             _BLL = new bllUser();
             _Users = _BLL.GetSummaryData(true);
             _Roles = new bllPermission().GetRoleData();
-            cbRoles.DisplayMember = tb_MyRole.RoleName;
-            cbRoles.ValueMember = tb_MyRole.RoleID;
-            cbRoles.DataSource = _Roles;
-            lbUsers.DisplayMember = tb_MyUser.Account;
-            lbUsers.DataSource = _Users;
-            lbUsers.SelectedIndexChanged += new EventHandler(lbUsers_SelectedIndexChanged);
-            ShowUser();
-            btnAddRole.Enabled = btnRemoveRole.Enabled = ButtonAuthorized(frmBaseDataForm.ACTION_EDIT);
+            DataBinder.BindingLookupEditDataSource(txtRole, _Roles, tb_MyRole.RoleName, tb_MyRole.RoleID);
+            gcUsers.DataSource = _Users;
+            btnAddRole.Enabled = btnEditRole.Enabled = btnRemoveRole.Enabled = ButtonAuthorized(frmBaseDataForm.ACTION_EDIT);
             InitButtons();
         }
 
@@ -115,10 +51,10 @@ namespace DRAROVIO.SystemModule
 
         private DataRow CurrentUser
         {
-            get { return lbUsers.SelectedItem is DataRowView ? (lbUsers.SelectedItem as DataRowView).Row : null; }
+            get { return gvUsers.GetFocusedDataRow(); }
         }
 
-        private void lbUsers_SelectedIndexChanged(object sender, EventArgs e)
+        private void gvUsers_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
         {
             ShowUser();
         }
@@ -147,14 +83,7 @@ namespace DRAROVIO.SystemModule
             }
             roles.AcceptChanges();
             _UserRoles = new UserRoleDataSource(roles, account, true);
-            RefreshUserRoles();
-        }
-
-        private void RefreshUserRoles()
-        {
-            lbUserRoles.DataSource = null;
-            lbUserRoles.DataSource = _UserRoles;
-            lbUserRoles.DisplayMember = "Name";
+            gcUserRoles.DataSource = _UserRoles;
         }
 
         public void DoAdd(IButtonInfo sender)
@@ -165,7 +94,7 @@ namespace DRAROVIO.SystemModule
             row[tb_MyUser.CreationDate] = DateTime.Now;
             row[tb_MyUser.CreatedBy] = Loginer.CurrentUser.Account;
             _Users.Rows.Add(row);
-            lbUsers.SelectedIndex = lbUsers.Items.Count - 1;
+            gvUsers.FocusedRowHandle = gvUsers.RowCount - 1;
             txtAccount.Focus();
         }
 
@@ -174,7 +103,7 @@ namespace DRAROVIO.SystemModule
         /// </summary>
         private void btnAddRole_Click(object sender, EventArgs e)
         {
-            DataRowView role = cbRoles.SelectedItem as DataRowView;
+            DataRowView role = txtRole.GetSelectedDataRow() as DataRowView;
             string account = ConvertEx.ToString(txtAccount.EditValue).Trim();
             if (role == null || account == string.Empty)
             {
@@ -188,15 +117,24 @@ namespace DRAROVIO.SystemModule
             if (frmUserRoleEditor.ExecuteAdd(account, tag, out item))
             {
                 if (_UserRoles.AddToListAndTable(item) < 0) Msg.Warning("用户已有该角色!");
-                RefreshUserRoles();
+                gcUserRoles.RefreshDataSource();
             }
+        }
+
+        /// <summary>
+        /// 修改用户选中的角色的过期日期和备注（保存时写入）
+        /// </summary>
+        private void btnEditRole_Click(object sender, EventArgs e)
+        {
+            UserRoleItem item = gvUserRoles.GetFocusedRow() as UserRoleItem;
+            if (item != null && frmUserRoleEditor.ExecuteEdit(item)) gcUserRoles.RefreshDataSource();
         }
 
         private void btnRemoveRole_Click(object sender, EventArgs e)
         {
-            if (lbUserRoles.SelectedItem == null) return;
-            _UserRoles.Remove(lbUserRoles.SelectedItem);
-            RefreshUserRoles();
+            if (gvUserRoles.GetFocusedRow() == null) return;
+            _UserRoles.Remove(gvUserRoles.GetFocusedRow());
+            gcUserRoles.RefreshDataSource();
         }
 
         /// <summary>
@@ -251,7 +189,7 @@ namespace DRAROVIO.SystemModule
             }
             if (roles != null) bllBaseDataDict.Update(roles, typeof(tb_MyUserRoles));
             _Users.AcceptChanges();
-            lbUsers.SelectedIndex = _Users.Rows.IndexOf(user);
+            gvUsers.FocusedRowHandle = _Users.Rows.IndexOf(user);
             ShowUser();
             Msg.ShowInformation("保存成功!");
         }

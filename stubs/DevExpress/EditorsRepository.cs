@@ -454,6 +454,8 @@ namespace DevExpress.XtraEditors.Repository
         public DateTime MinValue { get; set; } = DateTime.MinValue;
         public DateTime MaxValue { get; set; } = DateTime.MaxValue;
         public override BaseEdit CreateEditor() { return new DateEdit(this); }
+        /// <summary>A cell shows its date as the editor does: DateTime.MinValue (no date) is empty.</summary>
+        public override string GetDisplayText(object value) { return value is DateTime && (DateTime)value == DateTime.MinValue ? "" : base.GetDisplayText(value); }
     }
 
     public class RepositoryItemSpinEdit : RepositoryItemButtonEdit

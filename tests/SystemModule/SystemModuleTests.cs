@@ -129,17 +129,36 @@ namespace DRAROVIO.Tests.SystemModule
                 Assert.Equal(new[] { "保存成功! 用户重新登录后生效。" }, Do(() => role.DoSave(null)));
                 role.Close();
 
-                // The user, given the role through the role editor.
+                // The user, given the role through the role editor; a second role is added and
+                // removed again, and the first one's expiry changed on the user's role list.
                 var user = Open<frmUser>("menuItemUserMgr");
                 Assert.Empty(Do(() => user.DoAdd(null)));
                 Set(user, "txtAccount", account);
                 Set(user, "txtUserName", "用户" + tag);
                 Set(user, "txtPassword", password);
-                Field<ComboBox>(user, "cbRoles").SelectedValue = roleID;
-                Modal<frmUserRoleEditor>(() => Field<SimpleButton>(user, "btnAddRole").PerformClick(),
-                    dialog => Field<SimpleButton>(dialog, "btnOK").PerformClick());
+                foreach (string added in new[] { roleID, "admin" })
+                {
+                    Set(user, "txtRole", added);
+                    Modal<frmUserRoleEditor>(() => Field<SimpleButton>(user, "btnAddRole").PerformClick(),
+                        dialog => Field<SimpleButton>(dialog, "btnOK").PerformClick());
+                }
+                GridView userRoles = Field<GridView>(user, "gvUserRoles");
+                userRoles.FocusedRowHandle = 1;
+                Field<SimpleButton>(user, "btnRemoveRole").PerformClick();
+                Assert.Equal(1, userRoles.RowCount);
+                DateTime expiry = DateTime.Today.AddMonths(6);
+                userRoles.FocusedRowHandle = 0;
+                Modal<frmUserRoleEditor>(() => Field<SimpleButton>(user, "btnEditRole").PerformClick(), dialog =>
+                {
+                    Set(dialog, "txtExpireDate", expiry);
+                    Field<SimpleButton>(dialog, "btnOK").PerformClick();
+                });
+                Assert.Equal(expiry.ToString("yyyy-MM-dd"), userRoles.GetRowCellDisplayText(0, tb_MyUserRoles.ExpireDate));
                 Assert.Equal(new[] { "保存成功!" }, Do(() => user.DoSave(null)));
                 user.Close();
+                DataRow saved = BridgeFactory.CreateDataDictBridge(typeof(tb_MyUserRoles)).GetSummaryData().Rows.Cast<DataRow>().Single(r => ConvertEx.ToString(r[tb_MyUserRoles.Account]) == account);
+                Assert.Equal(roleID, saved[tb_MyUserRoles.RoleID]);
+                Assert.Equal(expiry, Convert.ToDateTime(saved[tb_MyUserRoles.ExpireDate]).Date);
 
                 // The new user logs in as frmLogin does and sees the one menu, its button and the
                 // buttons of its two actions.
@@ -180,12 +199,12 @@ namespace DRAROVIO.Tests.SystemModule
         {
             Login();
             var form = Open<frmSystemOptions>("menuItemSetup");
-            DataGridView grid = Field<DataGridView>(form, "gvSettings");
-            DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => ConvertEx.ToString(r.Cells[sys_SystemSettings.ParamCode].Value) == "PlaneShowDesign");
-            string old = ConvertEx.ToString(row.Cells[sys_SystemSettings.ParamValue].Value);
+            GridView grid = Field<GridView>(form, "gvSettings");
+            int row = Enumerable.Range(0, grid.RowCount).Single(i => ConvertEx.ToString(grid.GetRowCellValue(i, sys_SystemSettings.ParamCode)) == "PlaneShowDesign");
+            string old = ConvertEx.ToString(grid.GetRowCellValue(row, sys_SystemSettings.ParamValue));
             try
             {
-                row.Cells[sys_SystemSettings.ParamValue].Value = old == "Y" ? "N" : "Y";
+                grid.SetRowCellValue(row, sys_SystemSettings.ParamValue, old == "Y" ? "N" : "Y");
                 Assert.Single(Do(() => form.DoSave(null)));
                 form.Close();
                 // The settings are read again as at a new start.
@@ -196,8 +215,8 @@ namespace DRAROVIO.Tests.SystemModule
             {
                 form.Close();
                 form = Open<frmSystemOptions>("menuItemSetup");
-                grid = Field<DataGridView>(form, "gvSettings");
-                grid.Rows.Cast<DataGridViewRow>().Single(r => ConvertEx.ToString(r.Cells[sys_SystemSettings.ParamCode].Value) == "PlaneShowDesign").Cells[sys_SystemSettings.ParamValue].Value = old;
+                grid = Field<GridView>(form, "gvSettings");
+                grid.SetRowCellValue(Enumerable.Range(0, grid.RowCount).Single(i => ConvertEx.ToString(grid.GetRowCellValue(i, sys_SystemSettings.ParamCode)) == "PlaneShowDesign"), sys_SystemSettings.ParamValue, old);
                 Do(() => form.DoSave(null));
                 form.Close();
                 DataCacheMgr.Instance.ClearCache();
@@ -223,6 +242,12 @@ namespace DRAROVIO.Tests.SystemModule
                 Set(form, "txtAccount", "admin");
                 Assert.Equal(new[] { "消息已发送!" }, Do(() => form.DoSendMessage(null)));
                 Assert.Single(center.GetMessage("admin").Rows.Cast<DataRow>(), r => ConvertEx.ToString(r["Message"]) == "消息" + tag);
+
+                // The broadcast is deleted from the form's list.
+                GridView list = Field<GridView>(form, "gvBroadcast");
+                list.FocusedRowHandle = Enumerable.Range(0, list.RowCount).Single(i => ConvertEx.ToString(list.GetRowCellValue(i, "Message")) == "广播" + tag);
+                Assert.Equal(new[] { "确定要删除当前广播吗?" }, Do(() => form.DoDelete(null)));
+                Assert.NotEqual("广播" + tag, center.GetBroadcastMessage());
             }
             finally
             {
