@@ -391,15 +391,17 @@ BEGIN
    ORDER BY M.DocDate, M.DocNo, D.isid;
 END$$
 
--- dalPO.GetImportData: the customer's approved order lines, as lines of a new stock-in.
+-- dalPO.GetImportData (入库单's 导入订单): the customer's approved order lines not yet on a stock-in,
+-- named as stock-in lines, each with its tick FlagCheck.
 CREATE PROCEDURE usp_GetImport_PO(IN CustomerCode VARCHAR(20))
 BEGIN
-  SELECT O.f_id, O.f_order_code, O.f_order_date, O.f_contract_number, O.f_product_id, W.f_WoolSpec AS WoolSpec,
-         O.f_color_code AS ColorID, O.f_color_name AS ColorName, O.f_wt AS WT, O.f_qty AS Qty, O.f_id AS RowIndex,
-         O.f_description AS Remark
+  SELECT O.f_id, O.f_order_code, O.f_order_date, O.f_contract_number, O.f_product_id AS ProductCode, IFNULL(W.f_WoolSpec, S.SpecName) AS WoolSpec,
+         O.f_color_code AS ColorID, O.f_color_name AS ColorName, O.f_wt AS WT, O.f_qty AS Qty, O.f_qty AS TotalQty, O.f_id AS RowIndex,
+         O.f_description AS Remark, 'N' AS FlagCheck
     FROM tb_customer_order_detail O
     JOIN tb_customer_order H ON H.f_id IN (O.f_order_id, O.f_order_code) AND H.FlagApp = 'Y'
     LEFT JOIN dt_customer_wool W ON W.f_id = O.f_product_id
+    LEFT JOIN dt_WoolSpec S ON IFNULL(S.f_id, S.DocNo) = O.f_product_id
    WHERE H.f_customer_code = CustomerCode AND IFNULL(O.f_delete_mark, '') = ''
      AND NOT EXISTS (SELECT 1 FROM tb_PODetail D WHERE D.RowIndex = O.f_id)
    ORDER BY O.f_order_date, O.f_sort;
@@ -807,7 +809,7 @@ BEGIN
   SELECT 'N' AS FlagCheck, A.f_id, D.f_id AS f_detail_id, A.f_order_date, A.f_order_code, A.f_contract_number, A.f_customer_code,
          C.CustomerName, IF(A.f_is_expedite = 1, '加急', '普通') AS f_is_expedite,
          ufn_OrderStateName(IF(IFNULL(A.f_current_state, 0) = 0, 0, GREATEST(IFNULL(D.f_current_state, 0), A.f_current_state))) AS f_current_state,
-         W.f_WoolSpec AS f_WoolSpec, D.f_color_code, D.f_color_name, W.f_stand_wt AS StandWT, D.f_wt, D.f_qty, A.f_total_qty,
+         IFNULL(W.f_WoolSpec, S.SpecName) AS f_WoolSpec, D.f_color_code, D.f_color_name, W.f_stand_wt AS StandWT, D.f_wt, D.f_qty, A.f_total_qty,
          D.f_batch_no, IFNULL(D.f_description, A.f_description) AS f_description,
          IF(IFNULL(D.f_current_state, 0) < 3 AND DATEDIFF(NOW(), A.f_order_date) > 7, '延期', '') AS DelayStatus,
          A.f_creator_time, A.FlagApp
@@ -815,6 +817,7 @@ BEGIN
     JOIN tb_customer_order_detail D ON A.f_id IN (D.f_order_id, D.f_order_code)
     LEFT JOIN dt_Customer C ON C.CustomerCode = A.f_customer_code
     LEFT JOIN dt_customer_wool W ON W.f_id = D.f_product_id
+    LEFT JOIN dt_WoolSpec S ON IFNULL(S.f_id, S.DocNo) = D.f_product_id
    WHERE IFNULL(A.f_delete_mark, '') = '' AND IFNULL(D.f_delete_mark, '') = ''
      AND (IFNULL(f_order_code, '') = '' OR A.f_order_code LIKE CONCAT('%', f_order_code, '%'))
      AND (IFNULL(f_customer_code, '') = '' OR A.f_customer_code = f_customer_code)
@@ -824,10 +827,11 @@ END$$
 
 CREATE PROCEDURE usp_customer_order_GetDataByKey(IN f_order_code VARCHAR(50))
 BEGIN
-  SELECT A.*, C.CustomerName FROM tb_customer_order A
-    LEFT JOIN dt_Customer C ON C.CustomerCode = A.f_customer_code WHERE A.f_id = f_order_code;
-  SELECT D.f_id, D.f_customer_code, D.f_order_id, D.f_product_id, W.f_WoolSpec AS f_WoolSpec, D.f_receipe_id, D.f_color_code, D.f_contract_number, D.f_color_name, D.f_order_code, D.f_order_date, D.f_qty, D.f_wt, D.f_related_wt, D.f_sync_qty, D.f_current_state, D.f_description, D.f_creator_time, D.f_creator_user_id, D.f_last_modify_time, D.f_last_modify_user_id, D.f_delete_time, D.f_delete_user_id, D.f_delete_mark, D.f_flow_task_id, D.f_flow_state, D.f_tenant_id, D.f_source_rowId, D.f_sort, D.f_batch_no
+  SELECT A.f_id, A.f_order_date, A.f_order_code, A.f_customer_code, C.CustomerName, A.f_is_expedite, A.f_contract_number, A.f_total_qty, A.f_total_wt, A.f_current_state, A.DocSource, A.f_flow_id, A.f_description, A.f_creator_time, A.f_creator_user_id, A.f_last_modify_time, A.f_last_modify_user_id, A.f_delete_time, A.f_delete_user_id, A.f_delete_mark, A.f_flow_task_id, A.f_flow_state, A.f_tenant_id, A.FlagApp, A.AppUser, A.AppDate
+    FROM tb_customer_order A LEFT JOIN dt_Customer C ON C.CustomerCode = A.f_customer_code WHERE A.f_id = f_order_code;
+  SELECT D.f_id, D.f_customer_code, D.f_order_id, D.f_product_id, IFNULL(W.f_WoolSpec, S.SpecName) AS f_WoolSpec, D.f_receipe_id, D.f_color_code, D.f_contract_number, D.f_color_name, D.f_order_code, D.f_order_date, D.f_qty, D.f_wt, D.f_related_wt, D.f_sync_qty, D.f_current_state, D.f_description, D.f_creator_time, D.f_creator_user_id, D.f_last_modify_time, D.f_last_modify_user_id, D.f_delete_time, D.f_delete_user_id, D.f_delete_mark, D.f_flow_task_id, D.f_flow_state, D.f_tenant_id, D.f_source_rowId, D.f_sort, D.f_batch_no
     FROM tb_customer_order_detail D LEFT JOIN dt_customer_wool W ON W.f_id = D.f_product_id
+    LEFT JOIN dt_WoolSpec S ON IFNULL(S.f_id, S.DocNo) = D.f_product_id
    WHERE f_order_code IN (D.f_order_id, D.f_order_code) AND IFNULL(D.f_delete_mark, '') = ''
    ORDER BY D.f_sort, D.f_creator_time;
 END$$

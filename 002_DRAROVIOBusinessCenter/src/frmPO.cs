@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using DevExpress.XtraEditors;
 using DRAROVIO.Business;
+using DRAROVIO.BusinessCenter.CommonForm;
 using DRAROVIO.Common;
 using DRAROVIO.Core;
 using DRAROVIO.Interfaces;
@@ -43,18 +44,21 @@ namespace DRAROVIO.BusinessCenter
         {
             base.InitButtons();
             if (ButtonAuthorized(ACTION_PRINT)) AddButton("btnBarcode", "打印条码", true, new OnButtonClick(DoPrintBarcode));
+            if (ButtonAuthorized(ACTION_ADD)) AddButton("btnImport", "导入订单", true, new OnButtonClick(DoImport));
         }
 
         protected override void SetEditMode()
         {
             base.SetEditMode();
             SetButtonEnable("btnBarcode", false);
+            SetButtonEnable("btnImport", true);
         }
 
         protected override void SetViewMode()
         {
             base.SetViewMode();
             SetButtonEnable("btnBarcode", true);
+            SetButtonEnable("btnImport", false);
         }
 
         protected override void ButtonStateChanged(UpdateType currentState)
@@ -123,6 +127,41 @@ namespace DRAROVIO.BusinessCenter
             if (row == null) return;
             if (e.Column.FieldName == tb_PODetail.WT || e.Column.FieldName == tb_PODetail.Price)
                 row[tb_PODetail.Amount] = Math.Round(ConvertEx.ToDecimal(row[tb_PODetail.WT]) * ConvertEx.ToDecimal(row[tb_PODetail.Price]), 3, MidpointRounding.ToEven);
+            UpdateTotal();
+        }
+
+        /// <summary>
+        /// 导入订单：列出客户已审核订单中还没有入库的明细，勾选的行加到入库单明细
+        /// </summary>
+        private void DoImport(IButtonInfo sender)
+        {
+            string customerCode = ConvertEx.ToString(txtCustomerCode.EditValue).Trim();
+            if (customerCode == string.Empty)
+            {
+                Msg.Warning("客户编号不能为空!");
+                txtCustomerCode.Focus();
+                return;
+            }
+            frmGetImportPack.ExecuteTable("导入订单", _BLLInstance.GetImportData(customerCode),
+                new string[] { "f_order_code", "f_order_date", "f_contract_number", "WoolSpec", "ColorName", "Qty", "WT" },
+                new string[] { "订单号", "下单日期", "合同号", "规格", "颜色", "数量", "重量(kg)" }, DoImportCallBack);
+        }
+
+        /// <summary>
+        /// 勾选的订单明细按同名字段加到入库单明细（RowIndex记订单明细的f_id）
+        /// </summary>
+        private void DoImportCallBack(DataTable lines)
+        {
+            if (lines == null) return;
+            DataTable detail = _BLL.CurrentBusiness.Tables[tb_PODetail.__TableName];
+            foreach (DataRow line in lines.Rows)
+            {
+                DataRow row = detail.NewRow();
+                foreach (DataColumn col in detail.Columns)
+                    if (lines.Columns.Contains(col.ColumnName)) row[col] = line[col.ColumnName];
+                detail.Rows.Add(row);
+            }
+            gcDetail.RefreshDataSource();
             UpdateTotal();
         }
 

@@ -46,6 +46,7 @@ namespace DRAROVIO.Tests.BusinessCenter
     {
         const string Customer = "C913";
         const string Spec = "W13-28";
+        const string GeneralSpec = "G913-60";
 
         #region the program, its forms and their dialogs
 
@@ -66,6 +67,7 @@ namespace DRAROVIO.Tests.BusinessCenter
         {
             Exec("REPLACE INTO dt_Customer (CustomerCode, CustomerName, ZJM, f_id) VALUES (@p0, @p1, @p2, @p3)", Customer, "十三号客户", "SSH", "CUST913");
             Exec("REPLACE INTO dt_customer_wool (f_id, f_customer_code, f_WoolSpec, f_stand_wt) VALUES (@p0, @p1, @p2, @p3)", "W913", Customer, Spec, 10m);
+            Exec("REPLACE INTO dt_WoolSpec (DocNo, SpecName, StandWT) VALUES (@p0, @p1, @p2)", "WS913", GeneralSpec, 12m);
             Exec("REPLACE INTO dt_Drivers (DriverNo, DriverName, CardNo, Phone) VALUES (@p0, @p1, @p2, @p3)", "DR913", "王师傅", "京A913", "13900000913");
             Exec("REPLACE INTO dt_Dye (DocNo, DyeName) VALUES (@p0, @p1)", "DY913A", "酸性红913");
             Exec("REPLACE INTO dt_Dye (DocNo, DyeName) VALUES (@p0, @p1)", "DY913B", "酸性蓝913");
@@ -227,6 +229,18 @@ namespace DRAROVIO.Tests.BusinessCenter
         }
 
         /// <summary>
+        /// Ticks the check box cell of a row of a grid, as a user clicks it.
+        /// </summary>
+        private static void Tick(Form form, string view, string column, int rowHandle)
+        {
+            GridView gv = Field<GridView>(form, view);
+            gv.FocusedRowHandle = rowHandle;
+            gv.FocusedColumn = Field<DevExpress.XtraGrid.Columns.GridColumn>(form, column);
+            gv.ShowEditor();
+            ((CheckEdit)gv.ActiveEditor).Checked = true;
+        }
+
+        /// <summary>
         /// Right-clicks a cell of a grid and clicks the item of the row menu with the caption.
         /// </summary>
         private static List<string> RowMenu(Form form, string view, int rowHandle, string column, string caption, params Action<Form>[] handlers)
@@ -325,6 +339,47 @@ namespace DRAROVIO.Tests.BusinessCenter
             }
         }
         [Fact]
+        public void StockInTakesTheTickedLinesOfTheCustomersApprovedOrder()
+        {
+            // An approved order of the customer with two lines not taken in yet.
+            string orderId = "OD913-" + DateTime.Now.ToString("HHmmssfff");
+            Exec("INSERT INTO tb_customer_order (f_id, f_order_code, f_order_date, f_customer_code, CustomerName, f_current_state, FlagApp) VALUES (@p0, @p0, NOW(), @p1, '十三号客户', 1, 'Y')", orderId, Customer);
+            for (int i = 1; i <= 2; i++)
+                Exec("INSERT INTO tb_customer_order_detail (f_id, f_order_id, f_order_code, f_product_id, f_WoolSpec, f_color_name, f_wt, f_qty, f_sort, f_current_state) VALUES (@p0, @p1, @p1, 'W913', @p2, '大红', @p3, @p4, @p4, 1)",
+                    orderId + "-" + i, orderId, Spec, 10m * i, (decimal)i);
+            frmPO form = Open<frmPO>("btnSI");
+            string docNo = null;
+            try
+            {
+                Assert.Empty(Click(form, "btnAdd"));
+                Assert.Contains("警告:客户编号不能为空!", Click(form, "btnImport"));
+                Set(form, "txtCustomerCode", Customer);
+                // Both lines of the order ticked in the import dialog.
+                Click(form, "btnImport", Pick(f =>
+                {
+                    GridView listed = Field<GridView>(f, "gvSummary");
+                    for (int h = 0; h < listed.RowCount; h++)
+                        if (ConvertEx.ToString(listed.GetRowCellValue(h, "f_order_code")) == orderId) Tick(f, "gvSummary", "colFlagCheck", h);
+                }));
+                GridView lines = Field<GridView>(form, "gvDetail");
+                Assert.Equal(2, lines.RowCount);
+                Assert.Equal(30m, ConvertEx.ToDecimal(Field<bllBaseBusiness>(form, "_BLL").DataBindRow["TotalWT"]));
+
+                Assert.StartsWith("确认:当前单据保存成功", Click(form, "btnSave", No).Single());
+                docNo = Editor(form, "txtDocNo");
+                DataTable saved = new bllPO().GetDataByKey(docNo, false).Tables[DRAROVIO.Models.tb_PODetail.__TableName];
+                Assert.Equal(new[] { orderId + "-1", orderId + "-2" }, saved.AsEnumerable().Select(r => ConvertEx.ToString(r["RowIndex"])));
+                Assert.All(saved.AsEnumerable(), r => Assert.Equal(Spec, ConvertEx.ToString(r["WoolSpec"])));
+            }
+            finally
+            {
+                if (docNo != null) new bllPO().Delete(docNo);
+                new bllcustomer_order().Delete(orderId);
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void ColourRecipeIsAddedWithADyePickedSavedFoundApprovedUnapprovedAndPrinted()
         {
             frmCustomerColor form = Open<frmCustomerColor>("btnCustomerColor");
@@ -369,6 +424,45 @@ namespace DRAROVIO.Tests.BusinessCenter
             finally
             {
                 if (guid != null) new bllCustomerColor().Delete(guid);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void CustomerOrderShowsItsGeneralSpecAndTheCustomersNameWhenReopened()
+        {
+            frmcustomer_order form = Open<frmcustomer_order>("btnOrder");
+            string orderId = null;
+            try
+            {
+                Assert.Empty(Click(form, "btnAdd"));
+                // Before the customer is chosen the spec picker offers the general specs; one is searched and picked.
+                Navigate(form, "gcDetail", 0);
+                PressCell(form, "gvDetail", "colD_f_WoolSpec", Pick(f => { Set(f, "txtContent", GeneralSpec); Field<SimpleButton>(f, "btnSearch").PerformClick(); }));
+                SetCells(form, "gvDetail", "f_wt", 24m);
+                Assert.Contains("警告:客户信息不能为空!", Click(form, "btnSave"));
+                // The customer through his editor's button: his name comes with him; then a spec of his own.
+                ButtonEdit customer = Field<ButtonEdit>(form, "txtf_customer_code");
+                customer.EditValue = Customer;
+                Run(() => customer.PerformClick(customer.Properties.Buttons[0]), f => f.DialogResult = DialogResult.OK);
+                Assert.Equal("十三号客户", Editor(form, "txtCustomerName"));
+                Navigate(form, "gcDetail", 0);
+                PressCell(form, "gvDetail", "colD_f_WoolSpec", Pick());
+                SetCells(form, "gvDetail", "f_wt", 20m);
+                Assert.Equal(new[] { "提示:保存成功!" }, Click(form, "btnSave"));
+                string orderCode = Editor(form, "txtf_order_code");
+                orderId = ConvertEx.ToString(Field<bllBaseBusiness>(form, "_BLL").DataBindRow["f_id"]);
+
+                // Read back by 查看: both specs and the customer's name as saved.
+                Assert.NotNull(Find(form, "f_order_code", orderCode, "txt_f_order_code", orderCode));
+                Assert.Empty(Click(form, "btnView"));
+                Assert.Equal("十三号客户", Editor(form, "txtCustomerName"));
+                GridView lines = Field<GridView>(form, "gvDetail");
+                Assert.Equal(new[] { Spec, GeneralSpec }, Enumerable.Range(0, lines.RowCount).Select(h => ConvertEx.ToString(lines.GetRowCellValue(h, "f_WoolSpec"))).OrderByDescending(x => x));
+            }
+            finally
+            {
+                if (orderId != null) new bllcustomer_order().Delete(orderId);
                 form.Close();
             }
         }

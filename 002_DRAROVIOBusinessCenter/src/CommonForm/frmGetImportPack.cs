@@ -29,6 +29,20 @@ namespace DRAROVIO.BusinessCenter.CommonForm
             callBack?.Invoke(f._IsOK ? f.GetCheckTable() : null);
         }
 
+        /// <summary>
+        /// 勾选导入给出的行（按给出的字段和标题列出，行带勾选列FlagCheck），如入库单导入客户订单的明细；
+        /// 确定后把勾选的行交给回调，取消时交null
+        /// </summary>
+        public static void ExecuteTable(string caption, DataTable details, string[] fields, string[] captions, SearchCallBackTable callBack)
+        {
+            frmGetImportPack f = new frmGetImportPack { Text = caption };
+            while (f.gvSummary.Columns.Count > 1) f.gvSummary.Columns.RemoveAt(1);
+            for (int i = 0; i < fields.Length; i++) f.gvSummary.Columns.AddVisible(fields[i], captions[i]).OptionsColumn.AllowEdit = false;
+            f.gcSummary.DataSource = details;
+            f.ShowDialog();
+            callBack?.Invoke(f._IsOK ? f.GetCheckTable() : null);
+        }
+
         private void DoQuery(string customerCode)
         {
             try
