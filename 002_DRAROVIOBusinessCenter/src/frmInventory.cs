@@ -38,6 +38,15 @@ namespace DRAROVIO.BusinessCenter
             base.InitializeForm();
         }
 
+        /// <summary>
+        /// 盘点单审核后不能反审核（bllInventory只有审核），不显示基类的反审核按钮
+        /// </summary>
+        public override void InitButtons()
+        {
+            base.InitButtons();
+            _buttons.Remove(_buttons.GetButtonByName("btnUnApproval"));
+        }
+
         protected override void ButtonStateChanged(UpdateType currentState)
         {
             bool editable = currentState == UpdateType.Add || currentState == UpdateType.Modify;

@@ -252,6 +252,7 @@ namespace DRAROVIO.BusinessCenter
                 _BLLInstance.Approval(currentRow);
                 _SummaryView.RefreshRow(_SummaryView.FocusedRowHandle);
                 DoViewContent(null);
+                Msg.ShowInformation("审核成功！");
             }
         }
 
@@ -269,6 +270,7 @@ namespace DRAROVIO.BusinessCenter
                 _BLLInstance.UnApproval(currentRow);
                 _SummaryView.RefreshRow(_SummaryView.FocusedRowHandle);
                 DoViewContent(null);
+                Msg.ShowInformation("反审核成功！");
             }
         }
         #endregion

@@ -45,6 +45,8 @@ namespace DRAROVIO.BusinessCenter
             this.txtCustomerCodeI = new DRAROVIO.Library.UserControls.ucDT_CustomerEditor();
             this.lblCustomerNameInt = new DevExpress.XtraEditors.LabelControl();
             this.txtCustomerNameInt = new DevExpress.XtraEditors.TextEdit();
+            this.lblDocType = new DevExpress.XtraEditors.LabelControl();
+            this.txtDocType = new DevExpress.XtraEditors.LookUpEdit();
             this.lblRemark = new DevExpress.XtraEditors.LabelControl();
             this.txtRemark = new DevExpress.XtraEditors.MemoEdit();
             this.lblCreatedBy = new DevExpress.XtraEditors.LabelControl();
@@ -283,6 +285,14 @@ namespace DRAROVIO.BusinessCenter
             this.txtCustomerNameInt.Size = new System.Drawing.Size(150, 20);
             this.pcDetailEditor.Controls.Add(this.lblCustomerNameInt);
             this.pcDetailEditor.Controls.Add(this.txtCustomerNameInt);
+            this.lblDocType.Location = new System.Drawing.Point(508, 63);
+            this.lblDocType.Name = "lblDocType";
+            this.lblDocType.Text = "调拨类型";
+            this.txtDocType.Location = new System.Drawing.Point(593, 60);
+            this.txtDocType.Name = "txtDocType";
+            this.txtDocType.Size = new System.Drawing.Size(150, 20);
+            this.pcDetailEditor.Controls.Add(this.lblDocType);
+            this.pcDetailEditor.Controls.Add(this.txtDocType);
             this.lblRemark.Location = new System.Drawing.Point(8, 91);
             this.lblRemark.Name = "lblRemark";
             this.lblRemark.Text = "备注";
@@ -369,6 +379,8 @@ namespace DRAROVIO.BusinessCenter
         private DevExpress.XtraEditors.TextEdit txtCustomerNameInt;
         private DevExpress.XtraEditors.LabelControl lblRemark;
         private DevExpress.XtraEditors.MemoEdit txtRemark;
+        private DevExpress.XtraEditors.LabelControl lblDocType;
+        private DevExpress.XtraEditors.LookUpEdit txtDocType;
         private DevExpress.XtraEditors.LabelControl lblCreatedBy;
         private DevExpress.XtraEditors.TextEdit txtCreatedBy;
         private DevExpress.XtraEditors.LabelControl lblCreationDate;

@@ -36,6 +36,7 @@ namespace DRAROVIO.BusinessCenter
             _SummaryView = new DevGridView(gvSummary);
             _DetailGroupControl = pcDetailEditor;
             base.InitializeForm();
+            DataBinderTools.BoundTransferDocType(txtDocType);
         }
 
         protected override void ButtonStateChanged(UpdateType currentState)

@@ -138,7 +138,7 @@ namespace DRAROVIO.Tests.BusinessCenterDocs
             Assert.Empty(Click(form, "btnView"));
             Assert.Equal(lines.Length, gvDetail.RowCount);
 
-            Assert.Equal(new[] { "确认" }, Click(form, "btnApproval", Yes));
+            Assert.Equal("确认", Click(form, "btnApproval", Yes)[0]);
             Assert.Equal("Y", ConvertEx.ToString(found()["FlagApp"]));
             return docNo;
         }
@@ -187,15 +187,18 @@ namespace DRAROVIO.Tests.BusinessCenterDocs
         }
 
         [Fact]
-        public void TransferIsAddedSavedFoundAndApproved()
+        public void TransferIsAddedAsASpecAdjustmentSavedFoundAndApproved()
         {
             frmTransfer form = Open<frmTransfer>("btnTransfer");
             string docNo = null;
             try
             {
-                docNo = AddSaveFindApprove(form, new object[] { "txtCustomerCodeO", "C914", "txtCustomerCodeI", "C915" },
+                // The type is the second of the type list (规格调整); it is read back with the note.
+                docNo = AddSaveFindApprove(form, new object[] { "txtCustomerCodeO", "C914", "txtCustomerCodeI", "C915", "txtDocType", 2 },
                     new object[] { "WoolSpec", "W14-1", "WT", 3m },
                     new object[] { "WoolSpec", "W14-2", "WT", 1m });
+                Assert.Equal("2", ConvertEx.ToString(Field<bllBaseBusiness>(form, "_BLL").DataBindRow["DocType"]));
+                Assert.Equal("规格调整", Field<LookUpEdit>(form, "txtDocType").Text);
             }
             finally { Close(form, docNo); }
         }
@@ -232,7 +235,7 @@ namespace DRAROVIO.Tests.BusinessCenterDocs
         }
 
         [Fact]
-        public void StockTakeOfGoodsIsAddedSavedFoundAndApproved()
+        public void StockTakeOfGoodsIsAddedSavedFoundAndApprovedWithNoUnapproval()
         {
             frmInventory form = Open<frmInventory>("btnInventory");
             string docNo = null;
@@ -241,6 +244,8 @@ namespace DRAROVIO.Tests.BusinessCenterDocs
                 docNo = AddSaveFindApprove(form, new object[] { "txtCustomerCode", "C914" },
                     new object[] { "VatID", "1#", "WoolSpec", "W14-1", "WT", 6m },
                     new object[] { "VatID", "2#", "WoolSpec", "W14-2", "WT", 7m });
+                // The approved count offers no 反审核 (the stock-take has no unapproval).
+                Assert.Null(Field<ButtonInfoList>(form, "_buttons").GetButtonByName("btnUnApproval"));
             }
             finally { Close(form, docNo); }
         }
@@ -260,7 +265,7 @@ namespace DRAROVIO.Tests.BusinessCenterDocs
         }
 
         [Fact]
-        public void OutboundConfirmationIsAddedSavedFoundAndApproved()
+        public void OutboundConfirmationIsAddedSavedFoundApprovedAndUnapprovedWithTheirMessages()
         {
             frmPlaneSI form = Open<frmPlaneSI>("btnPlaneSI");
             string docNo = null;
@@ -269,6 +274,9 @@ namespace DRAROVIO.Tests.BusinessCenterDocs
                 docNo = AddSaveFindApprove(form, new object[] { "txtRefPlaneID", "PL-14" },
                     new object[] { "CustomerCode", "C914", "VatName", "1#", "WoolSpec", "W14-1", "WT", 20m },
                     new object[] { "CustomerCode", "C915", "VatName", "2#", "WoolSpec", "W14-2", "WT", 18m });
+                // Each is asked, then told done (审核成功！/反审核成功！), as on the other document forms.
+                Assert.Equal(new[] { "确认", "提示" }, Click(form, "btnUnApproval", Yes));
+                Assert.Equal(new[] { "确认", "提示" }, Click(form, "btnApproval", Yes));
             }
             finally { Close(form, docNo); }
         }
