@@ -20,7 +20,8 @@ INSERT INTO tb_MyUserRoles (DataSetID, Account, RoleID, Description, CreateTime,
 ('DyeingFactory', 'admin', 'admin', '', NOW(), 'admin');
 
 -- Action bits of the menus' MenuItemTag masks (4223 documents, 111 base data, 96 reports);
--- 65536 is the customer form's own action, named per menu in tb_MyFormTagName.
+-- 65536 is a form's own action (查看手机号 of customers, 我要出库 of delivery notes), named per menu
+-- in tb_MyFormTagName.
 INSERT INTO tb_MyActions (ActionName, ActionValue, AuthorityValue) VALUES
 ('新增', 1, 1), ('删除', 2, 2), ('修改', 4, 4), ('查询', 8, 8), ('审核', 16, 16),
 ('打印', 32, 32), ('导出', 64, 64), ('附件', 4096, 4096), ('自定义功能1', 65536, 65536);
@@ -50,7 +51,7 @@ SELECT REPLACE(UUID(), '-', ''), 'DyeingFactory', M.ModuleID, M.MenuName, M.Pare
     UNION ALL SELECT 3, 'menuCustomerColor', 'menuMainBusinessCenter', '染色配方', 4223, 'MenuBarItem', ''
     UNION ALL SELECT 3, 'menuDyePlane', 'menuMainBusinessCenter', '排缸管理', 4223, 'MenuBarItem', ''
     UNION ALL SELECT 3, 'menuPlaneSI', 'menuMainBusinessCenter', '出库确认', 4223, 'MenuBarItem', ''
-    UNION ALL SELECT 3, 'menuSO', 'menuMainBusinessCenter', '出库单', 4223, 'MenuBarItem', ''
+    UNION ALL SELECT 3, 'menuSO', 'menuMainBusinessCenter', '出库单', 69759, 'MenuBarItem', ''
     UNION ALL SELECT 3, 'menuSI', 'menuMainBusinessCenter', '入库单', 4223, 'MenuBarItem', ''
     UNION ALL SELECT 3, 'menuTransfer', 'menuMainBusinessCenter', '调拨单', 4223, 'MenuBarItem', ''
     UNION ALL SELECT 3, 'menuReturnBack', 'menuMainBusinessCenter', '次品回收', 4223, 'MenuBarItem', ''
@@ -72,7 +73,8 @@ SELECT REPLACE(UUID(), '-', ''), 'DyeingFactory', M.ModuleID, M.MenuName, M.Pare
   ) M;
 
 INSERT INTO tb_MyFormTagName (DataSetID, MenuName, TagName, TagValue) VALUES
-('DyeingFactory', 'menuCustomer', '查看手机号', 65536);
+('DyeingFactory', 'menuCustomer', '查看手机号', 65536),
+('DyeingFactory', 'menuSO', '我要出库', 65536);
 
 -- The role admin holds every action of every menu.
 INSERT INTO tb_MyRoleActions (DataSetID, RoleID, MenuName, Actions)

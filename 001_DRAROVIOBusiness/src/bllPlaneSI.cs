@@ -157,6 +157,7 @@ public class bllPlaneSI : bllBaseBusiness
 			newRow[tb_PlaneSIs.VatName] = row["VatName"];
 			newRow[tb_PlaneSIs.RefWT] = row["WT"];
 			newRow[tb_PlaneSIs.WoolSpec] = row["WoolSpec"];
+			newRow[tb_PlaneSIs.ProductCode] = row["ProductCode"];
 			newRow[tb_PlaneSIs.VatRowID] = row["RowID"];
 			newRow[tb_PlaneSIs.ColorRowID] = row["ColorGUID"];
 			newRow[tb_PlaneSIs.CreatedBy] = Loginer.CurrentUser.AccountName;

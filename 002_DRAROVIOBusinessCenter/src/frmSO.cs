@@ -1834,6 +1834,8 @@ namespace DRAROVIO.BusinessCenter
             this.colD_ProductCode.Caption = "货号";
             this.colD_ProductCode.FieldName = "ProductCode";
             this.colD_ProductCode.Name = "colD_ProductCode";
+            this.colD_ProductCode.Visible = true;
+            this.colD_ProductCode.VisibleIndex = 3;
             // 
             // colD_WoolSpec
             // 
@@ -1855,6 +1857,8 @@ namespace DRAROVIO.BusinessCenter
             this.colD_SingleWeight.Caption = "克重(g)";
             this.colD_SingleWeight.FieldName = "SingleWeight";
             this.colD_SingleWeight.Name = "colD_SingleWeight";
+            this.colD_SingleWeight.Visible = true;
+            this.colD_SingleWeight.VisibleIndex = 4;
             this.colD_SingleWeight.Width = 81;
             // 
             // colD_WT
@@ -1957,6 +1961,8 @@ namespace DRAROVIO.BusinessCenter
             this.colD_TotalQty.Caption = "总数量";
             this.colD_TotalQty.FieldName = "TotalQty";
             this.colD_TotalQty.Name = "colD_TotalQty";
+            this.colD_TotalQty.Visible = true;
+            this.colD_TotalQty.VisibleIndex = 10;
             this.colD_TotalQty.Width = 90;
             // 
             // colD_Remark

@@ -73,12 +73,16 @@ namespace DRAROVIO.Tests.BusinessCenter
             Exec("REPLACE INTO tb_CustomerColor (GUID, ColorID, ColorName, CustomerCode) VALUES (@p0, @p1, @p2, @p3)", "CC913", "R913", "大红", Customer);
             Exec("DELETE FROM tb_CustomerColorDetail WHERE GUID = @p0", "CC913");
             Exec("INSERT INTO tb_CustomerColorDetail (GUID, Queue, ColorID, DyeName, WT) VALUES (@p0, @p1, @p2, @p3, @p4)", "CC913", 1m, "R913", "酸性红913", 1.5m);
-            // Lines a stopped run left on the stock are given back.
-            Exec("DELETE FROM tb_SODetail WHERE BatchNo = @p0", "B913");
-            Exec("REPLACE INTO tb_PlaneSI (DocNo, DocDate, FlagApp) VALUES (@p0, NOW(), @p1)", "QR913", "Y");
-            Exec("DELETE FROM tb_PlaneSIs WHERE DocNo = @p0", "QR913");
-            Exec("INSERT INTO tb_PlaneSIs (DocNo, BatchNo, ContactNo, ProductCode, CustomerCode, VatName, WoolSpec, ColorID, ColorName, WT) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9)",
-                "QR913", "B913", "HT913", "W913", Customer, "3#", Spec, "R913", "大红", 500m);
+            // A dye plan with a vat of the customer's spec to confirm out of the dye house, and a pack
+            // of his (packs come from the packing system); what a stopped run left on them goes.
+            Exec("DELETE FROM tb_PlaneSIs WHERE VatRowID = @p0", "RW913");
+            Exec("DELETE FROM tb_SODetail WHERE f_related_order_rowIndex = @p0", "OR913");
+            Exec("REPLACE INTO tb_DyePlaneNew (PlaneID, DocDate, WorkType, FlagApp) VALUES (@p0, NOW(), @p1, 'Y')", "PL913", "白班");
+            Exec("DELETE FROM tb_DyePlaneNewDetail WHERE PlaneID = @p0", "PL913");
+            Exec("INSERT INTO tb_DyePlaneNewDetail (RowID, PlaneID, VatID, VatSort, ContactNo, ProductCode, CustomerCode, WoolSpec, WT, Status) VALUES (@p0, @p1, '3#', 1, @p2, @p3, @p4, @p5, @p6, 1)",
+                "RW913", "PL913", "HT913", "W913", Customer, Spec, 500m);
+            Exec("REPLACE INTO tb_pack (f_id, f_order_date, f_customer_id, f_related_order_rowIndex, f_product_id, f_color_code, f_color_name, f_stand_pack_qty, f_pack_wt, f_batch_no, f_current_state) VALUES (@p0, NOW(), @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, 0)",
+                "PK913", Customer, "OR913", "W913", "R913", "大红", 6m, 30m, "BN913");
             _Seeded = true;
         }
 
@@ -168,6 +172,23 @@ namespace DRAROVIO.Tests.BusinessCenter
             GridView gv = Field<GridView>(form, view);
             for (int i = 0; i < nameValues.Length; i += 2) gv.SetRowCellValue(gv.FocusedRowHandle, (string)nameValues[i], nameValues[i + 1]);
             gv.UpdateCurrentRow();
+        }
+
+        /// <summary>
+        /// Types the texts into cells of the focused row of a grid through the cells' editors, each
+        /// left for the next as a user does.
+        /// </summary>
+        private static void TypeCells(Form form, string view, params string[] nameTexts)
+        {
+            GridView gv = Field<GridView>(form, view);
+            for (int i = 0; i < nameTexts.Length; i += 2)
+            {
+                gv.FocusedColumn = gv.Columns[nameTexts[i]];
+                gv.ShowEditor();
+                Assert.True(gv.ActiveEditor != null, nameTexts[i] + " cannot be typed in");
+                gv.ActiveEditor.Controls.OfType<TextBox>().Single().Text = nameTexts[i + 1];
+                gv.CloseEditor();
+            }
         }
 
         /// <summary>
@@ -270,8 +291,24 @@ namespace DRAROVIO.Tests.BusinessCenter
         #endregion
 
         [Fact]
-        public void DeliveryNoteIsAddedWithStockPickedSavedFoundApprovedUnapprovedAndPrinted()
+        public void DeliveryNoteIsAddedWithStockPickedPacksImportedAndATypedLineSavedFoundApprovedUnapprovedAndPrinted()
         {
+            // The plan's vat confirmed out of the dye house: imported by the plan's number, the weight
+            // out typed, saved and approved at once; it is the customer's stock.
+            frmPlaneSI confirmation = Open<frmPlaneSI>("btnPlaneSI");
+            string confirmationNo = null;
+            try
+            {
+                Assert.Empty(Click(confirmation, "btnAdd"));
+                Set(confirmation, "txtRefPlaneID", "PL913");
+                Assert.Empty(Click(confirmation, "btnImport"));
+                TypeCells(confirmation, "gvDetail", "WT", "480");
+                Assert.Equal(2, Click(confirmation, "btnSave", Yes, Yes).Count);
+                confirmationNo = Editor(confirmation, "txtDocNo");
+                Assert.StartsWith("QR", confirmationNo);
+            }
+            finally { confirmation.Close(); }
+
             frmSO form = Open<frmSO>("btnSO");
             string docNo = null;
             try
@@ -279,20 +316,29 @@ namespace DRAROVIO.Tests.BusinessCenter
                 Assert.Empty(Click(form, "btnAdd"));
                 // A typed line: its weight follows the single weight (g) and the quantity.
                 Navigate(form, "gcDetail", 0);
-                SetCells(form, "gvDetail", "ProductCode", "W913", "WoolSpec", Spec, "SingleWeight", 10000m, "TotalQty", 2m, "Price", 10m);
-                // Without a customer neither the stock nor the note can be had.
+                TypeCells(form, "gvDetail", "ProductCode", "W913", "WoolSpec", Spec, "SingleWeight", "10000", "TotalQty", "2");
+                SetCells(form, "gvDetail", "Price", 10m);
+                // Without a customer neither the stock, the packs nor the note can be had.
                 Assert.Contains("警告:客户信息不能为空！", Navigate(form, "gcDetail", 3));
+                Assert.Contains("警告:请先选择客户！", Click(form, "btnImport"));
                 Assert.Contains("警告:客户编号不能为空!", Click(form, "btnSave"));
                 Assert.True(form.IsAddMode);
 
                 Set(form, "txtCustomerCode", Customer);
-                // A line picked from the customer's stock through the picker.
-                Navigate(form, "gcDetail", 3, Pick(f => Assert.Equal(1, Field<GridView>(f, "gvResult").RowCount)));
+                // The confirmed vat picked from the customer's stock; its quantity typed.
+                Navigate(form, "gcDetail", 3, Pick(f =>
+                {
+                    GridView stock = Field<GridView>(f, "gvResult");
+                    stock.FocusedRowHandle = Enumerable.Range(0, stock.RowCount).Single(h => ConvertEx.ToString(stock.GetRowCellValue(h, "VatName")) == "3#");
+                }));
                 GridView lines = Field<GridView>(form, "gvDetail");
                 lines.FocusedRowHandle = 1;
-                SetCells(form, "gvDetail", "TotalQty", 5m);
-                Assert.Equal(2, lines.RowCount);
-                Assert.Equal("B913", ConvertEx.ToString(lines.GetRowCellValue(1, "BatchNo")));
+                TypeCells(form, "gvDetail", "TotalQty", "5");
+                // The customer's pack by 我要出库.
+                Click(form, "btnImport", Pick(f => Assert.Equal(1, Field<GridView>(f, "gvSummary").RowCount)));
+                Assert.Equal(3, lines.RowCount);
+                Assert.Equal("W913", ConvertEx.ToString(lines.GetRowCellValue(1, "ProductCode")));
+                Assert.Equal("W913", ConvertEx.ToString(lines.GetRowCellValue(2, "ProductCode")));
 
                 // The driver through his picker.
                 Run(() => Field<ButtonEdit>(form, "txtCarNo").PerformClick(Field<ButtonEdit>(form, "txtCarNo").Properties.Buttons[0]), Pick());
@@ -304,10 +350,11 @@ namespace DRAROVIO.Tests.BusinessCenter
                 Assert.True(saved.Count == 1 && saved[0].StartsWith("确认:当前单据保存成功"), string.Join(" | ", saved));
                 Assert.StartsWith("S913", docNo);
                 Assert.True(form.IsViewMode);
+                Assert.Equal(3, new bllSO().GetDataByKey(docNo, false).Tables["tb_SODetail"].Rows.Count);
 
                 DataRow found = Find(form, "DocNo", docNo, "txt_DocNo", docNo);
                 Assert.NotNull(found);
-                Assert.Equal(520m, ConvertEx.ToDecimal(found["TotalWT"]));
+                Assert.Equal(530m, ConvertEx.ToDecimal(found["TotalWT"]));
 
                 Click(form, "btnApproval", Yes, Ok);
                 Assert.Equal("Y", ConvertEx.ToString(Find(form, "DocNo", docNo, "txt_DocNo", docNo)["FlagApp"]));
@@ -321,9 +368,11 @@ namespace DRAROVIO.Tests.BusinessCenter
             finally
             {
                 if (docNo != null) new bllSO().Delete(docNo);
+                if (confirmationNo != null) new bllPlaneSI().Delete(confirmationNo);
                 form.Close();
             }
         }
+
         [Fact]
         public void ColourRecipeIsAddedWithADyePickedSavedFoundApprovedUnapprovedAndPrinted()
         {

@@ -94,7 +94,7 @@ namespace DRAROVIO.Tests.Database
                     if (parent != "") Assert.Contains(parent, byName.Keys);
                 }
                 Assert.Equal(65647, Convert.ToInt32(byName["menuCustomer"]["Actions"]));
-                Assert.Equal(4223, Convert.ToInt32(byName["menuSO"]["Actions"]));
+                Assert.Equal(69759, Convert.ToInt32(byName["menuSO"]["Actions"]));
                 Assert.Equal(96, Convert.ToInt32(byName["menuReportSODetail"]["Actions"]));
                 Assert.Equal("menuMainBusinessCenter", byName["menuSO"]["ParentMenuName"]);
                 Assert.Equal(3, Convert.ToInt32(byName["menuSO"]["ModuleID"]));
@@ -111,7 +111,7 @@ namespace DRAROVIO.Tests.Database
                 Exec(conn, tran, "INSERT INTO tb_MyUser(Account,UserName,FlagAdmin,DataSets) VALUES ('t_clerk','Clerk','N','DyeingFactory')");
                 Exec(conn, tran, "INSERT INTO tb_MyRole(RowID,DataSetID,RoleID,RoleName) VALUES ('t1','DyeingFactory','t_sales','Sales'),('t2','DyeingFactory','t_stock','Stock')");
                 Exec(conn, tran, "INSERT INTO tb_MyRoleActions(DataSetID,RoleID,MenuName,Actions) VALUES " +
-                                 "('DyeingFactory','t_sales','menuSO',5),('DyeingFactory','t_stock','menuSO',65546),('DyeingFactory','t_stock','menuSI',1)");
+                                 "('DyeingFactory','t_sales','menuSO',5),('DyeingFactory','t_stock','menuSO',138),('DyeingFactory','t_stock','menuSI',1)");
                 // t_sales directly (expired yesterday), t_stock through the group t_G2 below t_G1.
                 Exec(conn, tran, "INSERT INTO tb_MyUserRoles(DataSetID,Account,RoleID,ExpireDate) VALUES ('DyeingFactory','t_clerk','t_sales',CURDATE() - INTERVAL 1 DAY)");
                 Exec(conn, tran, "INSERT INTO tb_MyGroup(RowID,DataSetID,GroupCode,ParentGroupCode,Owner1) VALUES ('g1','DyeingFactory','t_G1','','t_boss'),('g2','DyeingFactory','t_G2','t_G1',NULL)");
@@ -120,7 +120,7 @@ namespace DRAROVIO.Tests.Database
 
                 var menus = Table(Proc(conn, tran, "usp_GetMenuByUser", "@DatasetID", "DyeingFactory", "@Account", "t_clerk"))
                     .Rows.Cast<DataRow>().ToDictionary(r => (string)r["MenuName"], r => Convert.ToInt32(r["Actions"]));
-                // The expired role gives nothing; 65536 is not an action of menuSO and is dropped.
+                // The expired role gives nothing; 128 is not an action of menuSO and is dropped.
                 Assert.Equal(new[] { "menuMainBusinessCenter", "menuSI", "menuSO" }, menus.Keys.OrderBy(k => k, StringComparer.Ordinal));
                 Assert.Equal(10, menus["menuSO"]);
                 Assert.Equal(1, menus["menuSI"]);
