@@ -60,7 +60,7 @@ namespace DRAROVIO.Tests.BusinessCenter
 
         /// <summary>
         /// Base data of the business database the forms pick from: a customer with a wool spec, a
-        /// driver, two dyes and goods confirmed out of the dye house for the customer (its stock).
+        /// driver, two dyes, a recipe, a dye plan's vat of the customer and a pack of his.
         /// </summary>
         private static void Seed()
         {
@@ -316,8 +316,7 @@ namespace DRAROVIO.Tests.BusinessCenter
                 Assert.Empty(Click(form, "btnAdd"));
                 // A typed line: its weight follows the single weight (g) and the quantity.
                 Navigate(form, "gcDetail", 0);
-                TypeCells(form, "gvDetail", "ProductCode", "W913", "WoolSpec", Spec, "SingleWeight", "10000", "TotalQty", "2");
-                SetCells(form, "gvDetail", "Price", 10m);
+                TypeCells(form, "gvDetail", "ProductCode", "W913", "WoolSpec", Spec, "SingleWeight", "10000", "TotalQty", "2", "Price", "10");
                 // Without a customer neither the stock, the packs nor the note can be had.
                 Assert.Contains("警告:客户信息不能为空！", Navigate(form, "gcDetail", 3));
                 Assert.Contains("警告:请先选择客户！", Click(form, "btnImport"));
