@@ -317,7 +317,7 @@ namespace DRAROVIO.Tests.BusinessCenter
                 Set(confirmation, "txtRefPlaneID", "PL913");
                 Assert.Empty(Click(confirmation, "btnImport"));
                 TypeCells(confirmation, "gvDetail", "WT", "480");
-                Assert.Equal(2, Click(confirmation, "btnSave", Yes, Yes).Count);
+                Assert.Equal(3, Click(confirmation, "btnSave", Yes, Yes).Count);
                 confirmationNo = Editor(confirmation, "txtDocNo");
                 Assert.StartsWith("QR", confirmationNo);
             }
