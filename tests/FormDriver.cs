@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
 using DRAROVIO.Business.BLL_Permission;
 using DRAROVIO.BusinessCenter;
 using DRAROVIO.Core;
@@ -40,6 +41,32 @@ namespace DRAROVIO.Tests
         public static void Set(Control form, string editor, object value)
         {
             Field<BaseEdit>(form, editor).EditValue = value;
+        }
+
+        /// <summary>
+        /// Types into cells of a grid's focused row as a user does (see TypeCell), then clicks in
+        /// the grid: the last editor is left, which validates it, and closed, which posts it.
+        /// </summary>
+        public static void TypeCells(GridView view, params object[] fieldTexts)
+        {
+            for (int i = 0; i < fieldTexts.Length; i += 2) TypeCell(view, (string)fieldTexts[i], fieldTexts[i + 1]);
+            view.GridControl.Focus();
+            view.CloseEditor();
+        }
+
+        /// <summary>
+        /// Clicks a cell of the focused row (an editor open before is left and closed) and types the
+        /// text into its editor key by key; the editor stays open.
+        /// </summary>
+        public static void TypeCell(GridView view, string field, object text)
+        {
+            view.GridControl.Focus();
+            view.FocusedColumn = view.Columns.ColumnByFieldName(field);
+            view.ShowEditor();
+            Assert.True(view.ActiveEditor != null, field + " takes no typing");
+            TextBox box = view.ActiveEditor.Controls.OfType<TextBox>().Single();
+            box.SelectAll();
+            foreach (char c in Convert.ToString(text, System.Globalization.CultureInfo.CurrentCulture)) box.SelectedText = c.ToString();
         }
 
         /// <summary>Runs a form method; returns the texts of the message boxes it raised (each answered Yes/OK).</summary>

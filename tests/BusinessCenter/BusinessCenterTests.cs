@@ -68,6 +68,7 @@ namespace DRAROVIO.Tests.BusinessCenter
             Exec("REPLACE INTO dt_Customer (CustomerCode, CustomerName, ZJM, f_id) VALUES (@p0, @p1, @p2, @p3)", Customer, "十三号客户", "SSH", "CUST913");
             Exec("REPLACE INTO dt_customer_wool (f_id, f_customer_code, f_WoolSpec, f_stand_wt) VALUES (@p0, @p1, @p2, @p3)", "W913", Customer, Spec, 10m);
             Exec("REPLACE INTO dt_WoolSpec (DocNo, SpecName, StandWT) VALUES (@p0, @p1, @p2)", "WS913", GeneralSpec, 12m);
+            Exec("REPLACE INTO dt_WoolSpec (DocNo, f_id, SpecName, StandWT) VALUES (@p0, @p0, @p1, @p2)", "W913", Spec, 10m);
             Exec("REPLACE INTO dt_Drivers (DriverNo, DriverName, CardNo, Phone) VALUES (@p0, @p1, @p2, @p3)", "DR913", "王师傅", "京A913", "13900000913");
             Exec("REPLACE INTO dt_Dye (DocNo, DyeName) VALUES (@p0, @p1)", "DY913A", "酸性红913");
             Exec("REPLACE INTO dt_Dye (DocNo, DyeName) VALUES (@p0, @p1)", "DY913B", "酸性蓝913");
@@ -164,33 +165,6 @@ namespace DRAROVIO.Tests.BusinessCenter
         {
             GridControl gc = Field<GridControl>(form, grid);
             return Run(() => gc.EmbeddedNavigator.PerformButtonClick(gc.EmbeddedNavigator.Buttons.CustomButtons[button]), handlers);
-        }
-
-        /// <summary>
-        /// Types the values into the focused row of a grid, as the cell editors post them.
-        /// </summary>
-        private static void SetCells(Form form, string view, params object[] nameValues)
-        {
-            GridView gv = Field<GridView>(form, view);
-            for (int i = 0; i < nameValues.Length; i += 2) gv.SetRowCellValue(gv.FocusedRowHandle, (string)nameValues[i], nameValues[i + 1]);
-            gv.UpdateCurrentRow();
-        }
-
-        /// <summary>
-        /// Types the texts into cells of the focused row of a grid through the cells' editors, each
-        /// left for the next as a user does.
-        /// </summary>
-        private static void TypeCells(Form form, string view, params string[] nameTexts)
-        {
-            GridView gv = Field<GridView>(form, view);
-            for (int i = 0; i < nameTexts.Length; i += 2)
-            {
-                gv.FocusedColumn = gv.Columns[nameTexts[i]];
-                gv.ShowEditor();
-                Assert.True(gv.ActiveEditor != null, nameTexts[i] + " cannot be typed in");
-                gv.ActiveEditor.Controls.OfType<TextBox>().Single().Text = nameTexts[i + 1];
-                gv.CloseEditor();
-            }
         }
 
         /// <summary>
@@ -316,7 +290,7 @@ namespace DRAROVIO.Tests.BusinessCenter
                 Assert.Empty(Click(confirmation, "btnAdd"));
                 Set(confirmation, "txtRefPlaneID", "PL913");
                 Assert.Empty(Click(confirmation, "btnImport"));
-                TypeCells(confirmation, "gvDetail", "WT", "480");
+                Assert.Empty(Run(() => TypeCells(Field<GridView>(confirmation, "gvDetail"), "WT", 480m)));
                 Assert.Equal(3, Click(confirmation, "btnSave", Yes, Yes).Count);
                 confirmationNo = Editor(confirmation, "txtDocNo");
                 Assert.StartsWith("QR", confirmationNo);
@@ -330,7 +304,9 @@ namespace DRAROVIO.Tests.BusinessCenter
                 Assert.Empty(Click(form, "btnAdd"));
                 // A typed line: its weight follows the single weight (g) and the quantity.
                 Navigate(form, "gcDetail", 0);
-                TypeCells(form, "gvDetail", "ProductCode", "W913", "WoolSpec", Spec, "SingleWeight", "10000", "TotalQty", "2", "Price", "10");
+                GridView lines = Field<GridView>(form, "gvDetail");
+                Assert.Empty(Run(() => TypeCells(lines, "ProductCode", "W913", "WoolSpec", Spec, "SingleWeight", 10000m, "TotalQty", 2m, "Price", 10m)));
+                Assert.Equal(20m, ConvertEx.ToDecimal(lines.GetRowCellValue(0, "WT")));
                 // Without a customer neither the stock, the packs nor the note can be had.
                 Assert.Contains("警告:客户信息不能为空！", Navigate(form, "gcDetail", 3));
                 Assert.Contains("警告:请先选择客户！", Click(form, "btnImport"));
@@ -344,9 +320,8 @@ namespace DRAROVIO.Tests.BusinessCenter
                     GridView stock = Field<GridView>(f, "gvResult");
                     stock.FocusedRowHandle = Enumerable.Range(0, stock.RowCount).Single(h => ConvertEx.ToString(stock.GetRowCellValue(h, "VatName")) == "3#");
                 }));
-                GridView lines = Field<GridView>(form, "gvDetail");
                 lines.FocusedRowHandle = 1;
-                TypeCells(form, "gvDetail", "TotalQty", "5");
+                Assert.Empty(Run(() => TypeCells(lines, "TotalQty", 5m)));
                 // The customer's pack by 我要出库.
                 Click(form, "btnImport", Pick(f => Assert.Equal(1, Field<GridView>(f, "gvSummary").RowCount)));
                 Assert.Equal(3, lines.RowCount);
@@ -439,15 +414,17 @@ namespace DRAROVIO.Tests.BusinessCenter
                 Assert.Contains("警告:色号不能为空!", Click(form, "btnSave"));
                 Set(form, "txtColorID", colorId);
                 Set(form, "txtColorName", "大红");
-                // A dye picked into the new line (the empty line gives way to it), one typed.
+                // A dye picked into the new line by what was typed in its cell (the empty line gives
+                // way to it and the text typed stays out of it), one typed.
                 Navigate(form, "gcDetail", 0);
-                PressCell(form, "gvDetail", "colD_DyeName", Pick());
                 GridView lines = Field<GridView>(form, "gvDetail");
+                Assert.Empty(Run(() => TypeCell(lines, "DyeName", "酸性红")));
+                PressCell(form, "gvDetail", "colD_DyeName", Pick());
                 Assert.Equal(1, lines.RowCount);
-                lines.FocusedRowHandle = 0;
-                SetCells(form, "gvDetail", "WT", 1.5m);
+                Assert.Empty(Run(() => TypeCells(lines, "WT", 1.5m)));
+                Assert.Equal("酸性红913", ConvertEx.ToString(lines.GetRowCellValue(0, "DyeName")));
                 Navigate(form, "gcDetail", 0);
-                SetCells(form, "gvDetail", "DyeName", "酸性蓝913", "WT", 0.5m);
+                Assert.Empty(Run(() => TypeCells(lines, "DyeName", "酸性蓝913", "WT", 0.5m)));
                 // The customer it is for, picked.
                 Navigate(form, "gcCustomer", 0);
                 PressCell(form, "gvCustomer", "colD_CustomerCode", Pick());
@@ -487,7 +464,7 @@ namespace DRAROVIO.Tests.BusinessCenter
                 // Before the customer is chosen the spec picker offers the general specs; one is searched and picked.
                 Navigate(form, "gcDetail", 0);
                 PressCell(form, "gvDetail", "colD_f_WoolSpec", Pick(f => { Set(f, "txtContent", GeneralSpec); Field<SimpleButton>(f, "btnSearch").PerformClick(); }));
-                SetCells(form, "gvDetail", "f_wt", 24m);
+                Assert.Empty(Run(() => TypeCells(Field<GridView>(form, "gvDetail"), "f_wt", 24m)));
                 Assert.Contains("警告:客户信息不能为空!", Click(form, "btnSave"));
                 // The customer through his editor's button: his name comes with him; then a spec of his own.
                 ButtonEdit customer = Field<ButtonEdit>(form, "txtf_customer_code");
@@ -496,7 +473,7 @@ namespace DRAROVIO.Tests.BusinessCenter
                 Assert.Equal("十三号客户", Editor(form, "txtCustomerName"));
                 Navigate(form, "gcDetail", 0);
                 PressCell(form, "gvDetail", "colD_f_WoolSpec", Pick());
-                SetCells(form, "gvDetail", "f_wt", 20m);
+                Assert.Empty(Run(() => TypeCells(Field<GridView>(form, "gvDetail"), "f_wt", 20m)));
                 Assert.Equal(new[] { "提示:保存成功!" }, Click(form, "btnSave"));
                 string orderCode = Editor(form, "txtf_order_code");
                 orderId = ConvertEx.ToString(Field<bllBaseBusiness>(form, "_BLL").DataBindRow["f_id"]);
@@ -658,11 +635,12 @@ namespace DRAROVIO.Tests.BusinessCenter
                 // A line whose spec is picked: its pieces follow from the weight and the spec's standard weight.
                 Navigate(form, "gcDetail", 0);
                 PressCell(form, "gvDetail", "colD_f_WoolSpec", Pick());
-                SetCells(form, "gvDetail", "f_wt", 25m);
                 GridView lines = Field<GridView>(form, "gvDetail");
+                Assert.Empty(Run(() => TypeCells(lines, "f_wt", 25m)));
                 Assert.Equal(3m, ConvertEx.ToDecimal(lines.GetRowCellValue(0, "f_qty")));
+                // A line whose spec is typed: the one spec of that name is taken with its product.
                 Navigate(form, "gcDetail", 0);
-                SetCells(form, "gvDetail", "f_product_id", "W913", "f_WoolSpec", Spec, "f_related_wt", 10m, "f_wt", 40m);
+                Assert.Empty(Run(() => TypeCells(lines, "f_WoolSpec", Spec, "f_wt", 40m)));
                 // The second line split in two batches.
                 PressCell(form, "gvDetail", "colUnpack", Pick());
                 Assert.Equal(3, lines.RowCount);
