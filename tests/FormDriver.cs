@@ -65,6 +65,7 @@ namespace DRAROVIO.Tests
             view.ShowEditor();
             Assert.True(view.ActiveEditor != null, field + " takes no typing");
             TextBox box = view.ActiveEditor.Controls.OfType<TextBox>().Single();
+            Assert.False(box.ReadOnly, field + " takes no typing");
             box.SelectAll();
             foreach (char c in Convert.ToString(text, System.Globalization.CultureInfo.CurrentCulture)) box.SelectedText = c.ToString();
         }

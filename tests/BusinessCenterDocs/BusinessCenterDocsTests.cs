@@ -97,7 +97,7 @@ namespace DRAROVIO.Tests.BusinessCenterDocs
             foreach (object[] line in lines)
             {
                 gcDetail.EmbeddedNavigator.PerformButtonClick(gcDetail.EmbeddedNavigator.Buttons.CustomButtons[0]);
-                for (int i = 0; i < line.Length; i += 2) gvDetail.SetRowCellValue(gvDetail.FocusedRowHandle, (string)line[i], line[i + 1]);
+                Assert.Empty(Run(() => TypeCells(gvDetail, line)));
             }
             Assert.Equal(lines.Length, gvDetail.RowCount);
 

@@ -190,7 +190,7 @@ namespace DRAROVIO.Tests.DataDictory
                         Assert.True(wool.OptionsBehavior.Editable);
                         wool.AddNewRow();
                         wool.SetRowCellValue(wool.FocusedRowHandle, dt_customer_wool.f_WoolSpec, "70S");
-                        wool.SetRowCellValue(wool.FocusedRowHandle, dt_customer_wool.f_stand_wt, 20m);
+                        TypeCells(wool, dt_customer_wool.f_stand_wt, 20m);
                         id = ConvertEx.ToString(Field<bllBaseDataDict>(f, "_BLL").DataBinderRow[dt_Customer.f_id]);
                     } });
                 Assert.StartsWith("C", ConvertEx.ToString(Sql(Business, "SELECT f_customer_code FROM dt_customer_wool WHERE f_customer_id = @Id AND f_WoolSpec = '70S'", true, "@Id", id)));
