@@ -70,6 +70,17 @@ namespace DRAROVIO.Tests
             foreach (char c in Convert.ToString(text, System.Globalization.CultureInfo.CurrentCulture)) box.SelectedText = c.ToString();
         }
 
+        /// <summary>Types the text key by key over what an editor shows, then leaves it for the next control, as a user does.</summary>
+        public static void TypeText(BaseEdit editor, string text)
+        {
+            TextBox box = editor.Controls.OfType<TextBox>().Single();
+            Assert.False(box.ReadOnly || !box.Enabled, editor.Name + " takes no typing");
+            box.Focus();
+            box.SelectAll();
+            foreach (char c in text) box.SelectedText = c.ToString();
+            editor.FindForm().SelectNextControl(editor, true, true, true, true);
+        }
+
         /// <summary>Runs a form method; returns the texts of the message boxes it raised (each answered Yes/OK).</summary>
         public static List<string> Do(Action action)
         {

@@ -92,6 +92,9 @@ namespace DRAROVIO.Tests.BusinessCenterDocs
         {
             Assert.Empty(Click(form, "btnAdd"));
             for (int i = 0; i < header.Length; i += 2) Set(form, (string)header[i], header[i + 1]);
+            // The date typed over the one shown is the document's date.
+            DateEdit docDate = Field<DateEdit>(form, "txtDocDate");
+            TypeText(docDate, DateTime.Today.ToString("yyyy-MM-dd"));
             GridControl gcDetail = Field<GridControl>(form, "gcDetail");
             GridView gvDetail = Field<GridView>(form, "gvDetail");
             foreach (object[] line in lines)
@@ -105,6 +108,7 @@ namespace DRAROVIO.Tests.BusinessCenterDocs
             Assert.Equal(new[] { "确认" }, Click(form, "btnSave", No));
             string docNo = ConvertEx.ToString(Field<BaseEdit>(form, "txtDocNo").EditValue);
             Assert.False(docNo == "" || docNo.StartsWith("*"), "no number: " + docNo);
+            Assert.Equal(DateTime.Today, docDate.DateTime);
             Assert.True(form.IsViewMode);
 
             // Found by the search panel, not yet approved.
