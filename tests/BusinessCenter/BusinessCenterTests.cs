@@ -532,8 +532,11 @@ namespace DRAROVIO.Tests.BusinessCenter
                 DataTable slots = Field<bllBaseBusiness>(form, "_BLL").CurrentBusiness.Tables["tb_DyePlaneNewDetail"];
                 Assert.Equal(new[] { "1#", "2#" }, slots.Rows.Cast<DataRow>().Select(r => ConvertEx.ToString(r["VatID"])).OrderBy(v => v));
 
-                // Saved, numbered, totalled from the slots and approved at once; 反审核 works at once.
-                Assert.Contains("提示:保存成功!", Click(form, "btnSave"));
+                // Saved, numbered, totalled from the slots and approved at once, the last vat clicked
+                // (the grid scrolled to it): its columns are made again with no paint error; 反审核 works at once.
+                GridView vats = Field<GridView>(form, "gvDetail");
+                vats.FocusedColumn = vats.VisibleColumns[vats.VisibleColumns.Count - 1];
+                Assert.Equal(new[] { "提示:保存成功!" }, Click(form, "btnSave"));
                 planId = Editor(form, "txtPlaneID");
                 Assert.StartsWith("PL", planId);
                 Assert.Equal(140m, ConvertEx.ToDecimal(Editor(form, "txtTotalWT")));
