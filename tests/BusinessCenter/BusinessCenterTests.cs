@@ -241,13 +241,22 @@ namespace DRAROVIO.Tests.BusinessCenter
         private static List<string> RowMenu(Form form, string view, int rowHandle, string column, string caption, params Action<Form>[] handlers)
         {
             GridView gv = Field<GridView>(form, view);
-            var hit = new DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo();
-            typeof(DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo).GetProperty("HitTest").SetValue(hit, DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitTest.RowCell);
-            typeof(DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo).GetProperty("RowHandle").SetValue(hit, rowHandle);
-            typeof(DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo).GetProperty("Column").SetValue(hit, gv.Columns[column]);
-            var menu = new DevExpress.XtraGrid.Menu.GridViewMenu(gv);
-            var args = new PopupMenuShowingEventArgs(GridMenuType.Row, menu, hit, System.Drawing.Point.Empty);
-            ((MulticastDelegate)typeof(GridView).GetField("PopupMenuShowing", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(gv)).DynamicInvoke(gv, args);
+            // The right button pressed and released on the middle of the cell as shown; the menu the
+            // form fills is taken instead of popping up.
+            DataGridView dgv = gv.GridControl.Controls.OfType<DataGridView>().Single();
+            int index = dgv.Columns.Cast<DataGridViewColumn>().Single(c => c.Tag == gv.Columns[column]).Index;
+            System.Drawing.Rectangle cell = dgv.GetCellDisplayRectangle(index, rowHandle, true);
+            Assert.False(cell.IsEmpty, column + " is not shown");
+            var press = new MouseEventArgs(MouseButtons.Right, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+            DevExpress.XtraGrid.Menu.GridViewMenu menu = null;
+            PopupMenuShowingEventHandler take = (s, e) => { menu = e.Menu; e.Allow = false; };
+            gv.PopupMenuShowing += take;
+            try
+            {
+                foreach (string raise in new[] { "OnMouseDown", "OnMouseUp" })
+                    typeof(DataGridView).GetMethod(raise, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dgv, new object[] { press });
+            }
+            finally { gv.PopupMenuShowing -= take; }
             var item = menu.Items.Cast<DevExpress.Utils.Menu.DXMenuItem>().FirstOrDefault(i => i.Caption == caption);
             Assert.True(item != null, caption + " is not in the row menu");
             return Run(() => item.PerformClick(), handlers);
@@ -517,7 +526,11 @@ namespace DRAROVIO.Tests.BusinessCenter
                     Assert.Equal(Spec, ConvertEx.ToString(d.txtWoolSpec.EditValue));
                     Field<SimpleButton>(f, "btnOk").PerformClick();
                 }, Pick(), Pick());
-                // More than the vat holds is refused by the slot dialog.
+                // Vat 1# widened until 2# is only half shown: the slot lands in the vat clicked, though
+                // the click scrolls 2# into view. More than the vat holds is refused by the slot dialog.
+                GridView vats = Field<GridView>(form, "gvDetail");
+                DataGridView vatGrid = vats.GridControl.Controls.OfType<DataGridView>().Single();
+                vats.Columns["Vat_1#"].Width = vatGrid.DisplayRectangle.Width - vatGrid.RowHeadersWidth - vats.Columns["Vat_2#"].Width / 2;
                 Assert.Contains("警告:重量不能超过缸的容量(100公斤)！", RowMenu(form, "gvDetail", 0, "Vat_2#", "排缸", f =>
                 {
                     var d = (frmDialogPlaneAdd)f;
@@ -534,7 +547,6 @@ namespace DRAROVIO.Tests.BusinessCenter
 
                 // Saved, numbered, totalled from the slots and approved at once, the last vat clicked
                 // (the grid scrolled to it): its columns are made again with no paint error; 反审核 works at once.
-                GridView vats = Field<GridView>(form, "gvDetail");
                 vats.FocusedColumn = vats.VisibleColumns[vats.VisibleColumns.Count - 1];
                 Assert.Equal(new[] { "提示:保存成功!" }, Click(form, "btnSave"));
                 planId = Editor(form, "txtPlaneID");
