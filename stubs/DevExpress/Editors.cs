@@ -143,6 +143,10 @@ namespace DevExpress.XtraEditors
 
         protected override void OnValidating(CancelEventArgs e)
         {
+            // A grid cell's editor is validated when the focus leaves it. Mono validates it again
+            // whenever the main window is activated, as after the message box its own handler shows
+            // on a refused value: the box came back at each OK.
+            if (InGrid && !ContainsFocus) return;
             base.OnValidating(e);
             if (!e.Cancel) _properties.RaiseValidating(this, e);
         }

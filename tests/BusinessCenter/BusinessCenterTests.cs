@@ -470,9 +470,12 @@ namespace DRAROVIO.Tests.BusinessCenter
             try
             {
                 Assert.Empty(Click(form, "btnAdd"));
-                // Before the customer is chosen the spec picker offers the general specs; one is searched and picked.
+                // A spec typed is looked up among the general specs: one unknown is refused once (the
+                // message came back at each OK); the general spec typed over it is taken.
                 Navigate(form, "gcDetail", 0);
-                PressCell(form, "gvDetail", "colD_f_WoolSpec", Pick(f => { Set(f, "txtContent", GeneralSpec); Field<SimpleButton>(f, "btnSearch").PerformClick(); }));
+                GridView gv = Field<GridView>(form, "gvDetail");
+                Assert.Equal(new[] { "警告:您输入的信息不存在！" }, Run(() => TypeCells(gv, "f_WoolSpec", "ZZZ")));
+                Run(() => TypeCells(gv, "f_WoolSpec", GeneralSpec));
                 Assert.Empty(Run(() => TypeCells(Field<GridView>(form, "gvDetail"), "f_wt", 24m)));
                 Assert.Contains("警告:客户信息不能为空!", Click(form, "btnSave"));
                 // The customer through his editor's button: his name comes with him; then a spec of his own.
