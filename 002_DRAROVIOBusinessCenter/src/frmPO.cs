@@ -157,8 +157,7 @@ namespace DRAROVIO.BusinessCenter
             foreach (DataRow line in lines.Rows)
             {
                 DataRow row = detail.NewRow();
-                foreach (DataColumn col in detail.Columns)
-                    if (lines.Columns.Contains(col.ColumnName)) row[col] = line[col.ColumnName];
+                CommonTools.ReplaceDataRowChanges(line, row);
                 detail.Rows.Add(row);
             }
             gcDetail.RefreshDataSource();
