@@ -161,8 +161,8 @@ namespace DRAROVIO.Tests.BusinessCenterDocs
             try
             {
                 docNo = AddSaveFindApprove(form, new object[] { "txtCustomerCode", "C914" },
-                    new object[] { "WoolSpec", "W14-1", "WT", 10m, "Price", 2m, "PackQty", 3m },
-                    new object[] { "WoolSpec", "W14-2", "WT", 5m, "Price", 4m, "PackQty", 7m });
+                    new object[] { "WoolSpec", "W14-1", "WT", 10m, "Price", 2m, "PackQty", 3m, "TotalQty", 8m },
+                    new object[] { "WoolSpec", "W14-2", "WT", 5m, "Price", 4m, "PackQty", 7m, "TotalQty", 5m });
                 // The header totals come from the lines.
                 DataRow head = Field<bllBaseBusiness>(form, "_BLL").DataBindRow;
                 Assert.Equal(15m, ConvertEx.ToDecimal(head["TotalWT"]));
@@ -174,6 +174,8 @@ namespace DRAROVIO.Tests.BusinessCenterDocs
                 Assert.Single(Click(form, "btnPrint", PrintReport("rptPO")));
                 string note = PdfText(Path.Combine(dir, "rptPO.pdf"));
                 Assert.Contains(docNo, note);
+                // The header's 总数量 is the lines' 总数量, as the form shows it.
+                Assert.Matches("总数量： *13", note);
                 Assert.Single(Click(form, "btnBarcode", PrintReport("rptBarcode")));
                 string labels = PdfText(Path.Combine(dir, "rptBarcode.pdf"));
                 // Each label carries its line's own code; the note and the labels print under 件数
