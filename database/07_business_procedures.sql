@@ -703,7 +703,9 @@ END$$
 
 -- dalFinance.GetFinanceReport: the customer's statement between the dates: its specs (WoolSpec),
 -- the receipts' prices (Price), the receipt lines (Finance) and the stock-in weight (PO) per day and
--- spec; dates are days, so bllFinance matches a receipt's day with the stock-in of that day.
+-- spec; dates are days, so bllFinance matches a receipt's day with the stock-in of that day. A
+-- receipt gives one Price row per line price and one Finance row per line price and spec (summed),
+-- which is what bllFinance looks up.
 CREATE PROCEDURE usp_Finance_Report(IN CustomerCode VARCHAR(20), IN DateStart DATETIME, IN DateEnd DATETIME)
 BEGIN
   SELECT DISTINCT X.WoolSpec AS SpecName FROM (
@@ -712,13 +714,14 @@ BEGIN
     SELECT D.WoolSpec, M.DocDate FROM tb_PO M JOIN tb_PODetail D ON D.DocNo = M.DocNo WHERE M.CustomerCode = CustomerCode) X
    WHERE IFNULL(X.WoolSpec, '') <> '' AND ufn_AfterFrom(X.DocDate, DateStart) AND ufn_BeforeEnd(X.DocDate, DateEnd)
    ORDER BY SpecName;
-  SELECT DATE(M.DocDate) AS DocDate, M.DocNo, M.Price FROM tb_Finance M
-   WHERE M.CustomerCode = CustomerCode AND ufn_AfterFrom(M.DocDate, DateStart) AND ufn_BeforeEnd(M.DocDate, DateEnd)
-   ORDER BY M.DocDate, M.DocNo;
-  SELECT DATE(M.DocDate) AS DocDate, M.DocNo, D.Price, D.WoolSpec, D.WT AS SOWT, D.Amount
+  SELECT DISTINCT DATE(M.DocDate) AS DocDate, M.DocNo, D.Price
     FROM tb_Finance M JOIN tb_FinanceDetail D ON D.DocNo = M.DocNo
    WHERE M.CustomerCode = CustomerCode AND ufn_AfterFrom(M.DocDate, DateStart) AND ufn_BeforeEnd(M.DocDate, DateEnd)
-   ORDER BY M.DocDate, M.DocNo, D.isid;
+   ORDER BY DocDate, M.DocNo, D.Price;
+  SELECT DATE(M.DocDate) AS DocDate, M.DocNo, D.Price, D.WoolSpec, SUM(D.WT) AS SOWT, SUM(D.Amount) AS Amount
+    FROM tb_Finance M JOIN tb_FinanceDetail D ON D.DocNo = M.DocNo
+   WHERE M.CustomerCode = CustomerCode AND ufn_AfterFrom(M.DocDate, DateStart) AND ufn_BeforeEnd(M.DocDate, DateEnd)
+   GROUP BY DATE(M.DocDate), M.DocNo, D.Price, D.WoolSpec ORDER BY DocDate, M.DocNo, D.Price;
   SELECT DATE(M.DocDate) AS DocDate, D.WoolSpec, SUM(D.WT) AS WT
     FROM tb_PO M JOIN tb_PODetail D ON D.DocNo = M.DocNo
    WHERE M.CustomerCode = CustomerCode AND ufn_AfterFrom(M.DocDate, DateStart) AND ufn_BeforeEnd(M.DocDate, DateEnd)

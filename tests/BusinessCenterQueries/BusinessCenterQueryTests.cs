@@ -130,17 +130,22 @@ namespace DRAROVIO.Tests.BusinessCenterQueries
             {
                 b.DataBindRow[tb_Finance.CustomerCode] = Customer;
                 b.DataBindRow[tb_Finance.Price] = 3m;
-                Line(b, tb_FinanceDetail.__TableName, tb_FinanceDetail.WoolSpec, Spec, tb_FinanceDetail.WT, 2m, tb_FinanceDetail.Price, 3m, tb_FinanceDetail.Amount, 6m);
+                // Two lines of the spec at the receipt's price and one at a price of its own.
+                Line(b, tb_FinanceDetail.__TableName, tb_FinanceDetail.WoolSpec, Spec, tb_FinanceDetail.WT, 6m, tb_FinanceDetail.Price, 3m, tb_FinanceDetail.Amount, 18m);
+                Line(b, tb_FinanceDetail.__TableName, tb_FinanceDetail.WoolSpec, Spec, tb_FinanceDetail.WT, 4m, tb_FinanceDetail.Price, 3m, tb_FinanceDetail.Amount, 12m);
+                Line(b, tb_FinanceDetail.__TableName, tb_FinanceDetail.WoolSpec, Spec, tb_FinanceDetail.WT, 5m, tb_FinanceDetail.Price, 12.5m, tb_FinanceDetail.Amount, 62.5m);
             });
             try
             {
                 Check<frmFinanceReport>("btnFinanceReport", form =>
                 {
                     Set(form, "txtCustomerCode", Customer);
-                    DataRow row = Single(Query(form), "DocNo", docNo);
-                    Assert.Equal(6m, ConvertEx.ToDecimal(row["Amount"]));
+                    DataRow[] rows = Query(form).Select("DocNo = '" + docNo + "'", "Price");
+                    Assert.Equal(new[] { 3m, 12.5m }, rows.Select(r => ConvertEx.ToDecimal(r["Price"])));
+                    Assert.Equal(new[] { 30m, 62.5m }, rows.Select(r => ConvertEx.ToDecimal(r["Amount"])));
                     GridColumn shipped = Field<GridView>(form, "gvSummary").Columns.Cast<GridColumn>().Single(c => c.Caption == Spec + " 出库");
-                    Assert.Equal(2m, ConvertEx.ToDecimal(row[shipped.FieldName]));
+                    Assert.Equal(new[] { 10m, 5m }, rows.Select(r => ConvertEx.ToDecimal(r[shipped.FieldName])));
+                    DataRow row = rows[0];
                     GridColumn received = Field<GridView>(form, "gvSummary").Columns.Cast<GridColumn>().Single(c => c.Caption == Spec + " 入库");
                     Assert.Equal(80m, ConvertEx.ToDecimal(row[received.FieldName]));
 
