@@ -904,6 +904,8 @@ namespace DRAROVIO.BusinessCenter
         #region _Button Approval
         public override void DoApproval(IButtonInfo button)
         {
+            this.AssertFocusedRow();
+            this.DoApproval(_SummaryView.GetDataRow(_SummaryView.FocusedRowHandle));
         }
 
         public override void DoApprovalUndo(IButtonInfo button)

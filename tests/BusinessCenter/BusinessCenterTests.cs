@@ -566,6 +566,10 @@ namespace DRAROVIO.Tests.BusinessCenter
                 RowMenu(form, "gvDetail", 0, "Vat_2#", "完成", Yes);
                 Assert.Equal(60m, ConvertEx.ToDecimal(Editor(form, "txtOkWT")));
 
+                // 审核 approves the unapproved plan again.
+                Assert.Empty(Click(form, "btnApproval"));
+                Assert.Equal("Y", ConvertEx.ToString(Find(form, "PlaneID", planId, "txt_PlaneID", planId)["FlagApp"]));
+
                 DeletePdf("rptDyePlanList");
                 Assert.Single(Click(form, "btnPrint", PrintReport("rptDyePlanList")));
                 Assert.Contains(planId, PdfText("rptDyePlanList"));
