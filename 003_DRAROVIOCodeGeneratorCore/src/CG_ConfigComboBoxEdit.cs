@@ -82,7 +82,7 @@ namespace DRAROVIO.CodeGeneratorCore
                 builder.AppendLine("            this." + repositoryName + ".Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });");
                 // DisableTextEditor stops typing, so the user can only pick one of the listed
                 // items.
-                builder.AppendLine("            this." + repositoryName + ".Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;");
+                builder.AppendLine("            this." + repositoryName + ".TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;");
                 AddEditorColorSettings(builder, CG_EditorType.RepositoryItemEditor, tableType);
 
                 // A null or empty DropDownList emits no Items.AddRange line, leaving the generated

@@ -184,8 +184,10 @@ namespace DRAROVIO.Tests.CodeGenerator
                 FieldName = "WorkType", DataSourceType = CG_ConfigLookUpEdit.BindingDataSourceType.BindingCacheData, DisplayMember = "TypeName", ValueMember = "TypeID",
                 BoundDataSource = sources.Result.Single(r => r.DataName == "数据表:vw_WorkType")
             };
+            // A combo box's repository item is written beside them and compiles with them.
+            CG_ConfigComboBoxEdit combo = new CG_ConfigComboBoxEdit(TableType.Master, CG_EditorType.All, "txt") { FieldName = "VatType", DropDownList = new[] { "A", "B" } };
             StringBuilder declare = new StringBuilder(), init = new StringBuilder(), bind = new StringBuilder(), members = new StringBuilder();
-            foreach (CG_ConfigLookUpEdit config in new[] { byTable, byCache })
+            foreach (CG_ConfigBaseEdit config in new CG_ConfigBaseEdit[] { byTable, byCache, combo })
             {
                 config.GenerateDeclareCode(declare);
                 config.GenerateNewInstanceCode(init);
@@ -207,6 +209,7 @@ namespace DRAROVIO.Tests.CodeGenerator
             Assert.Same(vats, ((RepositoryItemLookUpEdit)editor("repM_VatNo")).DataSource);
             Assert.Contains(vats.Rows.Cast<DataRow>(), r => r["DocNo"].ToString() == "VA000001");
             Assert.Same(DataDictCache.Cache.vw_WorkType, ((LookUpEdit)editor("txtWorkType")).Properties.DataSource);
+            Assert.Equal(new object[] { "A", "B" }, ((RepositoryItemComboBox)editor("repM_VatType")).Items.Cast<object>());
         }
 
         [Fact]
