@@ -466,7 +466,7 @@ CREATE TABLE tb_FinanceDetail (
   isid INT NOT NULL AUTO_INCREMENT,
   VatRowID VARCHAR(32),
   ContactNo VARCHAR(20),
-  BatchNo VARCHAR(20),
+  BatchNo VARCHAR(32),
   DocNo VARCHAR(20),
   ColorID VARCHAR(20),
   ColorName VARCHAR(40),
@@ -509,7 +509,7 @@ CREATE TABLE tb_Inventory (
 -- tb_InventoryDetail (009_DRAROVIOModels/src/tb_InventoryDetail.cs)
 CREATE TABLE tb_InventoryDetail (
   isid INT NOT NULL AUTO_INCREMENT,
-  BatchNo VARCHAR(20),
+  BatchNo VARCHAR(32),
   ContactNo VARCHAR(20),
   VatRowID VARCHAR(32),
   DocNo VARCHAR(20),
@@ -591,8 +591,8 @@ CREATE TABLE tb_PlaneSIs (
   isid INT NOT NULL AUTO_INCREMENT,
   DocNo VARCHAR(20),
   ContactNo VARCHAR(20),
-  BatchNo VARCHAR(20),
-  ProductCode VARCHAR(20),
+  BatchNo VARCHAR(32),
+  ProductCode VARCHAR(50),
   CustomerCode VARCHAR(20),
   CustomerName VARCHAR(100),
   ColorRowID VARCHAR(32),
@@ -742,7 +742,7 @@ CREATE TABLE tb_SO (
 -- tb_SODetail (009_DRAROVIOModels/src/tb_SODetail.cs)
 CREATE TABLE tb_SODetail (
   isid INT NOT NULL AUTO_INCREMENT,
-  BatchNo VARCHAR(20),
+  BatchNo VARCHAR(32),
   ContactNo VARCHAR(20),
   VatRowID VARCHAR(32),
   DocType VARCHAR(50),

@@ -241,14 +241,16 @@ BEGIN
 END$$
 
 -- dalSO.FuzzySearch ("按客户号模糊查询客户出货价和代工单价"): the customer's confirmed vats
--- (approved PlaneSI lines) not yet shipped in full, with the weight left and the latest price.
+-- (approved PlaneSI lines) not yet shipped in full, with the weight left, the latest price and the
+-- colour of the line's colour card (ColorRowID) where the line has none of its own.
 CREATE PROCEDURE usp_GetCustomerVat(IN CustomerCode VARCHAR(20))
 BEGIN
   SELECT S.isid, S.BatchNo, S.ContactNo, S.ProductCode, S.CustomerCode, C.CustomerName, S.WoolSpec, S.VatName,
-         S.VatRowID, S.ColorRowID, S.ColorID, S.ColorName, S.WT - IFNULL(O.WT, 0) AS WT, S.WT AS ConfirmWT,
-         IFNULL(P.Price, 0) AS Price, NULL AS PackQty, M.RefPlaneID AS PlaneID
+         S.VatRowID, S.ColorRowID, IFNULL(S.ColorID, CC.ColorID) AS ColorID, IFNULL(S.ColorName, CC.ColorName) AS ColorName,
+         S.WT - IFNULL(O.WT, 0) AS WT, S.WT AS ConfirmWT, IFNULL(P.Price, 0) AS Price, NULL AS PackQty, M.RefPlaneID AS PlaneID
     FROM tb_PlaneSIs S JOIN tb_PlaneSI M ON M.DocNo = S.DocNo AND M.FlagApp = 'Y'
     LEFT JOIN dt_Customer C ON C.CustomerCode = S.CustomerCode
+    LEFT JOIN tb_CustomerColor CC ON CC.GUID = S.ColorRowID
     LEFT JOIN tb_CustomerPrice P ON P.CustomerCode = S.CustomerCode AND P.WoolSpec = S.WoolSpec
     LEFT JOIN (SELECT D.BatchNo, SUM(D.WT) AS WT FROM tb_SODetail D GROUP BY D.BatchNo) O ON O.BatchNo = S.BatchNo
    WHERE S.CustomerCode = CustomerCode AND S.WT - IFNULL(O.WT, 0) > 0
@@ -620,11 +622,15 @@ BEGIN
   DELETE A FROM tb_PlaneSI A WHERE A.DocNo = DocNo;
 END$$
 
--- Approval marks the confirmed plan lines 2 (完成); revoking puts them back to 1 (已排缸).
+-- Approval marks the confirmed plan lines 2 (完成); revoking puts them back to 1 (已排缸). An
+-- approved line is the customer's stock and gets its own batch number (usp_GetCustomerVat
+-- subtracts the delivery lines carrying it), once.
 CREATE PROCEDURE usp_PlaneSI_Approval(IN DocNo VARCHAR(20), IN AppUser VARCHAR(40), IN FlagApp VARCHAR(2))
 BEGIN
   UPDATE tb_PlaneSI A SET A.FlagApp = FlagApp, A.AppUser = AppUser, A.AppDate = IF(FlagApp = 'Y', NOW(), NULL)
    WHERE A.DocNo = DocNo;
+  UPDATE tb_PlaneSIs S SET S.BatchNo = UPPER(REPLACE(UUID(), '-', ''))
+   WHERE S.DocNo = DocNo AND FlagApp = 'Y' AND IFNULL(S.BatchNo, '') = '';
   UPDATE tb_DyePlaneNewDetail P
      SET P.Status = IF(FlagApp = 'Y', IF(P.Status = 1, 2, P.Status), IF(P.Status = 2, 1, P.Status))
    WHERE P.RowID IN (SELECT S.VatRowID FROM tb_PlaneSIs S WHERE S.DocNo = DocNo);
@@ -968,9 +974,9 @@ END$$
 
 -- dalDyePlaneNew.SyncUpdateCustomerDyeRI: writes one line of the customer's dyed goods not yet
 -- shipped (未发货情况; a confirmed PlaneSI line, by isid) back.
-CREATE PROCEDURE usp_SyncUpdateCustomerDyeRI(IN isid BIGINT, IN BatchNo VARCHAR(20), IN ContactNo VARCHAR(20), IN CustomerCode VARCHAR(20),
+CREATE PROCEDURE usp_SyncUpdateCustomerDyeRI(IN isid BIGINT, IN BatchNo VARCHAR(32), IN ContactNo VARCHAR(20), IN CustomerCode VARCHAR(20),
                                              IN VatName VARCHAR(20), IN WoolSpec VARCHAR(20), IN Color VARCHAR(40), IN ColorRowID VARCHAR(32),
-                                             IN ColorID VARCHAR(20), IN Qty DECIMAL(18,4), IN Remark VARCHAR(1000), IN ProductCode VARCHAR(20))
+                                             IN ColorID VARCHAR(20), IN Qty DECIMAL(18,4), IN Remark VARCHAR(1000), IN ProductCode VARCHAR(50))
 BEGIN
   UPDATE tb_PlaneSIs S
      SET S.BatchNo = BatchNo, S.ContactNo = ContactNo, S.CustomerCode = CustomerCode, S.VatName = VatName, S.WoolSpec = WoolSpec,

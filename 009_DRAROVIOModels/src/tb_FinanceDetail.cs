@@ -48,7 +48,7 @@ namespace DRAROVIO.Models
         ///<summary>
         ///定义数据库表[tb_FinanceDetail]的 BatchNo(String,20,0) 列属性名
         ///</summary>
-        [ORM_Field(DbType.String, 20, false, true, false, false, false)]
+        [ORM_Field(DbType.String, 32, false, true, false, false, false)]
         public static string BatchNo = "BatchNo";
         ///<summary>
         ///定义数据库表[tb_FinanceDetail]的 DocNo(String,20,0) 列属性名

@@ -35,10 +35,10 @@ namespace DRAROVIO.Models
 		[ORM_FieldAttribute(System.Data.DbType.String, 20, false, true, false, false, false)]
 		public static string ContactNo = "ContactNo";
 		// Field Name : "BatchNo"
-		[ORM_FieldAttribute(System.Data.DbType.String, 20, false, true, false, false, false)]
+		[ORM_FieldAttribute(System.Data.DbType.String, 32, false, true, false, false, false)]
 		public static string BatchNo = "BatchNo";
 		// Field Name : "ProductCode"
-		[ORM_FieldAttribute(System.Data.DbType.String, 20, false, true, false, false, false)]
+		[ORM_FieldAttribute(System.Data.DbType.String, 50, false, true, false, false, false)]
 		public static string ProductCode = "ProductCode";
 		// Field Name : "CustomerCode"
 		[ORM_FieldAttribute(System.Data.DbType.String, 20, false, true, false, false, false)]

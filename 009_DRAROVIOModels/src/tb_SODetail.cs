@@ -29,7 +29,7 @@ namespace DRAROVIO.Models
 		/// </summary>
 		[DRAROVIO.Core.CodeGenerator.ORM_Field(DbType.Int32, 4, true, false, true, false, false)]
 		public static string isid = "isid";
-		[DRAROVIO.Core.CodeGenerator.ORM_Field(DbType.String, 20, false, true, false, false, false)]
+		[DRAROVIO.Core.CodeGenerator.ORM_Field(DbType.String, 32, false, true, false, false, false)]
 		public static string BatchNo = "BatchNo";
 		[DRAROVIO.Core.CodeGenerator.ORM_Field(DbType.String, 20, false, true, false, false, false)]
 		public static string ContactNo = "ContactNo";

@@ -47,6 +47,7 @@ namespace DRAROVIO.Tests.BusinessCenter
         const string Customer = "C913";
         const string Spec = "W13-28";
         const string GeneralSpec = "G913-60";
+        const string PlanProduct = "P913ABCDEF0123456789ABCDEF012345";
 
         #region the program, its forms and their dialogs
 
@@ -82,8 +83,8 @@ namespace DRAROVIO.Tests.BusinessCenter
             Exec("DELETE FROM tb_SODetail WHERE f_related_order_rowIndex = @p0", "OR913");
             Exec("REPLACE INTO tb_DyePlaneNew (PlaneID, DocDate, WorkType, FlagApp) VALUES (@p0, NOW(), @p1, 'Y')", "PL913", "白班");
             Exec("DELETE FROM tb_DyePlaneNewDetail WHERE PlaneID = @p0", "PL913");
-            Exec("INSERT INTO tb_DyePlaneNewDetail (RowID, PlaneID, VatID, VatSort, ContactNo, ProductCode, CustomerCode, WoolSpec, WT, Status) VALUES (@p0, @p1, '3#', 1, @p2, @p3, @p4, @p5, @p6, 1)",
-                "RW913", "PL913", "HT913", "W913", Customer, Spec, 500m);
+            Exec("INSERT INTO tb_DyePlaneNewDetail (RowID, PlaneID, VatID, VatSort, ContactNo, ProductCode, CustomerCode, WoolSpec, WT, Status, ColorGUID) VALUES (@p0, @p1, '3#', 1, @p2, @p3, @p4, @p5, @p6, 1, 'CC913')",
+                "RW913", "PL913", "HT913", PlanProduct, Customer, Spec, 500m);
             Exec("REPLACE INTO tb_pack (f_id, f_order_date, f_customer_id, f_related_order_rowIndex, f_product_id, f_color_code, f_color_name, f_stand_pack_qty, f_pack_wt, f_batch_no, f_current_state) VALUES (@p0, NOW(), @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, 0)",
                 "PK913", Customer, "OR913", "W913", "R913", "大红", 6m, 30m, "BN913");
             _Seeded = true;
@@ -334,7 +335,7 @@ namespace DRAROVIO.Tests.BusinessCenter
                 // The customer's pack by 我要出库.
                 Click(form, "btnImport", Pick(f => Assert.Equal(1, Field<GridView>(f, "gvSummary").RowCount)));
                 Assert.Equal(3, lines.RowCount);
-                Assert.Equal("W913", ConvertEx.ToString(lines.GetRowCellValue(1, "ProductCode")));
+                Assert.Equal(PlanProduct, ConvertEx.ToString(lines.GetRowCellValue(1, "ProductCode")));
                 Assert.Equal("W913", ConvertEx.ToString(lines.GetRowCellValue(2, "ProductCode")));
 
                 // The driver through his picker.
@@ -352,6 +353,15 @@ namespace DRAROVIO.Tests.BusinessCenter
                 DataRow found = Find(form, "DocNo", docNo, "txt_DocNo", docNo);
                 Assert.NotNull(found);
                 Assert.Equal(530m, ConvertEx.ToDecimal(found["TotalWT"]));
+                // Shipped in full, the vat is no longer in stock; the line keeps the stock's batch and colour.
+                Click(form, "btnEdit");
+                Navigate(form, "gcDetail", 3, f => { Assert.Equal(0, Field<GridView>(f, "gvResult").RowCount); f.Close(); });
+                Click(form, "btnCancel", Yes);
+                DataRow shipped = new bllSO().GetDataByKey(docNo, false).Tables["tb_SODetail"].Select("VatID = '3#'").Single();
+                object batchNo = new bllPlaneSI().GetDataByKey(confirmationNo, false).Tables["tb_PlaneSIs"].Rows[0]["BatchNo"];
+                Assert.Equal(32, ConvertEx.ToString(batchNo).Length);
+                Assert.Equal(batchNo, shipped["BatchNo"]);
+                Assert.Equal("R913 大红", shipped["ColorID"] + " " + shipped["ColorName"]);
 
                 Click(form, "btnApproval", Yes, Ok);
                 Assert.Equal("Y", ConvertEx.ToString(Find(form, "DocNo", docNo, "txt_DocNo", docNo)["FlagApp"]));
