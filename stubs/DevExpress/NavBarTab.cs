@@ -8,6 +8,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraTab;
@@ -130,7 +131,8 @@ namespace DevExpress.XtraNavBar
         public void Remove(NavBarGroup group) { List.Remove(group); }
         public int IndexOf(NavBarGroup group) { return List.IndexOf(group); }
         protected override void OnInsertComplete(int index, object value) { ((NavBarGroup)value).NavBar = _bar; _bar.OnGroupsChanged(); }
-        protected override void OnRemoveComplete(int index, object value) { ((NavBarGroup)value).NavBar = null; _bar.OnGroupsChanged(); }
+        protected override void OnRemoveComplete(int index, object value) { _bar.Detach((NavBarGroup)value); _bar.OnGroupsChanged(); }
+        protected override void OnClear() { foreach (NavBarGroup g in List) _bar.Detach(g); }
         protected override void OnClearComplete() { _bar.OnGroupsChanged(); }
         IEnumerator<NavBarGroup> IEnumerable<NavBarGroup>.GetEnumerator() { foreach (NavBarGroup g in List) yield return g; }
     }
@@ -224,6 +226,13 @@ namespace DevExpress.XtraNavBar
             if (_active != null && _groups.IndexOf(_active) < 0) _active = null;
             if (_active == null && _groups.Count > 0) _active = _groups[0];
             Relayout();
+        }
+
+        /// <summary>A group taken off the bar takes its control container with it.</summary>
+        internal void Detach(NavBarGroup group)
+        {
+            group.NavBar = null;
+            if (group.ControlContainer != null && group.ControlContainer.Parent == this) Controls.Remove(group.ControlContainer);
         }
 
         protected override void OnResize(EventArgs e) { base.OnResize(e); Relayout(); }
@@ -559,7 +568,7 @@ namespace DevExpress.XtraTabbedMdi
     {
         readonly XtraMdiTabPageCollection _pages = new XtraMdiTabPageCollection();
         readonly TabHeaderStrip _strip = new TabHeaderStrip { Dock = DockStyle.Top };
-        Form _parent;
+        Form _parent, _activated;
         TabHeaderLocation _location;
 
         public XtraTabbedMdiManager() { Init(); }
@@ -615,7 +624,20 @@ namespace DevExpress.XtraTabbedMdi
         public XtraMdiTabPage SelectedPage
         {
             get { return _parent == null || _parent.ActiveMdiChild == null ? null : _pages[_parent.ActiveMdiChild]; }
-            set { if (value != null && value.MdiChild != null && !value.MdiChild.IsDisposed) value.MdiChild.Activate(); }
+            set { if (value != null && value.MdiChild != null && !value.MdiChild.IsDisposed) { value.MdiChild.Activate(); TellFront(); } }
+        }
+
+        /// <summary>
+        /// The tabbed MDI raises Activated on the child it brings to the front: the one whose tab is clicked,
+        /// or the one left in front when the active child closes. Mono's MdiClient raises it only when the
+        /// main window's ActiveControl is not the child yet, and focusing the child on the way there already
+        /// makes it so; on a close it raised none. The child in front is told here when it was not.
+        /// </summary>
+        void TellFront()
+        {
+            Form child = _parent == null ? null : _parent.ActiveMdiChild;
+            if (child != null && child != _activated && _pages[child] != null)
+                typeof(Form).GetMethod("OnActivated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(child, new object[] { EventArgs.Empty });
         }
 
         void Parent_MdiChildActivate(object sender, EventArgs e)
@@ -626,6 +648,7 @@ namespace DevExpress.XtraTabbedMdi
                 var page = new XtraMdiTabPage(child);
                 _pages.Add(page);
                 child.FormClosed += (s, a) => RemovePage(page);
+                child.Activated += (s, a) => _activated = child;
                 child.TextChanged += (s, a) => _strip.Measure();
             }
             if (child != null && child.WindowState != FormWindowState.Maximized) child.WindowState = FormWindowState.Maximized;
@@ -636,6 +659,7 @@ namespace DevExpress.XtraTabbedMdi
         {
             _pages.Remove(page);
             _strip.Measure();
+            TellFront();
         }
 
         /// <summary>Which page header is at a point of the header strip.</summary>
