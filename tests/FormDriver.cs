@@ -81,6 +81,16 @@ namespace DRAROVIO.Tests
             editor.FindForm().SelectNextControl(editor, true, true, true, true);
         }
 
+        /// <summary>A button pressed and released at a point of a window, as the window system sends them.</summary>
+        public static void MouseClick(Control control, System.Drawing.Point at, MouseButtons button = MouseButtons.Left)
+        {
+            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+            // WM_RBUTTONDOWN with MK_RBUTTON or WM_LBUTTONDOWN with MK_LBUTTON; the release is the next message.
+            int down = button == MouseButtons.Right ? 0x204 : 0x201, held = button == MouseButtons.Right ? 2 : 1;
+            foreach (int msg in new[] { down, down + 1 })
+                wndProc.Invoke(control, new object[] { Message.Create(control.Handle, msg, (IntPtr)(msg == down ? held : 0), (IntPtr)((at.Y << 16) | at.X)) });
+        }
+
         /// <summary>Runs a form method; returns the texts of the message boxes it raised (each answered Yes/OK).</summary>
         public static List<string> Do(Action action)
         {

@@ -248,15 +248,10 @@ namespace DRAROVIO.Tests.BusinessCenter
             int index = dgv.Columns.Cast<DataGridViewColumn>().Single(c => c.Tag == gv.Columns[column]).Index;
             System.Drawing.Rectangle cell = dgv.GetCellDisplayRectangle(index, rowHandle, true);
             Assert.False(cell.IsEmpty, column + " is not shown");
-            var press = new MouseEventArgs(MouseButtons.Right, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
             DevExpress.XtraGrid.Menu.GridViewMenu menu = null;
             PopupMenuShowingEventHandler take = (s, e) => { menu = e.Menu; e.Allow = false; };
             gv.PopupMenuShowing += take;
-            try
-            {
-                foreach (string raise in new[] { "OnMouseDown", "OnMouseUp" })
-                    typeof(DataGridView).GetMethod(raise, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dgv, new object[] { press });
-            }
+            try { MouseClick(dgv, new System.Drawing.Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2), MouseButtons.Right); }
             finally { gv.PopupMenuShowing -= take; }
             var item = menu.Items.Cast<DevExpress.Utils.Menu.DXMenuItem>().FirstOrDefault(i => i.Caption == caption);
             Assert.True(item != null, caption + " is not in the row menu");

@@ -97,20 +97,12 @@ namespace DRAROVIO.Tests.Library
                 .SelectMany(g => g.ItemLinks.Cast<BarItemLink>()).Select(l => l.Caption).ToList();
         }
 
-        /// <summary>A left click at a point of a window: the button's press and release as the window system sends them.</summary>
-        private static void LeftClick(Control control, Point at)
-        {
-            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
-            foreach (int msg in new[] { 0x201, 0x202 }) // WM_LBUTTONDOWN, WM_LBUTTONUP
-                wndProc.Invoke(control, new object[] { Message.Create(control.Handle, msg, (IntPtr)(msg == 0x201 ? 1 : 0), (IntPtr)((at.Y << 16) | at.X)) });
-        }
-
         /// <summary>Clicks the form's tab on the main window's tab strip.</summary>
         private static void ClickTab(frmMain main, Form child)
         {
             Control strip = Field<Control>(Field<object>(main, "xtraTabbedMdiManager1"), "_strip");
             Rectangle tab = Field<List<KeyValuePair<object, Rectangle>>>(strip, "Tabs").Single(t => ((XtraMdiTabPage)t.Key).MdiChild == child).Value;
-            LeftClick(strip, new Point(tab.X + 10, tab.Y + tab.Height / 2));
+            MouseClick(strip, new Point(tab.X + 10, tab.Y + tab.Height / 2));
         }
 
         [Fact]
@@ -131,13 +123,13 @@ namespace DRAROVIO.Tests.Library
             // Another group clicked, then its 出库单 where it shows: the window there is this group's tree.
             NavBarGroup business = nav.Groups.Cast<NavBarGroup>().Single(g => g.Caption == "业务中心");
             Rectangle caption = Field<Dictionary<NavBarGroup, Rectangle>>(nav, "_captions")[business];
-            LeftClick(nav, new Point(caption.X + 10, caption.Y + caption.Height / 2));
+            MouseClick(nav, new Point(caption.X + 10, caption.Y + caption.Height / 2));
             TreeView tree = (TreeView)business.ControlContainer.Controls[0];
             Rectangle node = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "出库单").Bounds;
             Point at = tree.PointToScreen(new Point(node.X + 5, node.Y + node.Height / 2));
             Control hit = nav;
             for (Control c; (c = hit.GetChildAtPoint(hit.PointToClient(at), GetChildAtPointSkip.Invisible)) != null; ) hit = c;
-            LeftClick(hit, hit.PointToClient(at));
+            MouseClick(hit, hit.PointToClient(at));
             BarItem help = Field<BarItem>(main, "ribbon_btnＨelp"), shortCut = Field<BarItem>(main, "ribbon_btnShortCut");
             frmSO so = Assert.IsType<frmSO>(main.ActiveMdiChild);
             Assert.Contains("新增", Ribbon(main));
