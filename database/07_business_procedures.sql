@@ -209,7 +209,8 @@ BEGIN
 END$$
 
 -- Approval takes the goods out of the customer's stock (vw_CustomerRI); the plan lines shipped in
--- full become 8 (已出库) and the orders of the packs shipped 3 (已出库); revoking undoes both.
+-- full (what their approved 出库确认 confirmed out, else the plan's weight) become 8 (已出库) and the
+-- orders of the packs shipped 3 (已出库); revoking undoes both.
 CREATE PROCEDURE usp_SO_Approval(IN DocNo VARCHAR(20), IN AppUser VARCHAR(20), IN FlagApp VARCHAR(2))
 BEGIN
   UPDATE tb_SO A SET A.FlagApp = FlagApp, A.AppUser = AppUser, A.AppDate = IF(FlagApp = 'Y', NOW(), NULL)
@@ -219,7 +220,8 @@ BEGIN
            WHERE M.FlagApp = 'Y' AND D.VatRowID IN (SELECT X.VatRowID FROM tb_SODetail X WHERE X.DocNo = DocNo)
            GROUP BY D.VatRowID) S ON S.VatRowID = P.RowID
      SET P.Sync_SOQty = S.WT,
-         P.Status = IF(S.WT >= P.WT, 8, IF(P.Status = 8, 2, P.Status));
+         P.Status = IF(S.WT >= IFNULL((SELECT SUM(C.WT) FROM tb_PlaneSIs C JOIN tb_PlaneSI CM ON CM.DocNo = C.DocNo AND CM.FlagApp = 'Y'
+                                        WHERE C.VatRowID = P.RowID), P.WT), 8, IF(P.Status = 8, 2, P.Status));
   UPDATE tb_DyePlaneNewDetail P SET P.Sync_SOQty = 0, P.Status = IF(P.Status = 8, 2, P.Status)
    WHERE P.RowID IN (SELECT X.VatRowID FROM tb_SODetail X WHERE X.DocNo = DocNo)
      AND NOT EXISTS (SELECT 1 FROM tb_SODetail D JOIN tb_SO M ON M.DocNo = D.DocNo WHERE M.FlagApp = 'Y' AND D.VatRowID = P.RowID);
@@ -275,11 +277,13 @@ BEGIN
 END$$
 
 -- dalSO.GetCustomerNSO: the customer's plan lines not shipped yet (status below 8), with the
--- weight still to ship.
+-- weight still to ship (of what their approved 出库确认 confirmed out, else of the plan's weight).
 CREATE PROCEDURE usp_GetCustomerNSU(IN CustomerCode VARCHAR(20))
 BEGIN
   SELECT P.PlaneID, M.DocDate, P.RowID, P.VatID, P.VatSort, P.ContactNo, P.CustomerCode, C.CustomerName, P.WoolSpec, P.ProductCode,
-         CC.ColorID, CC.ColorName, P.WT, IFNULL(P.Sync_SOQty, 0) AS Sync_SOQty, P.WT - IFNULL(P.Sync_SOQty, 0) AS NSUWT,
+         CC.ColorID, CC.ColorName, P.WT, IFNULL(P.Sync_SOQty, 0) AS Sync_SOQty,
+         IFNULL((SELECT SUM(S.WT) FROM tb_PlaneSIs S JOIN tb_PlaneSI SM ON SM.DocNo = S.DocNo AND SM.FlagApp = 'Y' WHERE S.VatRowID = P.RowID), P.WT)
+           - IFNULL(P.Sync_SOQty, 0) AS NSUWT,
          P.Status, ufn_PlaneStatusName(P.Status) AS StatusName
     FROM tb_DyePlaneNewDetail P JOIN tb_DyePlaneNew M ON M.PlaneID = P.PlaneID
     LEFT JOIN dt_Customer C ON C.CustomerCode = P.CustomerCode
@@ -611,8 +615,9 @@ END$$
 CREATE PROCEDURE usp_PlaneSI_GetBusiness(IN DocNo VARCHAR(20))
 BEGIN
   SELECT A.* FROM tb_PlaneSI A WHERE A.DocNo = DocNo;
-  SELECT D.isid, D.DocNo, D.ContactNo, D.BatchNo, D.ProductCode, D.CustomerCode, C.CustomerName AS CustomerName, D.ColorRowID, D.PORowIndex, D.ColorID, D.VatRowID, D.VatName, D.WoolSpec, D.RefWT, D.WT, D.LossWT, D.ColorName, D.CreationDate, D.CreatedBy, D.Remark
+  SELECT D.isid, D.DocNo, D.ContactNo, D.BatchNo, D.ProductCode, D.CustomerCode, C.CustomerName AS CustomerName, D.ColorRowID, D.PORowIndex, IFNULL(D.ColorID, CC.ColorID) AS ColorID, D.VatRowID, D.VatName, D.WoolSpec, D.RefWT, D.WT, D.LossWT, IFNULL(D.ColorName, CC.ColorName) AS ColorName, D.CreationDate, D.CreatedBy, D.Remark
     FROM tb_PlaneSIs D LEFT JOIN dt_Customer C ON C.CustomerCode = D.CustomerCode
+    LEFT JOIN tb_CustomerColor CC ON CC.GUID = D.ColorRowID
    WHERE D.DocNo = DocNo ORDER BY D.isid;
 END$$
 

@@ -435,6 +435,7 @@ namespace DRAROVIO.BusinessCenter
                 newRow[tb_SODetail.BatchNo] = kyRow["BatchNo"];
                 newRow[tb_SODetail.WoolSpec] = kyRow["WoolSpec"];
                 newRow[tb_SODetail.VatID] = kyRow["VatName"];
+                newRow[tb_SODetail.VatRowID] = kyRow["VatRowID"];
                 newRow[tb_SODetail.WT] = kyRow["WT"];
                 newRow[tb_SODetail.RefWT] = kyRow["WT"];
                 // Stock lines keep the source BatchNo and price, but TotalQty is never set here.

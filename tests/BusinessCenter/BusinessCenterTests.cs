@@ -271,14 +271,14 @@ namespace DRAROVIO.Tests.BusinessCenter
             return File.ReadAllText(Directory.GetFiles(dir).Single());
         }
 
-        private static void Exec(string sql, params object[] values)
+        private static object Exec(string sql, params object[] values)
         {
             IDatabase db = DatabaseFactory.CreateDatabase(DatabaseType.MySQL, "");
             db.ConnectionString = TestDb.ConnectionString(DatabaseType.MySQL, "DyeingFactory_Business");
             CommandHelper cmd = db.CreateCommand(sql);
             for (int i = 0; i < values.Length; i++)
                 cmd.AddParam("@p" + i, values[i] is decimal ? DbType.Decimal : DbType.String, values[i], ParameterDirection.Input);
-            db.ExecuteCommand(cmd.Command);
+            return db.ExecuteScalar(cmd.Command);
         }
 
         #endregion
@@ -299,6 +299,11 @@ namespace DRAROVIO.Tests.BusinessCenter
                 Assert.Equal(3, Click(confirmation, "btnSave", Yes, Yes).Count);
                 confirmationNo = Editor(confirmation, "txtDocNo");
                 Assert.StartsWith("QR", confirmationNo);
+                // Opened again by 查看, the line shows its colour card.
+                Assert.NotNull(Find(confirmation, "DocNo", confirmationNo, "txt_DocNo", confirmationNo));
+                Assert.Empty(Click(confirmation, "btnView"));
+                GridView confirmed = Field<GridView>(confirmation, "gvDetail");
+                Assert.Equal("R913 大红", confirmed.GetRowCellValue(0, "ColorID") + " " + confirmed.GetRowCellValue(0, "ColorName"));
             }
             finally { confirmation.Close(); }
 
@@ -358,10 +363,16 @@ namespace DRAROVIO.Tests.BusinessCenter
                 Assert.Equal(batchNo, shipped["BatchNo"]);
                 Assert.Equal("R913 大红", shipped["ColorID"] + " " + shipped["ColorName"]);
 
+                // Approved, the vat delivered as far as it was confirmed out (480 of the plan's 500) is
+                // 已出库 and no longer unshipped; unapproved, it is listed again.
+                Func<bool> unshipped = () => new bllSO().GetCustomerNSO(Customer).Select("RowID = 'RW913'").Length == 1;
                 Click(form, "btnApproval", Yes, Ok);
                 Assert.Equal("Y", ConvertEx.ToString(Find(form, "DocNo", docNo, "txt_DocNo", docNo)["FlagApp"]));
+                Assert.Equal(8, ConvertEx.ToInt(Exec("SELECT Status FROM tb_DyePlaneNewDetail WHERE RowID = 'RW913'")));
+                Assert.False(unshipped());
                 Click(form, "btnUnApproval", Yes, Ok);
                 Assert.NotEqual("Y", ConvertEx.ToString(Find(form, "DocNo", docNo, "txt_DocNo", docNo)["FlagApp"]));
+                Assert.True(unshipped());
 
                 DeletePdf("rptSO");
                 Assert.Single(Click(form, "btnPrint", PrintReport("rptSO")));

@@ -262,6 +262,8 @@ namespace DRAROVIO.Tests.Database
 
                 Proc(conn, tran, "usp_SO_Approval", "DocNo", "TSO1", "AppUser", "admin", "FlagApp", "Y").ExecuteNonQuery();
                 Assert.Equal(2, status());
+                // Shipped in part, the vat is still unshipped with what is left of what was confirmed out.
+                Assert.Equal(20m, Convert.ToDecimal(Table(Proc(conn, tran, "usp_GetCustomerNSU", "CustomerCode", "TC01")).Rows[0]["NSUWT"]));
                 Exec(conn, tran, "UPDATE tb_SODetail SET WT=50 WHERE DocNo='TSO1'");
                 Proc(conn, tran, "usp_SO_UpdateDyePlaneStatus", "VatRowID", "TROW1").ExecuteNonQuery();
                 Assert.Equal(8, status());
