@@ -208,9 +208,15 @@ BEGIN
   DELETE A FROM tb_SO A WHERE A.DocNo = DocNo;
 END$$
 
+-- The weight a plan line (vat) is to deliver: what its approved 出库确认 lines confirmed out, else the
+-- plan's weight.
+CREATE FUNCTION ufn_VatOutWT(VatRowID VARCHAR(32), PlanWT DECIMAL(18,4)) RETURNS DECIMAL(18,4) READS SQL DATA
+  RETURN IFNULL((SELECT SUM(S.WT) FROM tb_PlaneSIs S JOIN tb_PlaneSI M ON M.DocNo = S.DocNo AND M.FlagApp = 'Y'
+                  WHERE S.VatRowID = VatRowID), PlanWT)$$
+
 -- Approval takes the goods out of the customer's stock (vw_CustomerRI); the plan lines shipped in
--- full (what their approved 出库确认 confirmed out, else the plan's weight) become 8 (已出库) and the
--- orders of the packs shipped 3 (已出库); revoking undoes both.
+-- full (ufn_VatOutWT) become 8 (已出库) and the orders of the packs shipped 3 (已出库); revoking
+-- undoes both.
 CREATE PROCEDURE usp_SO_Approval(IN DocNo VARCHAR(20), IN AppUser VARCHAR(20), IN FlagApp VARCHAR(2))
 BEGIN
   UPDATE tb_SO A SET A.FlagApp = FlagApp, A.AppUser = AppUser, A.AppDate = IF(FlagApp = 'Y', NOW(), NULL)
@@ -220,8 +226,7 @@ BEGIN
            WHERE M.FlagApp = 'Y' AND D.VatRowID IN (SELECT X.VatRowID FROM tb_SODetail X WHERE X.DocNo = DocNo)
            GROUP BY D.VatRowID) S ON S.VatRowID = P.RowID
      SET P.Sync_SOQty = S.WT,
-         P.Status = IF(S.WT >= IFNULL((SELECT SUM(C.WT) FROM tb_PlaneSIs C JOIN tb_PlaneSI CM ON CM.DocNo = C.DocNo AND CM.FlagApp = 'Y'
-                                        WHERE C.VatRowID = P.RowID), P.WT), 8, IF(P.Status = 8, 2, P.Status));
+         P.Status = IF(S.WT >= ufn_VatOutWT(P.RowID, P.WT), 8, IF(P.Status = 8, 2, P.Status));
   UPDATE tb_DyePlaneNewDetail P SET P.Sync_SOQty = 0, P.Status = IF(P.Status = 8, 2, P.Status)
    WHERE P.RowID IN (SELECT X.VatRowID FROM tb_SODetail X WHERE X.DocNo = DocNo)
      AND NOT EXISTS (SELECT 1 FROM tb_SODetail D JOIN tb_SO M ON M.DocNo = D.DocNo WHERE M.FlagApp = 'Y' AND D.VatRowID = P.RowID);
@@ -277,13 +282,11 @@ BEGIN
 END$$
 
 -- dalSO.GetCustomerNSO: the customer's plan lines not shipped yet (status below 8), with the
--- weight still to ship (of what their approved 出库确认 confirmed out, else of the plan's weight).
+-- weight still to ship (of ufn_VatOutWT).
 CREATE PROCEDURE usp_GetCustomerNSU(IN CustomerCode VARCHAR(20))
 BEGIN
   SELECT P.PlaneID, M.DocDate, P.RowID, P.VatID, P.VatSort, P.ContactNo, P.CustomerCode, C.CustomerName, P.WoolSpec, P.ProductCode,
-         CC.ColorID, CC.ColorName, P.WT, IFNULL(P.Sync_SOQty, 0) AS Sync_SOQty,
-         IFNULL((SELECT SUM(S.WT) FROM tb_PlaneSIs S JOIN tb_PlaneSI SM ON SM.DocNo = S.DocNo AND SM.FlagApp = 'Y' WHERE S.VatRowID = P.RowID), P.WT)
-           - IFNULL(P.Sync_SOQty, 0) AS NSUWT,
+         CC.ColorID, CC.ColorName, P.WT, IFNULL(P.Sync_SOQty, 0) AS Sync_SOQty, ufn_VatOutWT(P.RowID, P.WT) - IFNULL(P.Sync_SOQty, 0) AS NSUWT,
          P.Status, ufn_PlaneStatusName(P.Status) AS StatusName
     FROM tb_DyePlaneNewDetail P JOIN tb_DyePlaneNew M ON M.PlaneID = P.PlaneID
     LEFT JOIN dt_Customer C ON C.CustomerCode = P.CustomerCode
