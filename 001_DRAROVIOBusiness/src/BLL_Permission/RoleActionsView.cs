@@ -130,7 +130,7 @@ namespace DRAROVIO.Business.BLL_Permission
 		{
 			// In view mode every user check is cancelled, so the tree can only be changed from
 			// code.
-			if(this._OnViewMode)
+			if(this._OnViewMode && e.Action != TreeViewAction.Unknown)
 			{
 				e.Cancel = true;
 			}				
@@ -196,6 +196,7 @@ namespace DRAROVIO.Business.BLL_Permission
 						if(tag.RoleActionData.RowState == DataRowState.Added)
 						{
 							tag.RoleActionData.Table.Rows.Remove(tag.RoleActionData);
+							tag.RoleActionData = null;
 							return;
 						}
 						tag.Deleted = true;
@@ -613,6 +614,7 @@ namespace DRAROVIO.Business.BLL_Permission
 			foreach(TreeNode child in node.Nodes)
 			{
 				RoleActionNodeTag tag = child.Tag as RoleActionNodeTag;
+				if(tag == null)continue;
 				//调用与菜单对应的权限信息
 				DataRow row	= GetRoleActionDataRow(this._CurrentRoleID, tag.MenuName);
 				tag.RoleActionData = row;
@@ -621,12 +623,12 @@ namespace DRAROVIO.Business.BLL_Permission
 				//父级结点也选中
 				if(child.Checked)this.TreeNodeParentSelected(child, true);
 				// Action nodes come from the menu mask, so mask-bearing menus get their action
-				// checks set instead of recursing further.
+				// checks set, and submenus are then shown as well.
 				if(ConvertEx.ToInt(tag.MenuData[tb_MyRoleActions.Actions]) > 0)
 				{
 					this.ShowAction(child, row);
 				}			
-				else if(child.Nodes.Count > 0)
+				if(child.Nodes.Count > 0)
 				{
 					this.ShowRoleActionsChild(child);
 				}								
@@ -650,6 +652,7 @@ namespace DRAROVIO.Business.BLL_Permission
 
 			foreach(TreeNode actionNode in node.Nodes)
 			{
+				if(!(actionNode.Tag is ActionNodeTag))continue;
 				if(actions != 0)
 				{	
 					int actionValue = (actionNode.Tag as ActionNodeTag).ActionValue;
