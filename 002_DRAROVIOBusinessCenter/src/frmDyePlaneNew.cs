@@ -176,8 +176,8 @@ namespace DRAROVIO.BusinessCenter
             var model = CommonForm.frmScanCustomerOrder.ShowForm();
             if (model == null)
                 return;
-            // The scanned order's related row index is checked against the ContactNo of every
-            // non-deleted slot in this plan, so the same barcode cannot be placed twice.
+            // The scanned order's related row index is checked against the related row index of
+            // every non-deleted slot in this plan, so the same barcode cannot be placed twice.
             if (IsScanCodeExists(model.f_related_order_rowIndex))
             {
                 Msg.Warning("该条码已排缸，请勿重复扫码！");
@@ -191,11 +191,11 @@ namespace DRAROVIO.BusinessCenter
             // An empty scan value never counts as a duplicate.
             if (string.IsNullOrEmpty(scanCode))
                 return false;
-            // 从当前业务数据集中查找是否已有相同合同编号的排缸记录
+            // 从当前业务数据集中查找是否已有相同关联订单行号的排缸记录
             return _BLL.CurrentBusiness.Tables[tb_DyePlaneNewDetail.__TableName]
                 .AsEnumerable()
                 .Where(row => row.RowState != DataRowState.Deleted)
-                .Any(row => ConvertEx.ToString(row[tb_DyePlaneNewDetail.ContactNo]) == scanCode);
+                .Any(row => ConvertEx.ToString(row[tb_DyePlaneNewDetail.f_related_order_rowIndex]) == scanCode);
         }
 
 
