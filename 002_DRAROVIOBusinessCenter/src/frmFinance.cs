@@ -464,7 +464,7 @@ namespace DRAROVIO.BusinessCenter
 
                         decimal price = ConvertEx.ToDecimal(this.txtPrice.EditValue);
                         decimal WT = ConvertEx.ToDecimal(R[tb_FinanceDetail.WT]);
-                        decimal amount = price * WT;
+                        decimal amount = Math.Round(price * WT, 2, MidpointRounding.ToEven);
 
                         R[tb_FinanceDetail.Price] = price; R[tb_FinanceDetail.Amount] = amount; UpdateTotalAmount();
 
