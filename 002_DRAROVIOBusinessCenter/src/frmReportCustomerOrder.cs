@@ -20,12 +20,12 @@ namespace DRAROVIO.BusinessCenter
 		{
 			InitButtons();
 			DataBinderTools.BoundCheckEdit(repM_FlagCheck);
-			DoQuery();
 			
 		    // The default range runs from the first of the current month to today, both at
 		    // midnight.
 		    txt_start_order_date.DateTime = new DateTime(serverTime.Year, serverTime.Month, 1);
             txt_end_order_date.DateTime = new DateTime(serverTime.Year, serverTime.Month, serverTime.Day);
+			DoQuery();
 		}
 		private void DoQuery()
 		{
@@ -62,7 +62,9 @@ namespace DRAROVIO.BusinessCenter
             if (this.gcSummary.DataSource is DataTable dt)
             {
                 dt.DefaultView.RowFilter = "FlagCheck='Y'";
-                return dt.DefaultView.ToTable();
+                var checkTable = dt.DefaultView.ToTable();
+                dt.DefaultView.RowFilter = string.Empty;
+                return checkTable;
             }
             return null;
         }
