@@ -400,8 +400,11 @@ namespace DRAROVIO.BusinessCenter
             // Weight is SingleWeight in grams times TotalQty, rounded to 0.01 g with banker's
             // rounding, then divided by 1000 to give kg. For example, 12.345 g × 3 = 37.035, which
             // rounds to 37.04 and becomes 0.03704 kg. The value written to WT is always this
-            // derived figure, so editing the WT cell does not keep the typed number.
-            decimal weight = Math.Round(singleWeightValue * qtyValue, 2, MidpointRounding.ToEven) / 1000;
+            // derived figure when both SingleWeight and TotalQty are filled. If either is empty,
+            // the current WT is kept.
+            decimal weight = (ConvertEx.ToString(R[tb_SODetail.SingleWeight]) == string.Empty || ConvertEx.ToString(R[tb_SODetail.TotalQty]) == string.Empty)
+                ? ConvertEx.ToDecimal(R[tb_SODetail.WT])
+                : Math.Round(singleWeightValue * qtyValue, 2, MidpointRounding.ToEven) / 1000;
             decimal priceValue = ConvertEx.ToDecimal(R[tb_SODetail.Price]);
             R[tb_SODetail.WT] = weight;
             // Amount is kg × price, rounded to 3 places with banker's rounding. For example, 10 kg
