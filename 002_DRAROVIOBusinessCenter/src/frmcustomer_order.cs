@@ -188,7 +188,10 @@ namespace DRAROVIO.BusinessCenter
                 // piece, rounded up. Example: weight 25 with standard 10 gives 2.5, so quantity 3.
                 decimal relatedWt = ConvertEx.ToDecimal(drDetail[tb_customer_order_detail.f_related_wt]);
                 decimal wt = ConvertEx.ToDecimal(drDetail[tb_customer_order_detail.f_wt]);
-                drDetail[tb_customer_order_detail.f_qty] = Math.Ceiling(wt / relatedWt);
+                if (relatedWt != 0)
+                {
+                    drDetail[tb_customer_order_detail.f_qty] = Math.Ceiling(wt / relatedWt);
+                }
                 gvDetail.UpdateCurrentRow();
                 // Header totals follow every weight change.
                 DoUpdateSummary();
