@@ -198,7 +198,7 @@ namespace DRAROVIO.CodeGeneratorCore
             t.BoundMethod = this.BoundMethod == null ? null : this.BoundMethod.Copy();
             
             //数据配置
-            t.LookupEditColumns = this.LookupEditColumns;
+            t.LookupEditColumns = this.LookupEditColumns == null ? null : this.CopyConfigSource();
             // These lists are assigned by reference, so the copy and the original share the same
             // list objects.
             t.LookUpByMethods = this.LookUpByMethods;
