@@ -167,10 +167,10 @@ namespace DRAROVIO.CodeGeneratorCore
                         sb.AppendLine("                sb.Append(\" AND " + item.FieldName + opearte + "'\"+" + item.FieldName + ".Replace(\"'\", \"''\")+\"'\");");
                     }
                 }
-                sb.AppendLine("            sb.Append(\" ORDER BY \"+" + param.TableViewName + ".__KeyName);");
+                sb.AppendLine("            sb.Append(\" ORDER BY \"+" + param.ORM_Name + ".__KeyName);");
                 sb.AppendLine("");
                 sb.AppendLine("            CommandHelper cmd = _Database.CreateCommand(sb.ToString());");
-                sb.AppendLine("            return _Database.GetTable(cmd.Command," + param.TableViewName + ".__TableName);");
+                sb.AppendLine("            return _Database.GetTable(cmd.Command," + param.ORM_Name + ".__TableName);");
                 sb.AppendLine("        }");
             }
             else
@@ -185,9 +185,9 @@ namespace DRAROVIO.CodeGeneratorCore
                 sb.AppendLine("        {");
                 sb.AppendLine("            StringBuilder sb = new StringBuilder();");
                 sb.AppendLine("            sb.Append(\"SELECT * FROM " + param.TableViewName + " WHERE 1=1 \");");
-                sb.AppendLine("            sb.Append(\"ORDER BY \"+" + param.TableViewName + ".__KeyName);");
+                sb.AppendLine("            sb.Append(\"ORDER BY \"+" + param.ORM_Name + ".__KeyName);");
                 sb.AppendLine("            CommandHelper cmd = _Database.CreateCommand(sb.ToString());");
-                sb.AppendLine("            return _Database.GetTable(cmd.Command," + param.TableViewName + ".__TableName);");
+                sb.AppendLine("            return _Database.GetTable(cmd.Command," + param.ORM_Name + ".__TableName);");
                 sb.AppendLine("        }");
             }
             sb.AppendLine("");
