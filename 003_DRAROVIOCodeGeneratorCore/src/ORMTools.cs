@@ -94,11 +94,11 @@ namespace DRAROVIO.CodeGeneratorCore
             // at the same index.
             string[] s ={   "int","varchar","bit","date","time","datetime","decimal","float","image",
                             "money","ntext","nvarchar","smalldatetime","smallint","text","bigint","binary","char",
-                            "nchar","numeric","real","smallmoney","sql_variant","timestamp","tinyint","uniqueidentifier","varbinary"};
+                            "nchar","numeric","real","smallmoney","sql_variant","timestamp","tinyint","uniqueidentifier","varbinary","xml"};
 
             string[] t ={   "int","string","bool","DateTime","DateTime","DateTime","Decimal","Double","Byte[]",
-                            "Single","string","string","DateTime","Int16","string","Int64","Byte[]","string",
-                            "string","Decimal","Single","Single","Object","Byte[]","Byte","Guid","Byte[]"};
+                            "Decimal","string","string","DateTime","Int16","string","Int64","Byte[]","string",
+                            "string","Decimal","Single","Decimal","Object","Byte[]","Byte","Guid","Byte[]","string"};
 
             // The lookup ignores case, because the name is lowered and every entry in s is lower
             // case. An unknown name gives -1, and t[-1] throws IndexOutOfRangeException.
@@ -112,8 +112,8 @@ namespace DRAROVIO.CodeGeneratorCore
         /// <returns></returns>
         public static DbType SqlTypeName2DbType(string sqlTypeString)
         {
-            // Pairs by position with t below. This list has one more entry, "xml", than the .NET
-            // type list.
+            // Pairs by position with t below. This list has the same entries as the .NET type
+            // list.
             string[] s ={ 
                              "int","varchar","bit","date","time","datetime","decimal","float","image"
                             ,"money","ntext","nvarchar","smalldatetime","smallint","text","bigint","binary","char"
@@ -122,7 +122,7 @@ namespace DRAROVIO.CodeGeneratorCore
             DbType[] t ={   
                              DbType.Int32, DbType.String, DbType.Boolean, DbType.Date, DbType.Time, DbType.DateTime, DbType.Decimal, DbType.Double, DbType.Binary
                             ,DbType.Decimal, DbType.String, DbType.String, DbType.DateTime, DbType.Int16, DbType.String, DbType.Int64, DbType.Binary, DbType.String
-                            ,DbType.String, DbType.Decimal, DbType.Single, DbType.Decimal, DbType.Binary, DbType.DateTime2, DbType.Int32, DbType.Guid, DbType.Binary,DbType.Xml};
+                            ,DbType.String, DbType.Decimal, DbType.Single, DbType.Decimal, DbType.Binary, DbType.Binary, DbType.Int32, DbType.Guid, DbType.Binary,DbType.Xml};
 
             // An unknown or mixed-case name is found the same way as in SqlTypeName2DotNetType,
             // and an unknown one throws the same way.
