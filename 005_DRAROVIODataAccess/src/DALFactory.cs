@@ -99,7 +99,8 @@ namespace DRAROVIO.DataAccess
             }
             // Lookup goes by FullName, so only models registered through a data-access class's
             // attribute resolve.
-            dalBaseDataDict dal = CreateDalByORM(loginer, ORM_Type.FullName);
+            dalBaseDataDict dal = DALTypeLoader.GetDALTypeByORM(ORM_Type.FullName) == null
+                ? null : CreateDalByORM(loginer, ORM_Type.FullName);
             if (dal == null)
             {
                 dal = new dalBaseDataDict(loginer, ORM_Type);
