@@ -226,8 +226,10 @@ namespace DRAROVIO.DataAccess
             if (isOk)
             {
                 // This step runs only when both the master and wool tables are present in the
-                // DataSet.
-                if (data.Tables[dt_Customer.__TableName] != null && data.Tables[dt_customer_wool.__TableName] != null)
+                // DataSet and the master table's first row exists and is not deleted.
+                if (data.Tables[dt_Customer.__TableName] != null && data.Tables[dt_customer_wool.__TableName] != null
+                    && data.Tables[dt_Customer.__TableName].Rows.Count > 0
+                    && data.Tables[dt_Customer.__TableName].Rows[0].RowState != DataRowState.Deleted)
                 {
                     string v_CustomerCode = ConvertEx.ToString(data.Tables[dt_Customer.__TableName].Rows[0][dt_Customer.CustomerCode]);
                     string v_CustomerId = ConvertEx.ToString(data.Tables[dt_Customer.__TableName].Rows[0][dt_Customer.f_id]);
