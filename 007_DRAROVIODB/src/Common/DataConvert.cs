@@ -32,9 +32,9 @@ namespace DRAROVIO.DB.Common
 
                     if (p.PropertyType.IsArray)
                     {
-                        // Array properties receive the raw value. A DBNull in the column throws,
+                        // Array properties receive the raw value. A DBNull in the column gives null,
                         // because DBNull cannot be assigned to an array.
-                        p.SetValue(model, drow, null);
+                        p.SetValue(model, drow is DBNull ? null : drow, null);
                     }
                     else
                     {
@@ -46,10 +46,13 @@ namespace DRAROVIO.DB.Common
                         }
                         else
                         {
-                            // Values are converted through their ToString text. Dates and decimals
+                            // Values already of the property's type are assigned directly. Others are
+                            // converted through their ToString text. Dates and decimals
                             // therefore round-trip through the current culture's format, and a
                             // value that will not parse throws FormatException.
-                            value = TypeDescriptor.GetConverter(p.PropertyType).ConvertFromString(drow.ToString());
+                            value = p.PropertyType.IsInstanceOfType(drow)
+                                ? drow
+                                : TypeDescriptor.GetConverter(p.PropertyType).ConvertFromString(drow.ToString());
                         }
                         p.SetValue(model, value, null);
                     }
