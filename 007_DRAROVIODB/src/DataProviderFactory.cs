@@ -58,16 +58,19 @@ namespace DRAROVIO.DB
         /// <returns>工厂类的实例</returns>
         public static DbProviderFactory GetFactory(DatabaseType providerType)
         {
-            // The check and the add are not synchronized, so the first calls from two threads at
-            // the same time can both create a factory and the second Add throws. A null factory is
+            // The check and the add are done under one lock, so only one factory is created per
+            // provider type. A null factory is
             // cached too, so an unresolved provider is never retried.
-            if (providerFactoies.ContainsKey(providerType) == false)
+            lock (providerFactoies)
             {
-                DbProviderFactory p = CreateDbProviderFactory(providerType);
-                providerFactoies.Add(providerType, p);
-            }
+                if (providerFactoies.ContainsKey(providerType) == false)
+                {
+                    DbProviderFactory p = CreateDbProviderFactory(providerType);
+                    providerFactoies.Add(providerType, p);
+                }
 
-            return providerFactoies[providerType];
+                return providerFactoies[providerType];
+            }
         }
         #endregion
 
