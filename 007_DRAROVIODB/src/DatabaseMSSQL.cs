@@ -228,21 +228,23 @@ namespace DRAROVIO.DB
         {
             // The connection is closed only after Commit succeeds. If Commit throws, the
             // connection stays open.
+            DbConnection conn = trans.Connection;
             trans.Commit();
 
             if (closeConnection)
             {
-                this.Close(trans.Connection);
+                this.Close(conn);
             }
         }
 
         public void TransRollback(DbTransaction trans, bool closeConnection = false)
         {
+            DbConnection conn = trans.Connection;
             trans.Rollback();
 
             if (closeConnection)
             {
-                this.Close(trans.Connection);
+                this.Close(conn);
             }
         }
 
@@ -310,6 +312,7 @@ namespace DRAROVIO.DB
                     // The reader needs its connection open after return. conn stays null, so the
                     // finally block closes nothing.
                     cmd.Connection = this.CreateConnection();
+                    return cmd.ExecuteReader(CommandBehavior.CloseConnection);
                 }
                 return cmd.ExecuteReader();
             }
@@ -329,7 +332,7 @@ namespace DRAROVIO.DB
             {
                 if (cmd.Connection == null)
                 {
-                    cmd.Connection = this.CreateConnection();
+                    cmd.Connection = conn = this.CreateConnection();
                 }
                 T t = default(T);
                 using (DbDataReader reader = cmd.ExecuteReader())
@@ -402,7 +405,7 @@ namespace DRAROVIO.DB
             {
                 if (cmd.Connection == null)
                 {
-                    cmd.Connection = this.CreateConnection();
+                    cmd.Connection = conn = this.CreateConnection();
                 }
 
                 List<T> lst = new List<T>();
