@@ -392,13 +392,15 @@ namespace DRAROVIO.DB
             {
                 if (cmd.Connection == null)
                 {
-                    cmd.Connection = this.CreateConnection();
+                    cmd.Connection = conn = this.CreateConnection();
+                    return cmd.ExecuteReader(CommandBehavior.CloseConnection);
                 }
                 return cmd.ExecuteReader();
             }
-            finally
+            catch
             {
                 this.Close(conn);
+                throw;
             }
         }
 
