@@ -78,7 +78,7 @@ namespace DRAROVIO.DB
         {
             // Example: ("db1", 1521, "ORCL", "u", "p") gives HOST=db1, PORT=1521 and
             // SERVICE_NAME=ORCL. Values are inserted as given, with no quoting.
-            return string.Format("SERVER=(DESCRIPTION=(ADDRESS=(PROTOCOL=TCP)(HOST={0})(PORT={1}))(CONNECT_DATA=(SERVICE_NAME={2})));User Id={3};Password={4};", server, port, dbName, uid, pwd);
+            return string.Format("Data Source=(DESCRIPTION=(ADDRESS=(PROTOCOL=TCP)(HOST={0})(PORT={1}))(CONNECT_DATA=(SERVICE_NAME={2})));User Id={3};Password={4};Connection Timeout={5};", server, port, dbName, uid, pwd, timeout);
         }
 
         public int DefaultPort
@@ -107,7 +107,7 @@ namespace DRAROVIO.DB
         {
             get
             {
-                return "@";
+                return ":";
             }
         }
 
@@ -312,11 +312,14 @@ namespace DRAROVIO.DB
             DbConnection conn = null;
             try
             {
-                // The reader needs its connection open after return. conn stays null, so the
-                // finally block closes nothing.
+                // The reader needs its connection open after return. conn is cleared once the
+                // reader owns the connection, so the finally block closes it only on failure.
                 if (cmd.Connection == null)
                 {
-                    cmd.Connection = this.CreateConnection();
+                    cmd.Connection = conn = this.CreateConnection();
+                    DbDataReader reader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                    conn = null;
+                    return reader;
                 }
                 return cmd.ExecuteReader();
 
@@ -338,7 +341,7 @@ namespace DRAROVIO.DB
             {
                 if (cmd.Connection == null)
                 {
-                    cmd.Connection = this.CreateConnection();
+                    cmd.Connection = conn = this.CreateConnection();
                 }
                 T t = default(T);
                 using (DbDataReader reader = cmd.ExecuteReader())
@@ -411,7 +414,7 @@ namespace DRAROVIO.DB
             {
                 if (cmd.Connection == null)
                 {
-                    cmd.Connection = this.CreateConnection();
+                    cmd.Connection = conn = this.CreateConnection();
                 }
 
                 List<T> lst = new List<T>();
