@@ -59,7 +59,7 @@ namespace DRAROVIO.Library
                 GridColumnInfoArgs headInfo = grid.ColumnsInfo[col];
 
                 if (headInfo == null)
-                    return;
+                    continue;
 
                 int height = 0;
                 int top = 0;
@@ -126,10 +126,14 @@ namespace DRAROVIO.Library
         /// <param name="quantCount">分位数量</param>
         public void AddAmountColumn(GridColumn col, int quantCount = 11)
         {
-            // Only the owner band is resized here, to this column's width plus its siblings'
-            // widths; this branch registers no renderer.
+            // The owner band is also resized here, to this column's width plus its siblings'
+            // widths.
             if (col is BandedGridColumn)
             {
+                col.Width = LineSpace * quantCount;
+                ColumnConfig.Add(col.Name, new ColRenderer(this, quantCount));
+                ColList.Add(col);
+
                 GridBand band = (col as BandedGridColumn).OwnerBand;
                 int bandTotalWidth = 0;
                 foreach (GridColumn column in band.Columns)
