@@ -82,8 +82,8 @@ namespace DRAROVIO.Library.CommonClass
         DataRow row = _GridView.GetFocusedDataRow();
         // Drop the row from both lists before deleting it so the check state never points at a
         // removed row.
-        _CheckedRows.Remove(row);
-        _Selection.Remove(row);
+        _CheckedRows.Remove(_GridView.GetRow(_GridView.FocusedRowHandle));
+        _Selection.Remove(_GridView.GetRow(_GridView.FocusedRowHandle));
         DataTable dt = _GridView.GridControl.DataSource as DataTable;
 
         dt.Rows.Remove(row);
@@ -309,14 +309,14 @@ namespace DRAROVIO.Library.CommonClass
         return checkedTable.DefaultView.ToTable();
     }
     private string ConvertActiveFilterString(string ActiveFilterString) {
-        // Every dot becomes "~" and then back to ".". When an "m" sits three characters after a
+        // Every dot becomes "~" and then back to ".". When an "m" sits two or three characters after a
         // dot, that "m" is removed. For example, ".abm" becomes ".ab".
         while (ActiveFilterString.IndexOf(".") >= 0) {
             var idot = ActiveFilterString.IndexOf(".");
             // The search window is capped at 4 characters so it stays inside the string near the
             // end.
             var ipoint = ActiveFilterString.IndexOf("m", idot, Math.Min(4, ActiveFilterString.Length - idot));
-            if (Equals(ipoint - idot, 3)) {
+            if (Equals(ipoint - idot, 2) || Equals(ipoint - idot, 3)) {
                 ActiveFilterString = ActiveFilterString.Remove(ipoint, 1);
             }
             ActiveFilterString = ActiveFilterString.Remove(idot, 1);
@@ -364,7 +364,7 @@ namespace DRAROVIO.Library.CommonClass
             if (View.IsGroupRow(childHandle))
                 SelectGroup(childHandle, select);
             else
-                SelectRow(childHandle, select, false);
+                SelectRow(View.GetDataSourceRowIndex(childHandle), select, false);
         }
         Invalidate();
     }
@@ -403,7 +403,7 @@ namespace DRAROVIO.Library.CommonClass
                 } else if (childCheck > 0) {
                     checkedRowCount++;
                 }
-            } else if (IsRowSelected(childHandle)) {
+            } else if (IsRowSelected(View.GetDataSourceRowIndex(childHandle))) {
                 checkedRowCount++;
             }
         }
@@ -424,7 +424,7 @@ namespace DRAROVIO.Library.CommonClass
                 if (!IsGroupRowSelected(childHandle)) {
                     return false;
                 }
-            } else if (!IsRowSelected(childHandle)) {
+            } else if (!IsRowSelected(View.GetDataSourceRowIndex(childHandle))) {
                 return false;
             }
         }
