@@ -300,8 +300,9 @@ namespace DRAROVIO.Library.CommonClass
                 }
                 else
                 {
-                    // The container is passed here, not ctrl.
-                    SetControlAccessableByProp(container, value);
+                    // The child itself is set, then its own children are searched.
+                    SetControlAccessableByProp(ctrl, value);
+                    SetControlAccessable(ctrl, value);
                 }
             }
         }
