@@ -21,6 +21,7 @@ namespace DRAROVIO.Library.CommonClass
         private RibbonControl _RibbonControl;
         private RibbonPage _RibbonPage;
         private RibbonPageGroup _RibbonDefaultPageGroup;
+        private List<KeyValuePair<RibbonPageGroup, DevExpress.XtraBars.BarItemLink>> _RegistedLinks = new List<KeyValuePair<RibbonPageGroup, DevExpress.XtraBars.BarItemLink>>();
         public DevRibbonRegister(Form owner, RibbonControl ribbonControl, RibbonPage ribbonPage, RibbonPageGroup defaultGroup)
         {
             _Owner = owner;
@@ -69,7 +70,7 @@ namespace DRAROVIO.Library.CommonClass
                     // name on another page receives the button.
                     if (group != null)
                     {
-                        group.ItemLinks.Add(b);
+                        _RegistedLinks.Add(new KeyValuePair<RibbonPageGroup, DevExpress.XtraBars.BarItemLink>(group, group.ItemLinks.Add(b)));
                     }
                     else
                     {
@@ -108,22 +109,26 @@ namespace DRAROVIO.Library.CommonClass
         {
             int groupID = (int)group;
             int minValue = -1;
+            int minIndex = -1;
+            int currIndex = -1;
 
             foreach (RibbonPageGroup pGroup in ribbonPage.Groups)
             {
+                currIndex++;
                 int currGroupID = GetGroupEnumID(pGroup.Name);
 
                 // Finds the largest enum value below the target among the page's groups. With
                 // groups of values 0 and 2 and a target of 3, minValue becomes 2 and the result is
-                // 3.
+                // the position right after that group.
                 if (currGroupID < groupID && currGroupID > minValue)
                 {
                     minValue = currGroupID;
+                    minIndex = currIndex;
                 }
             }
 
             // With no lower group present this returns 0.
-            return minValue + 1;
+            return minIndex + 1;
         }
 
         /// <summary>
@@ -150,6 +155,11 @@ namespace DRAROVIO.Library.CommonClass
             {
                 _RibbonDefaultPageGroup.ItemLinks.Clear();
             }
+            foreach (KeyValuePair<RibbonPageGroup, DevExpress.XtraBars.BarItemLink> pair in _RegistedLinks)
+            {
+                pair.Key.ItemLinks.Remove(pair.Value);
+            }
+            _RegistedLinks.Clear();
 
             // Groups are collected first and removed afterwards, because removing from Groups
             // while enumerating it would break the foreach.
@@ -165,6 +175,10 @@ namespace DRAROVIO.Library.CommonClass
             for (int i = 0; i <= removeList.Count - 1; i++)
             {
                 _RibbonPage.Groups.Remove(removeList[i]);
+            }
+            if (removeList.Contains(_RibbonDefaultPageGroup))
+            {
+                _RibbonDefaultPageGroup = null;
             }
         }
 
