@@ -196,8 +196,8 @@ namespace DRAROVIO.Library.CommonClass
         }
 
         /// <summary>
-        /// The first pass sets every ancestor to isCheck. The second pass, bottom-up, unchecks any
-        /// ancestor with no checked direct child. It relies on currentNode's own Checked state
+        /// The first pass sets every ancestor to isCheck. The second pass, bottom-up, checks each
+        /// ancestor exactly when it has a checked direct child. It relies on currentNode's own Checked state
         /// already holding the new value.
         /// </summary>
         public static void CheckParent(TreeListNode currentNode, bool isCheck)
@@ -213,10 +213,7 @@ namespace DRAROVIO.Library.CommonClass
             currentNode = oParentNode.ParentNode;
             while (currentNode != null)
             {
-                if (!HasChildChecked(currentNode))
-                {
-                    currentNode.Checked = false;
-                }
+                currentNode.Checked = HasChildChecked(currentNode);
                 currentNode = currentNode.ParentNode;
             }
         }
