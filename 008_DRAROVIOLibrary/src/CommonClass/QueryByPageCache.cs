@@ -285,13 +285,18 @@ namespace DRAROVIO.Library.CommonClass
             DataTable dtbl = _BusinessBLL.QueryByPage(searchConditions, 1, _PageSize);
 
             // Page 1 is cached, and the page count taken, only when the query reports at least one
-            // page. The result is shown either way.
+            // page; otherwise the page count is reset to 0. The result is shown either way.
             if (_BusinessBLL.TotalPages > 0)
             {
                 _CurrentPageNo = 1;
                 _PageDataMapping.Add(1, dtbl);
 
                 _PageCount = _BusinessBLL.TotalPages;
+            }
+            else
+            {
+                _CurrentPageNo = 1;
+                _PageCount = 0;
             }
 
             _DataView.GridControl.DataSource = dtbl;
