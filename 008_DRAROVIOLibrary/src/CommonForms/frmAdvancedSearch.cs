@@ -109,7 +109,7 @@ namespace DRAROVIO.Library.CommonForms
 			object dataSource = summaryView.GridControl.DataSource;
 			object detailSource = detailView.GridControl.DataSource;
 
-			if (dataSource is DataTable && !(detailSource is DataTable)){
+			if (!(dataSource is DataTable) || !(detailSource is DataTable)){
 				return;
 			}
 			_CombinedSQL = string.Empty;
@@ -388,6 +388,7 @@ namespace DRAROVIO.Library.CommonForms
 			if (this._BLL != null)
 			{
 				string SQL = GetCombinedSQL();
+				if (SQL == string.Empty) return;
 
 				object dt = this._BLL.AdvancedSearch(SQL);
 				_OutputView.GridControl.DataSource = dt;
