@@ -241,7 +241,7 @@ namespace DRAROVIO.Library.Entry
             this._ModuleContainer.Activate();
             foreach (DevExpress.XtraTab.XtraTabPage itemPage in this._ModuleContainer.xtraTabControl1.TabPages)
             {
-                if (itemPage.AccessibleDescription.IndexOf(moduleMainMenu) > 0)
+                if (itemPage.AccessibleDescription.IndexOf(moduleMainMenu) >= 0)
                 {
                     this._ModuleContainer.xtraTabControl1.SelectedTabPage = itemPage;
                     break;
