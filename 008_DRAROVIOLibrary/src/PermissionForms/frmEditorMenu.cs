@@ -80,12 +80,16 @@ namespace DRAROVIO.Library.PermissionForms
 
             // For Add, this is the row of the focused node, so the action boxes and the module and
             // parent defaults come from the node the new entry will sit under.
-            DataRowView rv = (DataRowView)focusedNode.TreeList.GetDataRecordByNode(focusedNode);
+            DataRowView rv = focusedNode == null ? null : (DataRowView)focusedNode.TreeList.GetDataRecordByNode(focusedNode);
 
             // The check boxes have to exist before ActionShowMenuFuns runs, because it only walks
             // the controls already in the panel.
             ActionInitPanel(this.pcActions, this._RoleActionsView.ActionsData);
-            ActionShowMenuFuns(this.pcActions, rv.Row, _RoleActionsView.ActionCustomNameData);
+            if (rv != null)
+            {
+                ActionShowMenuFuns(this.pcActions, rv.Row, _RoleActionsView.ActionCustomNameData);
+                foreach (Control c in this.pcActions.Controls) c.Enabled = true;
+            }
 
             if (updateType == UpdateType.Add)
             {
