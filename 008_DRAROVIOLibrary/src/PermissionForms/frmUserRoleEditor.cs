@@ -56,6 +56,8 @@ namespace DRAROVIO.Library.PermissionForms
         public static bool ExecuteEdit(UserRoleItem roleItem)
         {
             frmUserRoleEditor _frm = new frmUserRoleEditor();
+            var oldExpireDate = roleItem.ExpireDate;
+            var oldDescription = roleItem.Description;
             _frm.BindingObject(roleItem);
             _frm.ShowDialog();
 
@@ -64,6 +66,11 @@ namespace DRAROVIO.Library.PermissionForms
             {
                 //--刷新当前对象
                 _frm._CurrentObject.UpdateInnerDataRow();//--将Entity数据同步到dr
+            }
+            else
+            {
+                roleItem.ExpireDate = oldExpireDate;
+                roleItem.Description = oldDescription;
             }
             return _frm._Modified;
         }
