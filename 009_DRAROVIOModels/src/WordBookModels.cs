@@ -75,6 +75,7 @@ namespace DRAROVIO.Models
             this.Caption = fieldDef.Caption;
             this.CaptionCustom = fieldDef.Caption;
             this.FieldType = fieldDef.FieldType;
+            base.FieldType = fieldDef.FieldType;
             this.Visible = true;
         }
         public FieldConfig(string fieldName, string caption, string fieldType)
@@ -92,7 +93,7 @@ namespace DRAROVIO.Models
         /// </summary>
         public int Point { get; set; }
         /// <summary>
-        /// This hides the base FieldType. The constructor taking fieldDef sets this copy, while the
+        /// This hides the base FieldType. The constructor taking fieldDef sets both copies, while the
         /// one calling base sets the base copy, and base methods such as IsStringType read only the
         /// base copy.
         /// </summary>
