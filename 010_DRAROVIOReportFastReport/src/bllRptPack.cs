@@ -75,13 +75,18 @@ namespace DRAROVIO.ReportFastReport
                 };
                 FastReport.Utils.Config.ReportSettings.ReportPrinted += eventHandler;
             }
-            // If Prepare or PrintPrepared throws, the handler is not removed and stays on the
-            // global event for later reports.
-            report.Prepare();
-            report.PrintPrepared();
-            if (eventHandler != null)
+            // The handler is removed in finally, even if Prepare or PrintPrepared throws.
+            try
             {
-                FastReport.Utils.Config.ReportSettings.ReportPrinted -= eventHandler;
+                report.Prepare();
+                report.PrintPrepared();
+            }
+            finally
+            {
+                if (eventHandler != null)
+                {
+                    FastReport.Utils.Config.ReportSettings.ReportPrinted -= eventHandler;
+                }
             }
         }
 
