@@ -25,8 +25,8 @@ namespace DRAROVIO.ReportFastReport
 
         public static void Execute(QueryPO P)
         {
-            // The query runs from Param, not from the text box, so editing the box before printing
-            // does not change the result.
+            // The query runs from Param, whose document number is taken from the text box
+            // before previewing or printing.
             frmReportPO frm = new frmReportPO() { Param = P };
 
             frm.txt_DocNo.Text = P.DocNo;
@@ -64,6 +64,7 @@ namespace DRAROVIO.ReportFastReport
 
             // Tables[0] must hold the master rows and Tables[1] their lines; fewer than two tables
             // throws when they are named.
+            Param.DocNo = this.txt_DocNo.Text;
             DataSet TABLE = _BllInstance.QueryReportData(Param);
 
             TABLE.Tables[0].TableName = "M";
