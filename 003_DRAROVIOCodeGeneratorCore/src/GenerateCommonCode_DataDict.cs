@@ -308,9 +308,7 @@ namespace DRAROVIO.CodeGeneratorCore
             }
          }
 
-         // The query result is named after the TableViewName model, not the ORM table, so
-         // TableViewName must name a generated class that has __TableName.
-         sb.AppendLine("            return _Database.GetTable(sp.Command, " + param.TableViewName + ".__TableName);");
+         sb.AppendLine("            return _Database.GetTable(sp.Command, " + param.ORM_Name + ".__TableName);");
          sb.AppendLine("        }");
          sb.AppendLine("");
 
@@ -362,7 +360,7 @@ namespace DRAROVIO.CodeGeneratorCore
          // The procedure must return the master table first and the first detail table second,
          // because names are assigned by position. Any further result tables keep their default
          // names.
-         sb.AppendLine("            ds.Tables[0].TableName = " + param.TableViewName + ".__TableName;");
+         sb.AppendLine("            ds.Tables[0].TableName = " + param.ORM_Name + ".__TableName;");
          if (param.DetailTableNames != null && param.DetailTableNames.Length != 0)
             sb.AppendLine("            ds.Tables[1].TableName =" + param.DetailTableNames[0] + ".__TableName;//明细表");
          sb.AppendLine("            return ds;");
