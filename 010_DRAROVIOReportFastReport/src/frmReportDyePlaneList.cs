@@ -22,8 +22,8 @@ namespace DRAROVIO.ReportFastReport
         string _docNo = string.Empty;
         public static void Execute(string docNo)
         {
-            // The query uses _docNo set here; the text box is only checked for being non-empty, so
-            // editing it does not change the plan printed.
+            // The query uses _docNo, which is taken from the text box before previewing or
+            // printing.
             frmReportDyePlaneList frm = new frmReportDyePlaneList() { _docNo = docNo };
 
             frm.txt_DocNo.Text = docNo;
@@ -60,6 +60,7 @@ namespace DRAROVIO.ReportFastReport
             FastReport.Report oReport = new FastReport.Report();
             oReport.Load(fileName);
 
+            _docNo = this.txt_DocNo.Text;
             DataTable table = _BllInstance.GetReport(_docNo);
             table.TableName = "M";
 

@@ -28,7 +28,8 @@ namespace DRAROVIO.ReportFastReport
 
         public static void Execute(QuerySO P)
         {
-            // InitializeReport queries with this Param; the text box only shows its order number.
+            // InitializeReport queries with this Param, whose order number is taken from the text
+            // box before previewing or printing.
             frmReportSO dlg = new frmReportSO() { Param = P };
             dlg.txt_DocNo.Text = P.DocNo;
             dlg.ShowDialog();
@@ -61,6 +62,7 @@ namespace DRAROVIO.ReportFastReport
         {
             FastReport.Report report = new FastReport.Report();
             report.Load(fileName);
+            Param.DocNo = this.txt_DocNo.Text;
             DataSet ds = _BllInstance.QueryReportData(Param);
             // The layout file and the lookups below refer to these names, so table 0 must be the
             // header and table 1 the lines.
