@@ -400,9 +400,9 @@ namespace DRAROVIO.BusinessCenter
             // Weight is SingleWeight in grams times TotalQty, rounded to 0.01 g with banker's
             // rounding, then divided by 1000 to give kg. For example, 12.345 g × 3 = 37.035, which
             // rounds to 37.04 and becomes 0.03704 kg. The value written to WT is always this
-            // derived figure when both SingleWeight and TotalQty are filled. If either is empty,
-            // the current WT is kept.
-            decimal weight = (ConvertEx.ToString(R[tb_SODetail.SingleWeight]) == string.Empty || ConvertEx.ToString(R[tb_SODetail.TotalQty]) == string.Empty)
+            // derived figure when both SingleWeight and TotalQty are filled. If either is empty
+            // (new rows start at zero), the current WT is kept.
+            decimal weight = singleWeightValue == 0 || qtyValue == 0
                 ? ConvertEx.ToDecimal(R[tb_SODetail.WT])
                 : Math.Round(singleWeightValue * qtyValue, 2, MidpointRounding.ToEven) / 1000;
             decimal priceValue = ConvertEx.ToDecimal(R[tb_SODetail.Price]);
