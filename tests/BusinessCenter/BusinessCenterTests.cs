@@ -324,14 +324,16 @@ namespace DRAROVIO.Tests.BusinessCenter
                 Assert.True(form.IsAddMode);
 
                 Set(form, "txtCustomerCode", Customer);
-                // The confirmed vat picked from the customer's stock; its quantity typed.
+                // The confirmed vat picked from the customer's stock; its quantity and price typed, it
+                // keeps its weight, having no single weight.
                 Navigate(form, "gcDetail", 3, Pick(f =>
                 {
                     GridView stock = Field<GridView>(f, "gvResult");
                     stock.FocusedRowHandle = Enumerable.Range(0, stock.RowCount).Single(h => ConvertEx.ToString(stock.GetRowCellValue(h, "VatName")) == "3#");
                 }));
                 lines.FocusedRowHandle = 1;
-                Assert.Empty(Run(() => TypeCells(lines, "TotalQty", 5m)));
+                Assert.Empty(Run(() => TypeCells(lines, "TotalQty", 5m, "Price", 12m)));
+                Assert.Equal(480m, ConvertEx.ToDecimal(lines.GetRowCellValue(1, "WT")));
                 // The customer's pack by 我要出库.
                 Click(form, "btnImport", Pick(f => Assert.Equal(1, Field<GridView>(f, "gvSummary").RowCount)));
                 Assert.Equal(3, lines.RowCount);
@@ -670,10 +672,12 @@ namespace DRAROVIO.Tests.BusinessCenter
                 Assert.Contains("警告:客户信息不能为空!", Click(form, "btnSave"));
                 Set(form, "txtf_customer_code", Customer);
                 Set(form, "txtCustomerName", "十三号客户");
-                // A line whose spec is picked: its pieces follow from the weight and the spec's standard weight.
+                // A line whose spec is picked: its pieces follow from the weight and the spec's standard
+                // weight; a weight typed before the spec is taken without them.
                 Navigate(form, "gcDetail", 0);
-                PressCell(form, "gvDetail", "colD_f_WoolSpec", Pick());
                 GridView lines = Field<GridView>(form, "gvDetail");
+                Assert.Empty(Run(() => TypeCells(lines, "f_wt", 10m)));
+                PressCell(form, "gvDetail", "colD_f_WoolSpec", Pick());
                 Assert.Empty(Run(() => TypeCells(lines, "f_wt", 25m)));
                 Assert.Equal(3m, ConvertEx.ToDecimal(lines.GetRowCellValue(0, "f_qty")));
                 // A line whose spec is typed: the one spec of that name is taken with its product.
@@ -711,6 +715,7 @@ namespace DRAROVIO.Tests.BusinessCenter
                     Press(labels, "btnQuery");
                     Assert.Equal(3, Field<GridView>(labels, "gvSummary").RowCount);
                     Assert.Contains("警告:您还未选择需要打印的数据！", Press(labels, "btnPrint"));
+                    Assert.Equal(3, Field<GridView>(labels, "gvSummary").RowCount);
                     Field<CheckEdit>(labels, "chkAll").Checked = true;
                     string preview = null;
                     Press(labels, "btnPrint", f => { preview = string.Join("\n", f.Controls.Cast<Control>().Select(c => c.Text)); f.Close(); });

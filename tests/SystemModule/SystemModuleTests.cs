@@ -123,6 +123,9 @@ namespace DRAROVIO.Tests.SystemModule
                 TreeNode root = Field<TreeView>(role, "tvActions").Nodes.Cast<TreeNode>().Single(n => ((RoleActionNodeTag)n.Tag).MenuName == "menuMainSystemModule");
                 TreeNode leaf = root.Nodes.Cast<TreeNode>().Single(n => ((RoleActionNodeTag)n.Tag).MenuName == "menuBusinessTables");
                 root.Checked = true;
+                // The menu checked, unchecked and checked again is granted.
+                leaf.Checked = true;
+                leaf.Checked = false;
                 leaf.Checked = true;
                 foreach (TreeNode action in leaf.Nodes)
                     action.Checked = new[] { frmBaseDataForm.ACTION_ADD, frmBaseDataForm.ACTION_SEARCH }.Contains(((ActionNodeTag)action.Tag).ActionValue);
