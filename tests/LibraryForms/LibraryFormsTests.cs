@@ -102,6 +102,8 @@ namespace DRAROVIO.Tests.LibraryForms
                 {
                     int value = ConvertEx.ToInt(((DataRow)box.Tag)[tb_MyActions.ActionValue]);
                     Assert.Equal((actions & value) == value, box.IsChecked);
+                    // Ticked or not, every action can be changed.
+                    Assert.True(box.Enabled);
                 }
                 boxes.Single(b => b.Name == "ucCheckEdit_2").IsChecked = false;
                 Field<SimpleButton>(dialog, "btnOK").PerformClick();
