@@ -1,4 +1,4 @@
--- Business procedures of the data set's database (issue: the business procedures). Callers: the
+-- Business procedures of the data set's database. Callers: the
 -- dal classes of 005 (dalSO, dalPO, dalTransfer, dalST, dalReturnBack, dalDyeSI, dalPlaneSI,
 -- dalInventory, dalFinance, dalCustomerColor, dalcustomer_order, dalDyePlaneNew, dalCustomer,
 -- dalDrivers, dalDye, dalWoolSpec). Parameter naming: see the head of 01_system_tables.sql.
