@@ -34,7 +34,7 @@ namespace DRAROVIO.BusinessCenter
 				Start_order_date = ConvertEx.ToSqlDateTime(txt_start_order_date.DateTime),
 				End_order_date = ConvertEx.ToSqlDateTime(txt_end_order_date.DateTime),
 				f_customer_code = ConvertEx.ToString(txt_f_customer_code.EditValue),
-                f_order_code=txt_f_order_code.Text.ToString()
+                f_order_code=txt_f_order_code.Text
 
             };
 
