@@ -14,7 +14,7 @@
 CREATE DATABASE IF NOT EXISTS belsano5_System CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci;
 USE belsano5_System;
 
--- sys_AdvancedFormConfig (009_DRAROVIOModels/src/WordBookModels.cs)
+-- sys_AdvancedFormConfig (DRAROVIO.Models/src/WordBookModels.cs)
 CREATE TABLE sys_AdvancedFormConfig (
   isid INT NOT NULL AUTO_INCREMENT,
   RowID VARCHAR(50) NOT NULL,
@@ -30,7 +30,7 @@ CREATE TABLE sys_AdvancedFormConfig (
   UNIQUE KEY UX_sys_AdvancedFormConfig_isid (isid)
 );
 
--- sys_FieldNameDefs (009_DRAROVIOModels/src/sys_FieldNameDefs.cs)
+-- sys_FieldNameDefs (DRAROVIO.Models/src/sys_FieldNameDefs.cs)
 CREATE TABLE sys_FieldNameDefs (
   isid INT NOT NULL AUTO_INCREMENT,
   TableName VARCHAR(50),
@@ -44,7 +44,7 @@ CREATE TABLE sys_FieldNameDefs (
   PRIMARY KEY (isid)
 );
 
--- sys_LogOperation (009_DRAROVIOModels/src/sys_LogOperation.cs)
+-- sys_LogOperation (DRAROVIO.Models/src/sys_LogOperation.cs)
 CREATE TABLE sys_LogOperation (
   isid INT NOT NULL AUTO_INCREMENT,
   OperationType VARCHAR(40),
@@ -57,7 +57,7 @@ CREATE TABLE sys_LogOperation (
   PRIMARY KEY (isid)
 );
 
--- sys_SystemSettings (009_DRAROVIOModels/src/sys_SystemSettings.cs)
+-- sys_SystemSettings (DRAROVIO.Models/src/sys_SystemSettings.cs)
 CREATE TABLE sys_SystemSettings (
   isid INT NOT NULL AUTO_INCREMENT,
   RowID VARCHAR(50) NOT NULL,
@@ -72,7 +72,7 @@ CREATE TABLE sys_SystemSettings (
   UNIQUE KEY UX_sys_SystemSettings_isid (isid)
 );
 
--- sys_SystemSettingsByUser (009_DRAROVIOModels/src/sys_SystemSettingsByUser.cs)
+-- sys_SystemSettingsByUser (DRAROVIO.Models/src/sys_SystemSettingsByUser.cs)
 CREATE TABLE sys_SystemSettingsByUser (
   isid INT NOT NULL AUTO_INCREMENT,
   RowID VARCHAR(50),
@@ -85,7 +85,7 @@ CREATE TABLE sys_SystemSettingsByUser (
   PRIMARY KEY (isid)
 );
 
--- sys_UserCustomAction (009_DRAROVIOModels/src/sys_UserCustomAction.cs)
+-- sys_UserCustomAction (DRAROVIO.Models/src/sys_UserCustomAction.cs)
 CREATE TABLE sys_UserCustomAction (
   isid INT NOT NULL AUTO_INCREMENT,
   RowID VARCHAR(100) NOT NULL,
@@ -103,7 +103,7 @@ CREATE TABLE sys_UserCustomAction (
   UNIQUE KEY UX_sys_UserCustomAction_isid (isid)
 );
 
--- tb_DataSet (009_DRAROVIOModels/src/tb_DataSet.cs)
+-- tb_DataSet (DRAROVIO.Models/src/tb_DataSet.cs)
 CREATE TABLE tb_DataSet (
   isid INT NOT NULL AUTO_INCREMENT,
   DataSetID VARCHAR(20) NOT NULL,
@@ -123,7 +123,7 @@ CREATE TABLE tb_DataSet (
   UNIQUE KEY UX_tb_DataSet_isid (isid)
 );
 
--- tb_MyActions (009_DRAROVIOModels/src/tb_MyActions.cs)
+-- tb_MyActions (DRAROVIO.Models/src/tb_MyActions.cs)
 CREATE TABLE tb_MyActions (
   isid INT NOT NULL AUTO_INCREMENT,
   ActionName VARCHAR(20),
@@ -132,7 +132,7 @@ CREATE TABLE tb_MyActions (
   PRIMARY KEY (isid)
 );
 
--- tb_MyFormTagName (009_DRAROVIOModels/src/tb_MyFormTagName.cs)
+-- tb_MyFormTagName (DRAROVIO.Models/src/tb_MyFormTagName.cs)
 CREATE TABLE tb_MyFormTagName (
   isid INT NOT NULL AUTO_INCREMENT,
   DataSetID VARCHAR(20),
@@ -142,7 +142,7 @@ CREATE TABLE tb_MyFormTagName (
   PRIMARY KEY (isid)
 );
 
--- tb_MyGroup (009_DRAROVIOModels/src/tb_MyGroup.cs)
+-- tb_MyGroup (DRAROVIO.Models/src/tb_MyGroup.cs)
 CREATE TABLE tb_MyGroup (
   isid INT NOT NULL AUTO_INCREMENT,
   RowID VARCHAR(32) NOT NULL,
@@ -173,7 +173,7 @@ CREATE TABLE tb_MyGroup (
   UNIQUE KEY UX_tb_MyGroup_isid (isid)
 );
 
--- tb_MyGroupRole (009_DRAROVIOModels/src/tb_MyGroupRole.cs)
+-- tb_MyGroupRole (DRAROVIO.Models/src/tb_MyGroupRole.cs)
 CREATE TABLE tb_MyGroupRole (
   isid INT NOT NULL AUTO_INCREMENT,
   DataSetID VARCHAR(20),
@@ -182,7 +182,7 @@ CREATE TABLE tb_MyGroupRole (
   PRIMARY KEY (isid)
 );
 
--- tb_MyGroupUser (009_DRAROVIOModels/src/tb_MyGroupUser.cs)
+-- tb_MyGroupUser (DRAROVIO.Models/src/tb_MyGroupUser.cs)
 CREATE TABLE tb_MyGroupUser (
   isid INT NOT NULL AUTO_INCREMENT,
   DataSetID VARCHAR(20),
@@ -191,7 +191,7 @@ CREATE TABLE tb_MyGroupUser (
   PRIMARY KEY (isid)
 );
 
--- tb_MyMenu (009_DRAROVIOModels/src/tb_MyMenu.cs)
+-- tb_MyMenu (DRAROVIO.Models/src/tb_MyMenu.cs)
 CREATE TABLE tb_MyMenu (
   isid INT NOT NULL AUTO_INCREMENT,
   RowID VARCHAR(32) NOT NULL,
@@ -208,7 +208,7 @@ CREATE TABLE tb_MyMenu (
   UNIQUE KEY UX_tb_MyMenu_isid (isid)
 );
 
--- tb_MyRole (009_DRAROVIOModels/src/tb_MyRole.cs)
+-- tb_MyRole (DRAROVIO.Models/src/tb_MyRole.cs)
 CREATE TABLE tb_MyRole (
   isid INT NOT NULL AUTO_INCREMENT,
   RowID VARCHAR(32) NOT NULL,
@@ -224,7 +224,7 @@ CREATE TABLE tb_MyRole (
   UNIQUE KEY UX_tb_MyRole_isid (isid)
 );
 
--- tb_MyRoleActions (009_DRAROVIOModels/src/tb_MyRoleActions.cs)
+-- tb_MyRoleActions (DRAROVIO.Models/src/tb_MyRoleActions.cs)
 CREATE TABLE tb_MyRoleActions (
   isid INT NOT NULL AUTO_INCREMENT,
   DataSetID VARCHAR(20),
@@ -234,7 +234,7 @@ CREATE TABLE tb_MyRoleActions (
   PRIMARY KEY (isid)
 );
 
--- tb_MyUserRoles (009_DRAROVIOModels/src/tb_MyUserRoles.cs)
+-- tb_MyUserRoles (DRAROVIO.Models/src/tb_MyUserRoles.cs)
 CREATE TABLE tb_MyUserRoles (
   isid INT NOT NULL AUTO_INCREMENT,
   DataSetID VARCHAR(20),
@@ -248,7 +248,7 @@ CREATE TABLE tb_MyUserRoles (
   PRIMARY KEY (isid)
 );
 
--- Tables without a model class in 009 (columns from the SQL and forms that use them).
+-- Tables without a model class in DRAROVIO.Models (columns from the SQL and forms that use them).
 
 -- tb_MyUser: login users (LoginSystemAuth reads Account, Password, UserName, FlagAdmin, DataSets).
 -- Password holds the text KeyProvider.Default.Encrypt gives; DataSets the user's DataSetIDs, comma separated.
@@ -339,7 +339,7 @@ CREATE TABLE sys_UpgraderVersion (
   KEY IX_sys_UpgraderVersion (UpgraderName, UploadTime)
 );
 
--- sys_BusinessTables (dalBusinessTables, 011 frmBusinessTables): document types; key RowID.
+-- sys_BusinessTables (dalBusinessTables, DRAROVIO.SystemModule frmBusinessTables): document types; key RowID.
 CREATE TABLE sys_BusinessTables (
   isid INT NOT NULL AUTO_INCREMENT,
   RowID VARCHAR(50) NOT NULL,

@@ -6,7 +6,7 @@
 CREATE DATABASE IF NOT EXISTS DyeingFactory_Business CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci;
 USE DyeingFactory_Business;
 
--- dt_Customer (009_DRAROVIOModels/src/dt_Customer.cs)
+-- dt_Customer (DRAROVIO.Models/src/dt_Customer.cs)
 CREATE TABLE dt_Customer (
   isid INT NOT NULL AUTO_INCREMENT,
   CustomerCode VARCHAR(20) NOT NULL,
@@ -27,7 +27,7 @@ CREATE TABLE dt_Customer (
   UNIQUE KEY UX_dt_Customer_isid (isid)
 );
 
--- dt_customer_wool (009_DRAROVIOModels/src/dt_customer_wool.cs)
+-- dt_customer_wool (DRAROVIO.Models/src/dt_customer_wool.cs)
 CREATE TABLE dt_customer_wool (
   f_id VARCHAR(50) NOT NULL,
   f_customer_id VARCHAR(50),
@@ -37,7 +37,7 @@ CREATE TABLE dt_customer_wool (
   PRIMARY KEY (f_id)
 );
 
--- dt_Drivers (009_DRAROVIOModels/src/dt_Drivers.cs)
+-- dt_Drivers (DRAROVIO.Models/src/dt_Drivers.cs)
 CREATE TABLE dt_Drivers (
   isid INT NOT NULL AUTO_INCREMENT,
   DriverNo VARCHAR(32) NOT NULL,
@@ -48,7 +48,7 @@ CREATE TABLE dt_Drivers (
   UNIQUE KEY UX_dt_Drivers_isid (isid)
 );
 
--- dt_Dye (009_DRAROVIOModels/src/dt_Dye.cs)
+-- dt_Dye (DRAROVIO.Models/src/dt_Dye.cs)
 CREATE TABLE dt_Dye (
   isid INT NOT NULL AUTO_INCREMENT,
   DocNo VARCHAR(32) NOT NULL,
@@ -58,7 +58,7 @@ CREATE TABLE dt_Dye (
   UNIQUE KEY UX_dt_Dye_isid (isid)
 );
 
--- dt_Vat (009_DRAROVIOModels/src/dt_Vat.cs)
+-- dt_Vat (DRAROVIO.Models/src/dt_Vat.cs)
 CREATE TABLE dt_Vat (
   isid INT NOT NULL AUTO_INCREMENT,
   DocNo VARCHAR(32) NOT NULL,
@@ -74,7 +74,7 @@ CREATE TABLE dt_Vat (
   UNIQUE KEY UX_dt_Vat_isid (isid)
 );
 
--- dt_WoolSpec (009_DRAROVIOModels/src/dt_WoolSpec.cs)
+-- dt_WoolSpec (DRAROVIO.Models/src/dt_WoolSpec.cs)
 CREATE TABLE dt_WoolSpec (
   isid INT NOT NULL AUTO_INCREMENT,
   DocNo VARCHAR(32) NOT NULL,
@@ -86,7 +86,7 @@ CREATE TABLE dt_WoolSpec (
   UNIQUE KEY UX_dt_WoolSpec_isid (isid)
 );
 
--- sys_DataFieldConfig (009_DRAROVIOModels/src/sys_DataFieldConfig.cs)
+-- sys_DataFieldConfig (DRAROVIO.Models/src/sys_DataFieldConfig.cs)
 CREATE TABLE sys_DataFieldConfig (
   isid INT NOT NULL AUTO_INCREMENT,
   ConfigName VARCHAR(100),
@@ -98,7 +98,7 @@ CREATE TABLE sys_DataFieldConfig (
   PRIMARY KEY (isid)
 );
 
--- sys_DocNoRule (009_DRAROVIOModels/src/sys_DocNoRule.cs)
+-- sys_DocNoRule (DRAROVIO.Models/src/sys_DocNoRule.cs)
 CREATE TABLE sys_DocNoRule (
   isid INT NOT NULL AUTO_INCREMENT,
   RowID VARCHAR(32) NOT NULL,
@@ -118,7 +118,7 @@ CREATE TABLE sys_DocNoRule (
   KEY IX_sys_DocNoRule_DocCode (DocCode)
 );
 
--- sys_Log (009_DRAROVIOModels/src/sys_Log.cs)
+-- sys_Log (DRAROVIO.Models/src/sys_Log.cs)
 CREATE TABLE sys_Log (
   isid INT NOT NULL AUTO_INCREMENT,
   GUID32 VARCHAR(32) NOT NULL,
@@ -132,7 +132,7 @@ CREATE TABLE sys_Log (
   UNIQUE KEY UX_sys_Log_isid (isid)
 );
 
--- sys_LogDtl (009_DRAROVIOModels/src/sys_LogDtl.cs)
+-- sys_LogDtl (DRAROVIO.Models/src/sys_LogDtl.cs)
 CREATE TABLE sys_LogDtl (
   isid INT NOT NULL AUTO_INCREMENT,
   GUID32 VARCHAR(32),
@@ -144,7 +144,7 @@ CREATE TABLE sys_LogDtl (
   KEY IX_sys_LogDtl_GUID32 (GUID32)
 );
 
--- sys_LogFields (009_DRAROVIOModels/src/sys_LogFields.cs)
+-- sys_LogFields (DRAROVIO.Models/src/sys_LogFields.cs)
 CREATE TABLE sys_LogFields (
   isid INT NOT NULL AUTO_INCREMENT,
   RowID VARCHAR(50) NOT NULL,
@@ -156,7 +156,7 @@ CREATE TABLE sys_LogFields (
   UNIQUE KEY UX_sys_LogFields_isid (isid)
 );
 
--- sys_ModuleFileList (009_DRAROVIOModels/src/sys_ModuleFileList.cs)
+-- sys_ModuleFileList (DRAROVIO.Models/src/sys_ModuleFileList.cs)
 CREATE TABLE sys_ModuleFileList (
   isid INT NOT NULL AUTO_INCREMENT,
   ModuleID INT NOT NULL,
@@ -168,7 +168,7 @@ CREATE TABLE sys_ModuleFileList (
   UNIQUE KEY UX_sys_ModuleFileList_isid (isid)
 );
 
--- sys_Period (009_DRAROVIOModels/src/ModelsSystem/sys_Period.cs)
+-- sys_Period (DRAROVIO.Models/src/ModelsSystem/sys_Period.cs)
 CREATE TABLE sys_Period (
   isid INT NOT NULL AUTO_INCREMENT,
   Period VARCHAR(7) NOT NULL,
@@ -179,7 +179,7 @@ CREATE TABLE sys_Period (
   UNIQUE KEY UX_sys_Period_isid (isid)
 );
 
--- tb_CommDataDictType (009_DRAROVIOModels/src/tb_CommDataDictType.cs)
+-- tb_CommDataDictType (DRAROVIO.Models/src/tb_CommDataDictType.cs)
 CREATE TABLE tb_CommDataDictType (
   isid INT NOT NULL AUTO_INCREMENT,
   DataType INT NOT NULL,
@@ -188,7 +188,7 @@ CREATE TABLE tb_CommDataDictType (
   UNIQUE KEY UX_tb_CommDataDictType_isid (isid)
 );
 
--- tb_customer_order (009_DRAROVIOModels/src/tb_customer_order.cs)
+-- tb_customer_order (DRAROVIO.Models/src/tb_customer_order.cs)
 CREATE TABLE tb_customer_order (
   f_id VARCHAR(50) NOT NULL,
   f_order_date DATETIME,
@@ -219,7 +219,7 @@ CREATE TABLE tb_customer_order (
   PRIMARY KEY (f_id)
 );
 
--- tb_customer_order_detail (009_DRAROVIOModels/src/tb_customer_order_detail.cs)
+-- tb_customer_order_detail (DRAROVIO.Models/src/tb_customer_order_detail.cs)
 CREATE TABLE tb_customer_order_detail (
   f_id VARCHAR(50) NOT NULL,
   f_customer_code VARCHAR(50),
@@ -255,7 +255,7 @@ CREATE TABLE tb_customer_order_detail (
   KEY IX_tb_customer_order_detail_f_order_code (f_order_code)
 );
 
--- tb_CustomerColor (009_DRAROVIOModels/src/tb_CustomerColor.cs)
+-- tb_CustomerColor (DRAROVIO.Models/src/tb_CustomerColor.cs)
 CREATE TABLE tb_CustomerColor (
   isid INT NOT NULL AUTO_INCREMENT,
   GUID VARCHAR(32) NOT NULL,
@@ -288,7 +288,7 @@ CREATE TABLE tb_CustomerColor (
   UNIQUE KEY UX_tb_CustomerColor_isid (isid)
 );
 
--- tb_CustomerColorDetail (009_DRAROVIOModels/src/tb_CustomerColorDetail.cs)
+-- tb_CustomerColorDetail (DRAROVIO.Models/src/tb_CustomerColorDetail.cs)
 CREATE TABLE tb_CustomerColorDetail (
   isid INT NOT NULL AUTO_INCREMENT,
   GUID VARCHAR(32),
@@ -307,7 +307,7 @@ CREATE TABLE tb_CustomerColorDetail (
   KEY IX_tb_CustomerColorDetail_GUID (GUID)
 );
 
--- tb_CustomerColors (009_DRAROVIOModels/src/tb_CustomerColors.cs)
+-- tb_CustomerColors (DRAROVIO.Models/src/tb_CustomerColors.cs)
 CREATE TABLE tb_CustomerColors (
   isid INT NOT NULL AUTO_INCREMENT,
   GUID VARCHAR(32),
@@ -321,7 +321,7 @@ CREATE TABLE tb_CustomerColors (
   KEY IX_tb_CustomerColors_GUID (GUID)
 );
 
--- tb_DyePlaneNew (009_DRAROVIOModels/src/tb_DyePlaneNew.cs)
+-- tb_DyePlaneNew (DRAROVIO.Models/src/tb_DyePlaneNew.cs)
 CREATE TABLE tb_DyePlaneNew (
   isid INT NOT NULL AUTO_INCREMENT,
   PlaneID VARCHAR(20) NOT NULL,
@@ -346,7 +346,7 @@ CREATE TABLE tb_DyePlaneNew (
   UNIQUE KEY UX_tb_DyePlaneNew_isid (isid)
 );
 
--- tb_DyePlaneNewDetail (009_DRAROVIOModels/src/tb_DyePlaneNewDetail.cs)
+-- tb_DyePlaneNewDetail (DRAROVIO.Models/src/tb_DyePlaneNewDetail.cs)
 CREATE TABLE tb_DyePlaneNewDetail (
   isid INT NOT NULL AUTO_INCREMENT,
   RowID VARCHAR(32),
@@ -377,7 +377,7 @@ CREATE TABLE tb_DyePlaneNewDetail (
   KEY IX_tb_DyePlaneNewDetail_PlaneID (PlaneID)
 );
 
--- tb_DyePlaneNewDetailColor (009_DRAROVIOModels/src/tb_DyePlaneNewDetailColor.cs)
+-- tb_DyePlaneNewDetailColor (DRAROVIO.Models/src/tb_DyePlaneNewDetailColor.cs)
 CREATE TABLE tb_DyePlaneNewDetailColor (
   isid INT NOT NULL AUTO_INCREMENT,
   Queue INT,
@@ -396,7 +396,7 @@ CREATE TABLE tb_DyePlaneNewDetailColor (
   KEY IX_tb_DyePlaneNewDetailColor_PlaneID (PlaneID)
 );
 
--- tb_DyeSI (009_DRAROVIOModels/src/tb_DyeSI.cs)
+-- tb_DyeSI (DRAROVIO.Models/src/tb_DyeSI.cs)
 CREATE TABLE tb_DyeSI (
   isid INT NOT NULL AUTO_INCREMENT,
   DocNo VARCHAR(20) NOT NULL,
@@ -416,7 +416,7 @@ CREATE TABLE tb_DyeSI (
   UNIQUE KEY UX_tb_DyeSI_isid (isid)
 );
 
--- tb_DyeSIs (009_DRAROVIOModels/src/tb_DyeSIs.cs)
+-- tb_DyeSIs (DRAROVIO.Models/src/tb_DyeSIs.cs)
 CREATE TABLE tb_DyeSIs (
   isid INT NOT NULL AUTO_INCREMENT,
   DocNo VARCHAR(20),
@@ -434,7 +434,7 @@ CREATE TABLE tb_DyeSIs (
   KEY IX_tb_DyeSIs_DocNo (DocNo)
 );
 
--- tb_Finance (009_DRAROVIOModels/src/tb_Finance.cs)
+-- tb_Finance (DRAROVIO.Models/src/tb_Finance.cs)
 CREATE TABLE tb_Finance (
   isid INT NOT NULL AUTO_INCREMENT,
   DocNo VARCHAR(20) NOT NULL,
@@ -461,7 +461,7 @@ CREATE TABLE tb_Finance (
   UNIQUE KEY UX_tb_Finance_isid (isid)
 );
 
--- tb_FinanceDetail (009_DRAROVIOModels/src/tb_FinanceDetail.cs)
+-- tb_FinanceDetail (DRAROVIO.Models/src/tb_FinanceDetail.cs)
 CREATE TABLE tb_FinanceDetail (
   isid INT NOT NULL AUTO_INCREMENT,
   VatRowID VARCHAR(32),
@@ -485,7 +485,7 @@ CREATE TABLE tb_FinanceDetail (
   KEY IX_tb_FinanceDetail_DocNo (DocNo)
 );
 
--- tb_Inventory (009_DRAROVIOModels/src/tb_Inventory.cs)
+-- tb_Inventory (DRAROVIO.Models/src/tb_Inventory.cs)
 CREATE TABLE tb_Inventory (
   isid INT NOT NULL AUTO_INCREMENT,
   DocNo VARCHAR(20) NOT NULL,
@@ -506,7 +506,7 @@ CREATE TABLE tb_Inventory (
   UNIQUE KEY UX_tb_Inventory_isid (isid)
 );
 
--- tb_InventoryDetail (009_DRAROVIOModels/src/tb_InventoryDetail.cs)
+-- tb_InventoryDetail (DRAROVIO.Models/src/tb_InventoryDetail.cs)
 CREATE TABLE tb_InventoryDetail (
   isid INT NOT NULL AUTO_INCREMENT,
   BatchNo VARCHAR(32),
@@ -529,7 +529,7 @@ CREATE TABLE tb_InventoryDetail (
   KEY IX_tb_InventoryDetail_DocNo (DocNo)
 );
 
--- tb_pack (009_DRAROVIOModels/src/tb_pack.DRAROVIO.Models.cs)
+-- tb_pack (DRAROVIO.Models/src/tb_pack.DRAROVIO.Models.cs)
 CREATE TABLE tb_pack (
   f_id VARCHAR(50) NOT NULL,
   f_order_date DATETIME,
@@ -567,7 +567,7 @@ CREATE TABLE tb_pack (
   PRIMARY KEY (f_id)
 );
 
--- tb_PlaneSI (009_DRAROVIOModels/src/tb_PlaneSI.DRAROVIO.Models.cs)
+-- tb_PlaneSI (DRAROVIO.Models/src/tb_PlaneSI.DRAROVIO.Models.cs)
 CREATE TABLE tb_PlaneSI (
   isid INT NOT NULL AUTO_INCREMENT,
   DocNo VARCHAR(20) NOT NULL,
@@ -586,7 +586,7 @@ CREATE TABLE tb_PlaneSI (
   UNIQUE KEY UX_tb_PlaneSI_isid (isid)
 );
 
--- tb_PlaneSIs (009_DRAROVIOModels/src/tb_PlaneSIs.DRAROVIO.Models.cs)
+-- tb_PlaneSIs (DRAROVIO.Models/src/tb_PlaneSIs.DRAROVIO.Models.cs)
 CREATE TABLE tb_PlaneSIs (
   isid INT NOT NULL AUTO_INCREMENT,
   DocNo VARCHAR(20),
@@ -612,7 +612,7 @@ CREATE TABLE tb_PlaneSIs (
   KEY IX_tb_PlaneSIs_DocNo (DocNo)
 );
 
--- tb_PO (009_DRAROVIOModels/src/tb_PO.DRAROVIO.Models.cs)
+-- tb_PO (DRAROVIO.Models/src/tb_PO.DRAROVIO.Models.cs)
 CREATE TABLE tb_PO (
   isid INT NOT NULL AUTO_INCREMENT,
   DocNo VARCHAR(20) NOT NULL,
@@ -638,7 +638,7 @@ CREATE TABLE tb_PO (
   UNIQUE KEY UX_tb_PO_isid (isid)
 );
 
--- tb_PODetail (009_DRAROVIOModels/src/tb_PODetail.DRAROVIO.Models.cs)
+-- tb_PODetail (DRAROVIO.Models/src/tb_PODetail.DRAROVIO.Models.cs)
 CREATE TABLE tb_PODetail (
   isid INT NOT NULL AUTO_INCREMENT,
   DocNo VARCHAR(20),
@@ -664,7 +664,7 @@ CREATE TABLE tb_PODetail (
   KEY IX_tb_PODetail_DocNo (DocNo)
 );
 
--- tb_ReturnBack (009_DRAROVIOModels/src/tb_ReturnBack.DRAROVIO.Models.cs)
+-- tb_ReturnBack (DRAROVIO.Models/src/tb_ReturnBack.DRAROVIO.Models.cs)
 CREATE TABLE tb_ReturnBack (
   isid INT NOT NULL AUTO_INCREMENT,
   DocNo VARCHAR(20) NOT NULL,
@@ -687,7 +687,7 @@ CREATE TABLE tb_ReturnBack (
   UNIQUE KEY UX_tb_ReturnBack_isid (isid)
 );
 
--- tb_ReturnBacks (009_DRAROVIOModels/src/tb_ReturnBacks.DRAROVIO.Models.cs)
+-- tb_ReturnBacks (DRAROVIO.Models/src/tb_ReturnBacks.DRAROVIO.Models.cs)
 CREATE TABLE tb_ReturnBacks (
   isid INT NOT NULL AUTO_INCREMENT,
   VatRowID VARCHAR(32),
@@ -708,7 +708,7 @@ CREATE TABLE tb_ReturnBacks (
   KEY IX_tb_ReturnBacks_DocNo (DocNo)
 );
 
--- tb_SO (009_DRAROVIOModels/src/tb_SO.DRAROVIO.Models.cs)
+-- tb_SO (DRAROVIO.Models/src/tb_SO.DRAROVIO.Models.cs)
 CREATE TABLE tb_SO (
   isid INT NOT NULL AUTO_INCREMENT,
   DocNo VARCHAR(20) NOT NULL,
@@ -739,7 +739,7 @@ CREATE TABLE tb_SO (
   UNIQUE KEY UX_tb_SO_isid (isid)
 );
 
--- tb_SODetail (009_DRAROVIOModels/src/tb_SODetail.cs)
+-- tb_SODetail (DRAROVIO.Models/src/tb_SODetail.cs)
 CREATE TABLE tb_SODetail (
   isid INT NOT NULL AUTO_INCREMENT,
   BatchNo VARCHAR(32),
@@ -775,7 +775,7 @@ CREATE TABLE tb_SODetail (
   KEY IX_tb_SODetail_DocNo (DocNo)
 );
 
--- tb_ST (009_DRAROVIOModels/src/tb_ST.cs)
+-- tb_ST (DRAROVIO.Models/src/tb_ST.cs)
 CREATE TABLE tb_ST (
   isid INT NOT NULL AUTO_INCREMENT,
   DocNo VARCHAR(20) NOT NULL,
@@ -792,7 +792,7 @@ CREATE TABLE tb_ST (
   UNIQUE KEY UX_tb_ST_isid (isid)
 );
 
--- tb_STS (009_DRAROVIOModels/src/tb_STS.cs)
+-- tb_STS (DRAROVIO.Models/src/tb_STS.cs)
 CREATE TABLE tb_STS (
   isid INT NOT NULL AUTO_INCREMENT,
   DocNo VARCHAR(20),
@@ -806,7 +806,7 @@ CREATE TABLE tb_STS (
   KEY IX_tb_STS_DocNo (DocNo)
 );
 
--- tb_Transfer (009_DRAROVIOModels/src/tb_Transfer.cs)
+-- tb_Transfer (DRAROVIO.Models/src/tb_Transfer.cs)
 CREATE TABLE tb_Transfer (
   isid INT NOT NULL AUTO_INCREMENT,
   DocNo VARCHAR(20) NOT NULL,
@@ -830,7 +830,7 @@ CREATE TABLE tb_Transfer (
   UNIQUE KEY UX_tb_Transfer_isid (isid)
 );
 
--- tb_Transfers (009_DRAROVIOModels/src/tb_Transfers.cs)
+-- tb_Transfers (DRAROVIO.Models/src/tb_Transfers.cs)
 CREATE TABLE tb_Transfers (
   isid INT NOT NULL AUTO_INCREMENT,
   DocNo VARCHAR(20),
@@ -845,7 +845,7 @@ CREATE TABLE tb_Transfers (
   KEY IX_tb_Transfers_DocNo (DocNo)
 );
 
--- Tables without a model class in 009.
+-- Tables without a model class in DRAROVIO.Models.
 
 -- sys_CompanyInfo (bllCompanyInfo/dalCompanyInfo): one row, key CompanyCode.
 CREATE TABLE sys_CompanyInfo (

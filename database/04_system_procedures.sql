@@ -1,5 +1,5 @@
 -- Procedures of the system database: data sets, menus and rights, groups, messages and form
--- layouts. Callers: 005 DatabaseProvider, dalPermission, dalMenu, dalRole, dalUserRole,
+-- layouts. Callers: DRAROVIO.DataAccess DatabaseProvider, dalPermission, dalMenu, dalRole, dalUserRole,
 -- dalUserGroup, dalMessageCenter, dalAdvancedFormConfig, dalFieldNameDefs, dalUserCustomAction.
 USE belsano5_System;
 

@@ -1,5 +1,5 @@
 -- System procedures and functions of the business database: document numbers, edit log,
--- accounting periods, permission set-up. Callers: 005 DocNoTool, dalEditLogHistory, dalPeriod,
+-- accounting periods, permission set-up. Callers: DRAROVIO.DataAccess DocNoTool, dalEditLogHistory, dalPeriod,
 -- dalPermission.Init.
 USE DyeingFactory_Business;
 

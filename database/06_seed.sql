@@ -12,7 +12,7 @@ VALUES ('DyeingFactory', '染厂账套', 'SqlServer', '127.0.0.1', 14330, '127.0
 
 -- The administrator: account admin, password "admin" stored as KeyProvider.Default.Encrypt("admin").
 INSERT INTO tb_MyUser (Account, UserName, Password, FlagAdmin, DataSets, CreationDate, CreatedBy) VALUES
-('admin', '系统管理员', '21232f297a57a5a743894a0e4a801fc3', 'Y', 'DyeingFactory', NOW(), 'admin'); -- Password: KeyProvider.Default.Encrypt("admin") (014_DRAROVIOCore)
+('admin', '系统管理员', '21232f297a57a5a743894a0e4a801fc3', 'Y', 'DyeingFactory', NOW(), 'admin'); -- Password: KeyProvider.Default.Encrypt("admin") (DRAROVIO.Core)
 
 INSERT INTO tb_MyRole (RowID, DataSetID, RoleID, RoleName, Description, CreationDate, CreatedBy) VALUES
 (REPLACE(UUID(), '-', ''), 'DyeingFactory', 'admin', '系统管理员', '所有功能', NOW(), 'admin');

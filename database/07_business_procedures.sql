@@ -1,5 +1,5 @@
 -- Business procedures of the data set's database. Callers: the
--- dal classes of 005 (dalSO, dalPO, dalTransfer, dalST, dalReturnBack, dalDyeSI, dalPlaneSI,
+-- dal classes of DRAROVIO.DataAccess (dalSO, dalPO, dalTransfer, dalST, dalReturnBack, dalDyeSI, dalPlaneSI,
 -- dalInventory, dalFinance, dalCustomerColor, dalcustomer_order, dalDyePlaneNew, dalCustomer,
 -- dalDrivers, dalDye, dalWoolSpec). Parameter naming: see the head of 01_system_tables.sql.
 --
