@@ -312,21 +312,20 @@ namespace DRAROVIO.DB
             DbConnection conn = null;
             try
             {
-                // The reader needs its connection open after return. conn is cleared once the
-                // reader owns the connection, so the finally block closes it only on failure.
+                // The reader needs its connection open after return and closes it itself; the
+                // connection is closed here only on failure.
                 if (cmd.Connection == null)
                 {
                     cmd.Connection = conn = this.CreateConnection();
-                    DbDataReader reader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
-                    conn = null;
-                    return reader;
+                    return cmd.ExecuteReader(CommandBehavior.CloseConnection);
                 }
                 return cmd.ExecuteReader();
 
             }
-            finally
+            catch
             {
                 Close(conn);
+                throw;
             }
         }
 
