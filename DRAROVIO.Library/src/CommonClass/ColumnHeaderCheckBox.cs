@@ -82,8 +82,8 @@ namespace DRAROVIO.Library.CommonClass
         DataRow row = _GridView.GetFocusedDataRow();
         // Drop the row from both lists before deleting it so the check state never points at a
         // removed row.
-        _CheckedRows.Remove(_GridView.GetRow(_GridView.FocusedRowHandle));
-        _Selection.Remove(_GridView.GetRow(_GridView.FocusedRowHandle));
+        _CheckedRows.Remove(_GridView.GetFocusedRow());
+        _Selection.Remove(_GridView.GetFocusedRow());
         DataTable dt = _GridView.GridControl.DataSource as DataTable;
 
         dt.Rows.Remove(row);
