@@ -114,9 +114,9 @@ namespace DRAROVIO.DB
             }
             else if (DatabaseType.Oracle == _ProviderType)
             {
-                // The trailing semicolon is kept exactly as written, since the text goes to the
-                // Oracle provider unchanged.
-                sql = @"SELECT SYSDATE FROM DUAL;";
+                // No trailing semicolon: the text goes to the Oracle provider unchanged, and
+                // Oracle refuses one.
+                sql = @"SELECT SYSDATE FROM DUAL";
             }
             else
             {
@@ -200,8 +200,7 @@ namespace DRAROVIO.DB
             {
                 throw new Exception("请扩展" + this.GetType().Name + ".CreateTimestampParameter方法！");
             }
-            // Only SourceColumn is set. The parameterName argument is not assigned, so the caller
-            // must set ParameterName before adding the parameter to a command.
+            parameter.ParameterName = parameterName;
             parameter.SourceColumn = fieldName;
             return parameter;
         }
@@ -239,7 +238,7 @@ namespace DRAROVIO.DB
         {
             get
             {
-                // MySQL parameters get the "p_" prefix here, and SQL Server and Oracle use "@".
+                // MySQL parameters get the "p_" prefix here, SQL Server uses "@" and Oracle ":".
                 // Callers that build parameter names must use this value rather than a fixed "@".
                 string symbo = "@";
                 switch (_ProviderType)
@@ -251,7 +250,7 @@ namespace DRAROVIO.DB
                         symbo = "p_";
                         break;
                     case DatabaseType.Oracle:
-                        symbo = "@";
+                        symbo = ":";
                         break;
                 }
                 return symbo;
@@ -389,12 +388,12 @@ namespace DRAROVIO.DB
         /// <param name="trans">DbTransaction类型的事物</param>
         public void TransCommit(DbTransaction trans, bool closeConnection = false)
         {
-            // trans.Connection is read after Commit. It still returns the connection here only if
-            // the provider keeps it on a completed transaction; otherwise Close receives null and
-            // the connection is left open.
+            // The connection is taken before Commit, since a provider may clear trans.Connection
+            // on a completed transaction.
+            DbConnection conn = trans.Connection;
             trans.Commit();
             if (closeConnection)
-                Close(trans.Connection);
+                Close(conn);
         }
 
         /// <summary>
@@ -403,9 +402,10 @@ namespace DRAROVIO.DB
         /// <param name="trans">DbTransaction类型的事物</param>
         public void TransRollback(DbTransaction trans, bool closeConnection = false)
         {
+            DbConnection conn = trans.Connection;
             trans.Rollback();
             if (closeConnection)
-                Close(trans.Connection);
+                Close(conn);
         }
 
         /// <summary>
@@ -845,12 +845,13 @@ namespace DRAROVIO.DB
             DbConnection conn = null;
             try
             {
-                // conn is never assigned here, so the finally block closes nothing. A connection
-                // opened here stays open after the caller closes the reader, and it is owned by
-                // cmd.Connection.
+                // conn stays null, so the finally block closes nothing. A connection opened here
+                // is closed with the reader.
                 if (cmd.Connection == null)
+                {
                     cmd.Connection = CreateConnection();
-
+                    return cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                }
                 return cmd.ExecuteReader();
             }
             finally

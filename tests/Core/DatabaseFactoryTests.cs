@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.Common;
 using DRAROVIO.DB;
 using Xunit;
 
@@ -51,6 +52,19 @@ namespace DRAROVIO.Tests.Core
         {
             IDatabase db = DatabaseFactory.CreateMDB(type, TestDb.ConnectionString(type, TestDb.Scratch));
             WriteAndReadBack(db, "t_mdb_" + type, marker);
+
+            // The connection a transaction or a reader opened is closed when it ends.
+            DbTransaction trans = db.TransBegin();
+            DbConnection conn = trans.Connection;
+            db.TransCommit(trans, true);
+            Assert.Equal(ConnectionState.Closed, conn.State);
+            trans = db.TransBegin();
+            conn = trans.Connection;
+            db.TransRollback(trans, true);
+            Assert.Equal(ConnectionState.Closed, conn.State);
+            DbCommand cmd = db.CreateCommand("SELECT COUNT(*) FROM t_mdb_" + type, CommandType.Text);
+            db.ExecuteReader(cmd).Close();
+            Assert.Equal(ConnectionState.Closed, cmd.Connection.State);
         }
 
         [Theory]
