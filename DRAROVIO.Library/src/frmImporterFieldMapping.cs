@@ -131,15 +131,19 @@ namespace DRAROVIO.Library
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            // With no earlier mapping, or an empty one, cancel keeps the suggested and edited
-            // rows, and Execute still returns them.
-            if (_original != null && _original.Count > 0)
+            // Cancel gives back what was passed in: the earlier mapping as it was, or null when
+            // there was none.
+            if (_original != null)
             {
                 _oldMapping.Clear();
                 foreach (FieldMapping mm in _original)
                 {
                     _oldMapping.Add(mm);
                 }
+            }
+            else
+            {
+                gcFields.DataSource = null;
             }
 
             Close();

@@ -153,6 +153,11 @@ namespace DRAROVIO.Tests.LibraryForms
             Assert.Equal(users.Rows.Count, target.LastImportCounter);
             Assert.All(report, r => Assert.False(r.IsError));
             Assert.Equal(users.Rows[0][tb_MyUser.UserName], target.Posted[0][tb_MyUser.UserName]);
+
+            // Cancelled with no earlier mapping, the suggestions are not returned as applied.
+            RunModal<frmImporterFieldMapping>(() => mapping = frmImporterFieldMapping.Execute(source, target, null),
+                dialog => Field<SimpleButton>(dialog, "btnCancel").PerformClick());
+            Assert.Null(mapping);
         }
 
         private class UserSearch : ISupportAdvancedSearch
