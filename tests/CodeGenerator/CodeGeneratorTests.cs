@@ -167,6 +167,10 @@ namespace DRAROVIO.Tests.CodeGenerator
             Assembly code = Compile(Project, gen.GenerateORM(), new GenerateQueryModel().GenerateModel(bll), wcf.GenerateBridgeInterface(bll), wcf.GenerateWCFContractInterface(bll),
                 GenerateDAL_Business.Generate(dal), new GenerateBLL_Business(bll).Generate(), queryForm);
             Assert.True(typeof(IBridgeBase_Business).IsAssignableFrom(code.GetType("DRAROVIO.DataAccess.dalVatDoc")));
+
+            // With no search field the bridge interface the dal implements is still written.
+            bll.SearchFunctionItems = dal.SearchFunctionItems = new List<SearchFunctionItem>();
+            Compile(Project, gen.GenerateORM(), new GenerateQueryModel().GenerateModel(bll), wcf.GenerateBridgeInterface(bll), GenerateDAL_Business.Generate(dal), new GenerateBLL_Business(bll).Generate());
         }
 
         [Fact]
@@ -216,9 +220,12 @@ namespace DRAROVIO.Tests.CodeGenerator
         public void BusinessScriptHasTheQueryDeleteAndGetByKeyProceduresOfTheTable()
         {
             // Parameter lines end in CRLF, AppendLine in the platform's newline.
-            string sql = new CodeGen("dt_Vat", Columns("dt_Vat")).GenerateSQLScript().Replace("\r\n", "\n");
+            CodeGen gen = new CodeGen("dt_Vat", Columns("dt_Vat"));
+            // A decimal filter keeps its fraction.
+            gen.SearchItems.Add(new SearchFunctionItem { FieldName = "WT", FieldType = "decimal", MatchType = ConfigMatchType.精确匹配.ToString() });
+            string sql = gen.GenerateSQLScript().Replace("\r\n", "\n");
 
-            Assert.Contains("CREATE PROCEDURE usp_Vat_Query\n(\n    @DocNo NVarChar(100) = NULL,\n    @CreationDate DateTime = NULL\n)", sql);
+            Assert.Contains("CREATE PROCEDURE usp_Vat_Query\n(\n    @DocNo NVarChar(100) = NULL,\n    @CreationDate DateTime = NULL,\n    @WT Decimal(18,4) = NULL\n)", sql);
             Assert.Contains("SET @SQL='SELECT A.* FROM dt_Vat AS A WHERE 1=1 '", sql);
             Assert.Contains("IF ISNULL(@DocNo,'')<>'' SET @SQL=@SQL+' AND A.DocNo LIKE ''%'", sql);
             Assert.Contains("IF @CreationDate IS NOT NULL SET @SQL=@SQL+'  AND CONVERT(VARCHAR,A.CreationDate,112) >= '''", sql);

@@ -42,7 +42,7 @@ namespace DRAROVIO.CodeGeneratorCore.GeneratorCore
                     if (item.FieldType.ToLower() == "int")
                         sb.Append("    @" + item.FieldName + " Int = NULL");
                     else if (item.FieldType.ToLower() == "decimal")
-                        sb.Append("    @" + item.FieldName + " Decimal = NULL");
+                        sb.Append("    @" + item.FieldName + " Decimal(18,4) = NULL");
                     else if (item.FieldType.ToLower() == "float")
                         sb.Append("    @" + item.FieldName + " Float = NULL");
                     else

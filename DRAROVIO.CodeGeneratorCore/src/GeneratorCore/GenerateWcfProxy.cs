@@ -91,8 +91,7 @@ namespace DRAROVIO.CodeGeneratorCore.GeneratorCore
             sb.AppendLine("    //将下列代码移到SBP.WebRef模块中");
             sb.AppendLine("    //");
             // The generated class implements IBridge_ConcretelyName, so GenerateBridgeInterface
-            // output must be present, or that method must not return empty, for the proxy to
-            // compile.
+            // output must be present for the proxy to compile.
             sb.AppendLine("    public class WCF_" + param.ConcretelyName + " : IBridge_" + param.ConcretelyName);
             sb.AppendLine("    {");
             sb.AppendLine("        private DRAROVIO.WCFContract." + param.WcfInterfaceName + " client");
@@ -177,11 +176,8 @@ namespace DRAROVIO.CodeGeneratorCore.GeneratorCore
         /// </summary>
         public string GenerateBridgeInterface(Params4BusinessBLL param)
         {
-            // With no search fields an empty string is returned and no bridge interface is
-            // generated.
-            if (param.SearchFunctionItems.Count == 0)
-                return "";
-
+            // Written with or without search fields: the proxy and the multi-bridge DAL implement
+            // it either way.
             StringBuilder sb = new StringBuilder();
             sb.AppendLine("");
             sb.AppendLine("using System;");
