@@ -699,10 +699,10 @@ namespace DRAROVIO.Business.BLL_Permission
 			bool result = false;
 			DataTable changes = this.MenuData.GetChanges();
 			DataTable formTagChanges = this.ActionCustomNameData.GetChanges();
-			if(changes != null)//保存菜单树
+			if(changes != null || formTagChanges != null)//保存菜单树
 			{
 				// Menu changes and tag name changes are saved together, so both are accepted only
-				// when the menu save succeeds.
+				// when that save succeeds; either alone is saved too.
 				result = (new bllMenu()).Update(changes, formTagChanges);
 			}
 			// result carries over from the step before, so a later table with no changes is
