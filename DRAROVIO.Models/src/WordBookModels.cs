@@ -336,8 +336,8 @@ namespace DRAROVIO.Models
 
 
         /// <summary>
-        /// Reads the whole file into memory. The file name is set only after the file opens, and
-        /// any exception is caught silently, so on failure Content may be null or partly filled.
+        /// Reads the whole file into memory. The file name is set only after the file opens; on
+        /// failure the file is closed and the exception passes to the caller.
         /// </summary>
         public void LoadFromFile(string attachedFile)
         {
@@ -362,6 +362,7 @@ namespace DRAROVIO.Models
                     fs.Close();
                     fs.Dispose();
                 }
+                throw;
             }
 
         }

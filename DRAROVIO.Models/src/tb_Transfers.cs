@@ -22,7 +22,7 @@ namespace DRAROVIO.Models
 		[DRAROVIO.Core.CodeGenerator.ORM_Field(DbType.Int32, 4, true, false, true, false, false)]
 		public static string isid = "isid";
 		/// <summary>
-		/// DocNo has the fifth flag set and is 20 characters, matching the header key.
+		/// DocNo is written (IsAddOrUpdate) and flagged as the foreign key, 20 characters like the header key.
 		/// </summary>
 		[DRAROVIO.Core.CodeGenerator.ORM_Field(DbType.String, 20, false, true, false, true, false)]
 		public static string DocNo = "DocNo";
